@@ -201,7 +201,7 @@ namespace valvaLin
             this.trayNotifyIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("XoCG4fMSRv.Icon")));
             this.trayNotifyIcon.Text = "财务管理子系统";
             this.trayNotifyIcon.Visible = true;
-            this.trayNotifyIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.qOxBjbuRXn);
+            this.trayNotifyIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OnLockMouseClick);
             // 
             // trayContextMenu
             // 
@@ -217,7 +217,7 @@ namespace valvaLin
             this.trayLockMenuItem.Name = "trayLockMenuItem";
             this.trayLockMenuItem.Size = new System.Drawing.Size(116, 22);
             this.trayLockMenuItem.Text = "锁定应用程序";
-            this.trayLockMenuItem.Click += new System.EventHandler(this.qsdBX9S9Ic);
+            this.trayLockMenuItem.Click += new System.EventHandler(this.OnLockClick);
             // 
             // traySeparator
             // 
@@ -229,7 +229,7 @@ namespace valvaLin
             this.trayUserManagementMenuItem.Name = "trayUserManagementMenuItem";
             this.trayUserManagementMenuItem.Size = new System.Drawing.Size(116, 22);
             this.trayUserManagementMenuItem.Text = "用户管理";
-            this.trayUserManagementMenuItem.Click += new System.EventHandler(this.cTCBL7N47q);
+            this.trayUserManagementMenuItem.Click += new System.EventHandler(this.OnPermissionSettingsClick);
             // 
             // clockTimer
             // 
@@ -281,7 +281,7 @@ namespace valvaLin
             this.currentStateStatusLabel.Name = "currentStateStatusLabel";
             this.currentStateStatusLabel.Size = new System.Drawing.Size(110, 21);
             this.currentStateStatusLabel.Text = "当前状态";
-            this.currentStateStatusLabel.Click += new System.EventHandler(this.misk9AEplw);
+            this.currentStateStatusLabel.Click += new System.EventHandler(this.ValidateAndReconnect);
             // 
             // mainJudgeStatusLabel
             // 
@@ -307,7 +307,6 @@ namespace valvaLin
             this.cardStatusLabel.Size = new System.Drawing.Size(56, 21);
             this.cardStatusLabel.Text = "JQKA";
             this.cardStatusLabel.ToolTipText = "JQKA";
-            this.cardStatusLabel.Click += new System.EventHandler(this.dJCBKcQes7);
             // 
             // messageStatusLabel
             // 
@@ -363,7 +362,6 @@ namespace valvaLin
             this.workPanelButton.Size = new System.Drawing.Size(36, 53);
             this.workPanelButton.Text = "工作面板";
             this.workPanelButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.workPanelButton.Click += new System.EventHandler(this.GlRkVaLog7);
             // 
             // toolSeparator1
             // 
@@ -380,7 +378,6 @@ namespace valvaLin
             this.shiftChangeButton.Text = "换班";
             this.shiftChangeButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.shiftChangeButton.ToolTipText = "换班";
-            this.shiftChangeButton.Click += new System.EventHandler(this.yR0kUKD0f4);
             // 
             // quickActionButton
             // 
@@ -392,7 +389,7 @@ namespace valvaLin
             this.quickActionButton.Text = "快捷操作";
             this.quickActionButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.quickActionButton.ToolTipText = "快捷操作";
-            this.quickActionButton.Click += new System.EventHandler(this.SF7k3nfYwo);
+            this.quickActionButton.Click += new System.EventHandler(this.OnLegacyActionOneClick);
             // 
             // signCodeButton
             // 
@@ -404,7 +401,6 @@ namespace valvaLin
             this.signCodeButton.Text = "生成签账码";
             this.signCodeButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.signCodeButton.ToolTipText = "生成签账码";
-            this.signCodeButton.Click += new System.EventHandler(this.XlPkbrDBTc);
             // 
             // exitButton
             // 
@@ -416,7 +412,7 @@ namespace valvaLin
             this.exitButton.Text = "退出";
             this.exitButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.exitButton.ToolTipText = "退出";
-            this.exitButton.Click += new System.EventHandler(this.y8nk5X2JAy);
+            this.exitButton.Click += new System.EventHandler(this.OnExitClick);
             // 
             // toolSeparator2
             // 
@@ -433,7 +429,6 @@ namespace valvaLin
             this.memberStockButton.Text = "会员库存";
             this.memberStockButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.memberStockButton.ToolTipText = "会员库存";
-            this.memberStockButton.Click += new System.EventHandler(this.ycpkspTkkb);
             // 
             // mortgageCalcButton
             // 
@@ -445,7 +440,6 @@ namespace valvaLin
             this.mortgageCalcButton.Text = "按揭计算";
             this.mortgageCalcButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.mortgageCalcButton.ToolTipText = "按揭计算";
-            this.mortgageCalcButton.Click += new System.EventHandler(this.r1qk8DLwHG);
             // 
             // taxCalcButton
             // 
@@ -457,7 +451,6 @@ namespace valvaLin
             this.taxCalcButton.Text = "税额计算";
             this.taxCalcButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.taxCalcButton.ToolTipText = "税额计算";
-            this.taxCalcButton.Click += new System.EventHandler(this.CpAkWmxEOH);
             // 
             // toolboxButton
             // 
@@ -469,7 +462,6 @@ namespace valvaLin
             this.toolboxButton.Text = "工具箱";
             this.toolboxButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolboxButton.ToolTipText = "工具箱";
-            this.toolboxButton.Click += new System.EventHandler(this.zEmkwH1sje);
             // 
             // toolSeparator3
             // 
@@ -486,7 +478,7 @@ namespace valvaLin
             this.settingsButton.Text = "参数设置";
             this.settingsButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.settingsButton.ToolTipText = "参数设置";
-            this.settingsButton.Click += new System.EventHandler(this.MQpkxVejSJ);
+            this.settingsButton.Click += new System.EventHandler(this.OnConfigurationClick);
             // 
             // contactsButton
             // 
@@ -498,7 +490,6 @@ namespace valvaLin
             this.contactsButton.Text = "通讯录";
             this.contactsButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.contactsButton.ToolTipText = "通讯录";
-            this.contactsButton.Click += new System.EventHandler(this.j3BkRhHsxN);
             // 
             // toolSeparator4
             // 
@@ -515,7 +506,6 @@ namespace valvaLin
             this.recordButton.Text = "记录";
             this.recordButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.recordButton.ToolTipText = "记录";
-            this.recordButton.Click += new System.EventHandler(this.j3FkPhYVk0);
             // 
             // toolSeparator5
             // 
@@ -531,7 +521,6 @@ namespace valvaLin
             this.reservationCodeButton.Size = new System.Drawing.Size(36, 53);
             this.reservationCodeButton.Text = "预约码";
             this.reservationCodeButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.reservationCodeButton.Click += new System.EventHandler(this.XqKkEPMAyy);
             // 
             // revenueStatsButton
             // 
@@ -543,7 +532,6 @@ namespace valvaLin
             this.revenueStatsButton.Text = "营业统计";
             this.revenueStatsButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.revenueStatsButton.ToolTipText = "营业统计";
-            this.revenueStatsButton.Click += new System.EventHandler(this.S0qkQyURbj);
             // 
             // toolSeparator6
             // 
@@ -560,7 +548,6 @@ namespace valvaLin
             this.accountQueryButton.Text = "账目查询";
             this.accountQueryButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.accountQueryButton.ToolTipText = "账目查询";
-            this.accountQueryButton.Click += new System.EventHandler(this.uJfkDMSTHw);
             // 
             // gameMonitorButton
             // 
@@ -572,7 +559,6 @@ namespace valvaLin
             this.gameMonitorButton.Text = "游戏监控";
             this.gameMonitorButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.gameMonitorButton.ToolTipText = "游戏监控";
-            this.gameMonitorButton.Click += new System.EventHandler(this.nrpkT6RGwQ);
             // 
             // openTableButton
             // 
@@ -585,7 +571,6 @@ namespace valvaLin
             this.openTableButton.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.openTableButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.openTableButton.ToolTipText = "开车台";
-            this.openTableButton.Click += new System.EventHandler(this.SXNkdb4Znp);
             // 
             // toolSeparator7
             // 
@@ -602,7 +587,7 @@ namespace valvaLin
             this.lockButton.Text = "锁定";
             this.lockButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.lockButton.ToolTipText = "锁定";
-            this.lockButton.Click += new System.EventHandler(this.C6WkiP1goW);
+            this.lockButton.Click += new System.EventHandler(this.OnLockClick);
             // 
             // otherButton
             // 
@@ -613,7 +598,7 @@ namespace valvaLin
             this.otherButton.Size = new System.Drawing.Size(36, 53);
             this.otherButton.Text = "其它";
             this.otherButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.otherButton.Click += new System.EventHandler(this.EPYk6uwpdI);
+            this.otherButton.Click += new System.EventHandler(this.OnLegacyActionTwoClick);
             // 
             // mainMenuStrip
             // 
@@ -662,7 +647,7 @@ namespace valvaLin
             this.refreshMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F5;
             this.refreshMenuItem.Size = new System.Drawing.Size(162, 22);
             this.refreshMenuItem.Text = "刷新";
-            this.refreshMenuItem.Click += new System.EventHandler(this.bhykMO0D2n);
+            this.refreshMenuItem.Click += new System.EventHandler(this.OnRefreshClick);
             // 
             // systemSeparator1
             // 
@@ -674,24 +659,24 @@ namespace valvaLin
             this.printerSettingsMenuItem.Name = "printerSettingsMenuItem";
             this.printerSettingsMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F2;
             this.printerSettingsMenuItem.Size = new System.Drawing.Size(162, 22);
-            this.printerSettingsMenuItem.Text = "打印机设置";
-            this.printerSettingsMenuItem.Click += new System.EventHandler(this.VqPkBHb05W);
+            this.printerSettingsMenuItem.Text = "配置";
+            this.printerSettingsMenuItem.Click += new System.EventHandler(this.OnConfigurationSecondaryClick);
             // 
             // cameraSettingsMenuItem
             // 
             this.cameraSettingsMenuItem.Name = "cameraSettingsMenuItem";
             this.cameraSettingsMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F10;
             this.cameraSettingsMenuItem.Size = new System.Drawing.Size(162, 22);
-            this.cameraSettingsMenuItem.Text = "摄像机设置";
+            this.cameraSettingsMenuItem.Text = "快捷键";
             this.cameraSettingsMenuItem.ToolTipText = "锁定";
-            this.cameraSettingsMenuItem.Click += new System.EventHandler(this.PgIkHxCAqO);
+            this.cameraSettingsMenuItem.Click += new System.EventHandler(this.OnShortcutKeysClick);
             // 
             // shuffleRoomMenuItem
             // 
             this.shuffleRoomMenuItem.Name = "shuffleRoomMenuItem";
             this.shuffleRoomMenuItem.Size = new System.Drawing.Size(162, 22);
-            this.shuffleRoomMenuItem.Text = "开洗牌间";
-            this.shuffleRoomMenuItem.Click += new System.EventHandler(this.nasB2iTsOF);
+            this.shuffleRoomMenuItem.Text = "重新连接";
+            this.shuffleRoomMenuItem.Click += new System.EventHandler(this.OnReconnectClick);
             // 
             // systemSeparator2
             // 
@@ -703,16 +688,16 @@ namespace valvaLin
             this.userCustomizeMenuItem.Name = "userCustomizeMenuItem";
             this.userCustomizeMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F11;
             this.userCustomizeMenuItem.Size = new System.Drawing.Size(162, 22);
-            this.userCustomizeMenuItem.Text = "用户自定义";
-            this.userCustomizeMenuItem.Click += new System.EventHandler(this.HxHkYIBVRL);
+            this.userCustomizeMenuItem.Text = "密码设置";
+            this.userCustomizeMenuItem.Click += new System.EventHandler(this.OnPasswordSettingsClick);
             // 
             // systemMaintenanceMenuItem
             // 
             this.systemMaintenanceMenuItem.Name = "systemMaintenanceMenuItem";
             this.systemMaintenanceMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F12;
             this.systemMaintenanceMenuItem.Size = new System.Drawing.Size(162, 22);
-            this.systemMaintenanceMenuItem.Text = "系统维护";
-            this.systemMaintenanceMenuItem.Click += new System.EventHandler(this.bTFkIBNwEq);
+            this.systemMaintenanceMenuItem.Text = "备份还原";
+            this.systemMaintenanceMenuItem.Click += new System.EventHandler(this.OnBackupRestoreClick);
             // 
             // systemSeparator3
             // 
@@ -728,21 +713,19 @@ namespace valvaLin
             this.logoutMenu.Size = new System.Drawing.Size(162, 22);
             this.logoutMenu.Text = "注销";
             this.logoutMenu.ToolTipText = "注销";
-            this.logoutMenu.Click += new System.EventHandler(this.toPkyH2ltS);
             // 
             // logoutExitMenuItem
             // 
             this.logoutExitMenuItem.Name = "logoutExitMenuItem";
             this.logoutExitMenuItem.Size = new System.Drawing.Size(140, 22);
             this.logoutExitMenuItem.Text = "注销并退出系统";
-            this.logoutExitMenuItem.Click += new System.EventHandler(this.fVTkuDPpEs);
+            this.logoutExitMenuItem.Click += new System.EventHandler(this.OnExitClick);
             // 
             // logoutSignCodeMenuItem
             // 
             this.logoutSignCodeMenuItem.Name = "logoutSignCodeMenuItem";
             this.logoutSignCodeMenuItem.Size = new System.Drawing.Size(140, 22);
             this.logoutSignCodeMenuItem.Text = "生成签账码";
-            this.logoutSignCodeMenuItem.Click += new System.EventHandler(this.ATlkejbUGO);
             // 
             // systemSeparator4
             // 
@@ -754,7 +737,7 @@ namespace valvaLin
             this.userManagementMenuItem.Name = "userManagementMenuItem";
             this.userManagementMenuItem.Size = new System.Drawing.Size(162, 22);
             this.userManagementMenuItem.Text = "用户管理";
-            this.userManagementMenuItem.Click += new System.EventHandler(this.Ie5krB0ILh);
+            this.userManagementMenuItem.Click += new System.EventHandler(this.OnPermissionSettingsClick);
             // 
             // toolboxMenu
             // 
@@ -769,15 +752,15 @@ namespace valvaLin
             // 
             this.manualPriceMenuItem.Name = "manualPriceMenuItem";
             this.manualPriceMenuItem.Size = new System.Drawing.Size(140, 22);
-            this.manualPriceMenuItem.Text = "手工价格器";
-            this.manualPriceMenuItem.Click += new System.EventHandler(this.mTo9LEknM8);
+            this.manualPriceMenuItem.Text = "日记事";
+            this.manualPriceMenuItem.Click += new System.EventHandler(this.OnDiaryClick);
             // 
             // reservationReminderMenuItem
             // 
             this.reservationReminderMenuItem.Name = "reservationReminderMenuItem";
             this.reservationReminderMenuItem.Size = new System.Drawing.Size(140, 22);
-            this.reservationReminderMenuItem.Text = "预约到期提醒";
-            this.reservationReminderMenuItem.Click += new System.EventHandler(this.FWH9jFZLNb);
+            this.reservationReminderMenuItem.Text = "备忘录";
+            this.reservationReminderMenuItem.Click += new System.EventHandler(this.OnMemoClick);
             // 
             // settingsMenu
             // 
@@ -802,15 +785,15 @@ namespace valvaLin
             // 
             this.reservationSlotMenuItem.Name = "reservationSlotMenuItem";
             this.reservationSlotMenuItem.Size = new System.Drawing.Size(187, 22);
-            this.reservationSlotMenuItem.Text = "预约位管理";
-            this.reservationSlotMenuItem.Click += new System.EventHandler(this.jUO9cirlOU);
+            this.reservationSlotMenuItem.Text = "操作日志";
+            this.reservationSlotMenuItem.Click += new System.EventHandler(this.OnOperationLogClick);
             // 
             // memberSelfServiceStatsMenuItem
             // 
             this.memberSelfServiceStatsMenuItem.Name = "memberSelfServiceStatsMenuItem";
             this.memberSelfServiceStatsMenuItem.Size = new System.Drawing.Size(187, 22);
-            this.memberSelfServiceStatsMenuItem.Text = "会员自助统计";
-            this.memberSelfServiceStatsMenuItem.Click += new System.EventHandler(this.ycI9q3xU0a);
+            this.memberSelfServiceStatsMenuItem.Text = "同步数据";
+            this.memberSelfServiceStatsMenuItem.Click += new System.EventHandler(this.OnSyncClick);
             // 
             // settingsSeparator1
             // 
@@ -821,22 +804,21 @@ namespace valvaLin
             // 
             this.repairRequestMenuItem.Name = "repairRequestMenuItem";
             this.repairRequestMenuItem.Size = new System.Drawing.Size(187, 22);
-            this.repairRequestMenuItem.Text = "维修申请";
-            this.repairRequestMenuItem.Click += new System.EventHandler(this.fxr926HMuY);
+            this.repairRequestMenuItem.Text = "数据检查";
+            this.repairRequestMenuItem.Click += new System.EventHandler(this.OnDataCheckClick);
             // 
             // settingsItemOneMenuItem
             // 
             this.settingsItemOneMenuItem.Name = "settingsItemOneMenuItem";
             this.settingsItemOneMenuItem.Size = new System.Drawing.Size(187, 22);
-            this.settingsItemOneMenuItem.Text = "设置项一";
-            this.settingsItemOneMenuItem.Click += new System.EventHandler(this.hOn9hUUT90);
+            this.settingsItemOneMenuItem.Text = "账户设置";
+            this.settingsItemOneMenuItem.Click += new System.EventHandler(this.OnAccountSettingsClick);
             // 
             // memberSelfExpenseMenuItem
             // 
             this.memberSelfExpenseMenuItem.Name = "memberSelfExpenseMenuItem";
             this.memberSelfExpenseMenuItem.Size = new System.Drawing.Size(187, 22);
             this.memberSelfExpenseMenuItem.Text = "会员自助开支";
-            this.memberSelfExpenseMenuItem.Click += new System.EventHandler(this.Qy59KPlyRi);
             // 
             // settingsSeparator2
             // 
@@ -847,15 +829,15 @@ namespace valvaLin
             // 
             this.settingsItemTwoMenuItem.Name = "settingsItemTwoMenuItem";
             this.settingsItemTwoMenuItem.Size = new System.Drawing.Size(187, 22);
-            this.settingsItemTwoMenuItem.Text = "设置项二";
-            this.settingsItemTwoMenuItem.Click += new System.EventHandler(this.NR29O6MuLL);
+            this.settingsItemTwoMenuItem.Text = "科目设置";
+            this.settingsItemTwoMenuItem.Click += new System.EventHandler(this.OnSubjectSettingsClick);
             // 
             // settingsItemThreeMenuItem
             // 
             this.settingsItemThreeMenuItem.Name = "settingsItemThreeMenuItem";
             this.settingsItemThreeMenuItem.Size = new System.Drawing.Size(187, 22);
-            this.settingsItemThreeMenuItem.Text = "设置项三";
-            this.settingsItemThreeMenuItem.Click += new System.EventHandler(this.V3G976Qc0n);
+            this.settingsItemThreeMenuItem.Text = "基本信息";
+            this.settingsItemThreeMenuItem.Click += new System.EventHandler(this.OnBasicInfoClick);
             // 
             // settingsSeparator3
             // 
@@ -866,15 +848,14 @@ namespace valvaLin
             // 
             this.cashCountMenuItem.Name = "cashCountMenuItem";
             this.cashCountMenuItem.Size = new System.Drawing.Size(187, 22);
-            this.cashCountMenuItem.Text = "点钞";
-            this.cashCountMenuItem.Click += new System.EventHandler(this.yV39aLBeNd);
+            this.cashCountMenuItem.Text = "数据结转";
+            this.cashCountMenuItem.Click += new System.EventHandler(this.OnDataCarryForwardClick);
             // 
             // vipTableStatsMenuItem
             // 
             this.vipTableStatsMenuItem.Name = "vipTableStatsMenuItem";
             this.vipTableStatsMenuItem.Size = new System.Drawing.Size(187, 22);
             this.vipTableStatsMenuItem.Text = "VIP车台统计";
-            this.vipTableStatsMenuItem.Click += new System.EventHandler(this.ppy9SeBNLY);
             // 
             // hallMenu
             // 
@@ -899,14 +880,12 @@ namespace valvaLin
             this.reservationPositionMenuItem.Name = "reservationPositionMenuItem";
             this.reservationPositionMenuItem.Size = new System.Drawing.Size(190, 22);
             this.reservationPositionMenuItem.Text = "预约定位管理";
-            this.reservationPositionMenuItem.Click += new System.EventHandler(this.VcE9Ut8nV8);
             // 
             // addBookerWeChatMenuItem
             // 
             this.addBookerWeChatMenuItem.Name = "addBookerWeChatMenuItem";
             this.addBookerWeChatMenuItem.Size = new System.Drawing.Size(190, 22);
             this.addBookerWeChatMenuItem.Text = "添加订桌人微信";
-            this.addBookerWeChatMenuItem.Click += new System.EventHandler(this.Cid93BPUE1);
             // 
             // hallSeparator1
             // 
@@ -918,14 +897,12 @@ namespace valvaLin
             this.agentModeMenuItem.Name = "agentModeMenuItem";
             this.agentModeMenuItem.Size = new System.Drawing.Size(190, 22);
             this.agentModeMenuItem.Text = "经纪人模式";
-            this.agentModeMenuItem.Click += new System.EventHandler(this.M6f9WgDyjp);
             // 
             // gameRecordStatsMenuItem
             // 
             this.gameRecordStatsMenuItem.Name = "gameRecordStatsMenuItem";
             this.gameRecordStatsMenuItem.Size = new System.Drawing.Size(190, 22);
             this.gameRecordStatsMenuItem.Text = "游戏记录统计";
-            this.gameRecordStatsMenuItem.Click += new System.EventHandler(this.Sqm9s7djUZ);
             // 
             // hallSeparator2
             // 
@@ -937,7 +914,6 @@ namespace valvaLin
             this.agentGameStatsMenuItem.Name = "agentGameStatsMenuItem";
             this.agentGameStatsMenuItem.Size = new System.Drawing.Size(190, 22);
             this.agentGameStatsMenuItem.Text = "经纪人游戏统计";
-            this.agentGameStatsMenuItem.Click += new System.EventHandler(this.q7G9Ju7mt6);
             // 
             // hallSeparator3
             // 
@@ -949,21 +925,19 @@ namespace valvaLin
             this.autoSignCodeMenuItem.Name = "autoSignCodeMenuItem";
             this.autoSignCodeMenuItem.Size = new System.Drawing.Size(190, 22);
             this.autoSignCodeMenuItem.Text = "签账码自动生成";
-            this.autoSignCodeMenuItem.Click += new System.EventHandler(this.eLi95wBAY9);
             // 
             // memberDutyStatsMenuItem
             // 
             this.memberDutyStatsMenuItem.Name = "memberDutyStatsMenuItem";
             this.memberDutyStatsMenuItem.Size = new System.Drawing.Size(190, 22);
             this.memberDutyStatsMenuItem.Text = "会员值班统计";
-            this.memberDutyStatsMenuItem.Click += new System.EventHandler(this.Nvi98Wgu4W);
             // 
             // hallItemMenuItem
             // 
             this.hallItemMenuItem.Name = "hallItemMenuItem";
             this.hallItemMenuItem.Size = new System.Drawing.Size(190, 22);
-            this.hallItemMenuItem.Text = "大厅项";
-            this.hallItemMenuItem.Click += new System.EventHandler(this.RsU9xL7HH9);
+            this.hallItemMenuItem.Text = "员工设置";
+            this.hallItemMenuItem.Click += new System.EventHandler(this.OnStaffSettingsClick);
             // 
             // customerMenu
             // 
@@ -997,35 +971,30 @@ namespace valvaLin
             this.bindGuestWeChatMenuItem.Name = "bindGuestWeChatMenuItem";
             this.bindGuestWeChatMenuItem.Size = new System.Drawing.Size(190, 22);
             this.bindGuestWeChatMenuItem.Text = "绑定游客微信";
-            this.bindGuestWeChatMenuItem.Click += new System.EventHandler(this.vqC9m8xOC9);
             // 
             // drinksMonitorMenuItem
             // 
             this.drinksMonitorMenuItem.Name = "drinksMonitorMenuItem";
             this.drinksMonitorMenuItem.Size = new System.Drawing.Size(190, 22);
             this.drinksMonitorMenuItem.Text = "酒水监视";
-            this.drinksMonitorMenuItem.Click += new System.EventHandler(this.Eom90Qmb0C);
             // 
             // playerRankingMenuItem
             // 
             this.playerRankingMenuItem.Name = "playerRankingMenuItem";
             this.playerRankingMenuItem.Size = new System.Drawing.Size(190, 22);
             this.playerRankingMenuItem.Text = "玩家排名";
-            this.playerRankingMenuItem.Click += new System.EventHandler(this.Wh69DZe0jJ);
             // 
             // reservationRecordMenuItem
             // 
             this.reservationRecordMenuItem.Name = "reservationRecordMenuItem";
             this.reservationRecordMenuItem.Size = new System.Drawing.Size(190, 22);
             this.reservationRecordMenuItem.Text = "预约位记录";
-            this.reservationRecordMenuItem.Click += new System.EventHandler(this.XGf9C7xoWm);
             // 
             // promotionMenuItem
             // 
             this.promotionMenuItem.Name = "promotionMenuItem";
             this.promotionMenuItem.Size = new System.Drawing.Size(190, 22);
             this.promotionMenuItem.Text = "推介会";
-            this.promotionMenuItem.Click += new System.EventHandler(this.dHd9ngkydN);
             // 
             // customerSeparator1
             // 
@@ -1036,29 +1005,29 @@ namespace valvaLin
             // 
             this.tableStatsMenuItem.Name = "tableStatsMenuItem";
             this.tableStatsMenuItem.Size = new System.Drawing.Size(190, 22);
-            this.tableStatsMenuItem.Text = "车台统计";
-            this.tableStatsMenuItem.Click += new System.EventHandler(this.MuX9fGOoo2);
+            this.tableStatsMenuItem.Text = "客户往来明细统计";
+            this.tableStatsMenuItem.Click += new System.EventHandler(this.OnCustomerTransactionDetailClick);
             // 
             // memberSelfExpenseStatsMenuItem
             // 
             this.memberSelfExpenseStatsMenuItem.Name = "memberSelfExpenseStatsMenuItem";
             this.memberSelfExpenseStatsMenuItem.Size = new System.Drawing.Size(190, 22);
-            this.memberSelfExpenseStatsMenuItem.Text = "会员自助开支统计";
-            this.memberSelfExpenseStatsMenuItem.Click += new System.EventHandler(this.mdQ9lZMhss);
+            this.memberSelfExpenseStatsMenuItem.Text = "借款报账明细统计";
+            this.memberSelfExpenseStatsMenuItem.Click += new System.EventHandler(this.OnLoanReimbursementDetailClick);
             // 
             // memberSelfGameStatsMenuItem
             // 
             this.memberSelfGameStatsMenuItem.Name = "memberSelfGameStatsMenuItem";
             this.memberSelfGameStatsMenuItem.Size = new System.Drawing.Size(190, 22);
-            this.memberSelfGameStatsMenuItem.Text = "会员自助游戏统计";
-            this.memberSelfGameStatsMenuItem.Click += new System.EventHandler(this.y0F9ZMYQXZ);
+            this.memberSelfGameStatsMenuItem.Text = "员工借款明细统计";
+            this.memberSelfGameStatsMenuItem.Click += new System.EventHandler(this.OnStaffLoanDetailClick);
             // 
             // recordedTableStatsMenuItem
             // 
             this.recordedTableStatsMenuItem.Name = "recordedTableStatsMenuItem";
             this.recordedTableStatsMenuItem.Size = new System.Drawing.Size(190, 22);
-            this.recordedTableStatsMenuItem.Text = "记录通过车台统计";
-            this.recordedTableStatsMenuItem.Click += new System.EventHandler(this.XaL9t5xHGV);
+            this.recordedTableStatsMenuItem.Text = "员工借款汇总统计";
+            this.recordedTableStatsMenuItem.Click += new System.EventHandler(this.OnStaffLoanSummaryClick);
             // 
             // customerSeparator2
             // 
@@ -1070,42 +1039,40 @@ namespace valvaLin
             this.pointsExchangeMenuItem.Name = "pointsExchangeMenuItem";
             this.pointsExchangeMenuItem.Size = new System.Drawing.Size(190, 22);
             this.pointsExchangeMenuItem.Text = "积分兑换";
-            this.pointsExchangeMenuItem.Click += new System.EventHandler(this.tho9oJfFkd);
             // 
             // dataImportMenuItem
             // 
             this.dataImportMenuItem.Name = "dataImportMenuItem";
             this.dataImportMenuItem.Size = new System.Drawing.Size(190, 22);
             this.dataImportMenuItem.Text = "数据导入";
-            this.dataImportMenuItem.Click += new System.EventHandler(this.nR0BqPoRg9);
+            this.dataImportMenuItem.Click += new System.EventHandler(this.OnImportStandaloneDatabaseClick);
             // 
             // customerRefreshMenuItem
             // 
             this.customerRefreshMenuItem.Name = "customerRefreshMenuItem";
             this.customerRefreshMenuItem.Size = new System.Drawing.Size(190, 22);
             this.customerRefreshMenuItem.Text = "刷新";
-            this.customerRefreshMenuItem.Click += new System.EventHandler(this.q2V9g70hrV);
+            this.customerRefreshMenuItem.Click += new System.EventHandler(this.OnRefreshClick);
             // 
             // signedTableStatsMenuItem
             // 
             this.signedTableStatsMenuItem.Name = "signedTableStatsMenuItem";
             this.signedTableStatsMenuItem.Size = new System.Drawing.Size(190, 22);
-            this.signedTableStatsMenuItem.Text = "签单车台统计";
-            this.signedTableStatsMenuItem.Click += new System.EventHandler(this.kwD9FxZTnR);
+            this.signedTableStatsMenuItem.Text = "内资明细统计";
+            this.signedTableStatsMenuItem.Click += new System.EventHandler(this.OnDomesticFundDetailClick);
             // 
             // customerItemMenuItem
             // 
             this.customerItemMenuItem.Name = "customerItemMenuItem";
             this.customerItemMenuItem.Size = new System.Drawing.Size(190, 22);
-            this.customerItemMenuItem.Text = "客户项";
-            this.customerItemMenuItem.Click += new System.EventHandler(this.f3K9w0aWRp);
+            this.customerItemMenuItem.Text = "客户设置";
+            this.customerItemMenuItem.Click += new System.EventHandler(this.OnCustomerSettingsClick);
             // 
             // bindCustomerWeChatMenuItem
             // 
             this.bindCustomerWeChatMenuItem.Name = "bindCustomerWeChatMenuItem";
             this.bindCustomerWeChatMenuItem.Size = new System.Drawing.Size(190, 22);
             this.bindCustomerWeChatMenuItem.Text = "绑定客户微信";
-            this.bindCustomerWeChatMenuItem.Click += new System.EventHandler(this.Tce9bHXtro);
             // 
             // customerSeparator3
             // 
@@ -1117,14 +1084,13 @@ namespace valvaLin
             this.printPreviewMenuItem.Name = "printPreviewMenuItem";
             this.printPreviewMenuItem.Size = new System.Drawing.Size(190, 22);
             this.printPreviewMenuItem.Text = "打印预览";
-            this.printPreviewMenuItem.Click += new System.EventHandler(this.T6Q9pAq32E);
             // 
             // tempCompensationStatsMenuItem
             // 
             this.tempCompensationStatsMenuItem.Name = "tempCompensationStatsMenuItem";
             this.tempCompensationStatsMenuItem.Size = new System.Drawing.Size(190, 22);
-            this.tempCompensationStatsMenuItem.Text = "游戏赔偿临时统计";
-            this.tempCompensationStatsMenuItem.Click += new System.EventHandler(this.een9V2Fxhm);
+            this.tempCompensationStatsMenuItem.Text = "其他收支明细统计";
+            this.tempCompensationStatsMenuItem.Click += new System.EventHandler(this.OnOtherIncomeExpenseDetailClick);
             // 
             // statisticsMenu
             // 
@@ -1145,8 +1111,8 @@ namespace valvaLin
             // 
             this.nineGridStatsMenuItem.Name = "nineGridStatsMenuItem";
             this.nineGridStatsMenuItem.Size = new System.Drawing.Size(141, 22);
-            this.nineGridStatsMenuItem.Text = "九宫统计";
-            this.nineGridStatsMenuItem.Click += new System.EventHandler(this.WsG9PPoA5K);
+            this.nineGridStatsMenuItem.Text = "账户余额统计";
+            this.nineGridStatsMenuItem.Click += new System.EventHandler(this.OnAccountBalanceStatsClick);
             // 
             // statisticsSeparator1
             // 
@@ -1157,29 +1123,29 @@ namespace valvaLin
             // 
             this.gameRoadmapMenuItem.Name = "gameRoadmapMenuItem";
             this.gameRoadmapMenuItem.Size = new System.Drawing.Size(141, 22);
-            this.gameRoadmapMenuItem.Text = "游戏路单";
-            this.gameRoadmapMenuItem.Click += new System.EventHandler(this.Syd9NwfrcX);
+            this.gameRoadmapMenuItem.Text = "账户综合统计";
+            this.gameRoadmapMenuItem.Click += new System.EventHandler(this.OnAccountSummaryStatsClick);
             // 
             // shiftChangeMenuItem
             // 
             this.shiftChangeMenuItem.Name = "shiftChangeMenuItem";
             this.shiftChangeMenuItem.Size = new System.Drawing.Size(141, 22);
-            this.shiftChangeMenuItem.Text = "换班";
-            this.shiftChangeMenuItem.Click += new System.EventHandler(this.RmW9RMT7Q2);
+            this.shiftChangeMenuItem.Text = "科目收支趋势分析";
+            this.shiftChangeMenuItem.Click += new System.EventHandler(this.OnSubjectIncomeTrendClick);
             // 
             // statisticsItemMenuItem
             // 
             this.statisticsItemMenuItem.Name = "statisticsItemMenuItem";
             this.statisticsItemMenuItem.Size = new System.Drawing.Size(141, 22);
-            this.statisticsItemMenuItem.Text = "统计项";
-            this.statisticsItemMenuItem.Click += new System.EventHandler(this.kkq9vDJqog);
+            this.statisticsItemMenuItem.Text = "科目分类统计";
+            this.statisticsItemMenuItem.Click += new System.EventHandler(this.OnSubjectCategoryStatsClick);
             // 
             // exitSystemMenuItem
             // 
             this.exitSystemMenuItem.Name = "exitSystemMenuItem";
             this.exitSystemMenuItem.Size = new System.Drawing.Size(141, 22);
             this.exitSystemMenuItem.Text = "退出系统";
-            this.exitSystemMenuItem.Click += new System.EventHandler(this.ML09Effm4S);
+            this.exitSystemMenuItem.Click += new System.EventHandler(this.OnExitClick);
             // 
             // statisticsSeparator2
             // 
@@ -1190,8 +1156,8 @@ namespace valvaLin
             // 
             this.gameStatsMenuItem.Name = "gameStatsMenuItem";
             this.gameStatsMenuItem.Size = new System.Drawing.Size(141, 22);
-            this.gameStatsMenuItem.Text = "游戏统计";
-            this.gameStatsMenuItem.Click += new System.EventHandler(this.ShM9QOSvAk);
+            this.gameStatsMenuItem.Text = "人员分类统计";
+            this.gameStatsMenuItem.Click += new System.EventHandler(this.OnPersonnelCategoryStatsClick);
             // 
             // liveMenu
             // 
@@ -1214,15 +1180,14 @@ namespace valvaLin
             // 
             this.liveItemOneMenuItem.Name = "liveItemOneMenuItem";
             this.liveItemOneMenuItem.Size = new System.Drawing.Size(196, 22);
-            this.liveItemOneMenuItem.Text = "直播项一";
-            this.liveItemOneMenuItem.Click += new System.EventHandler(this.amr9TME1ZX);
+            this.liveItemOneMenuItem.Text = "其他收入";
+            this.liveItemOneMenuItem.Click += new System.EventHandler(this.OnOtherIncomeClick);
             // 
             // otcRedeemMenuItem
             // 
             this.otcRedeemMenuItem.Name = "otcRedeemMenuItem";
             this.otcRedeemMenuItem.Size = new System.Drawing.Size(196, 22);
             this.otcRedeemMenuItem.Text = "OTC码兑现";
-            this.otcRedeemMenuItem.Click += new System.EventHandler(this.v5R96WHb6v);
             // 
             // liveSeparator1
             // 
@@ -1233,8 +1198,8 @@ namespace valvaLin
             // 
             this.liveItemTwoMenuItem.Name = "liveItemTwoMenuItem";
             this.liveItemTwoMenuItem.Size = new System.Drawing.Size(196, 22);
-            this.liveItemTwoMenuItem.Text = "直播项二";
-            this.liveItemTwoMenuItem.Click += new System.EventHandler(this.Ovf9d3FWuY);
+            this.liveItemTwoMenuItem.Text = "其他支出";
+            this.liveItemTwoMenuItem.Click += new System.EventHandler(this.OnOtherExpenseClick);
             // 
             // liveSeparator2
             // 
@@ -1246,35 +1211,30 @@ namespace valvaLin
             this.discountStatsMenuItem.Name = "discountStatsMenuItem";
             this.discountStatsMenuItem.Size = new System.Drawing.Size(196, 22);
             this.discountStatsMenuItem.Text = "优惠兑换统计";
-            this.discountStatsMenuItem.Click += new System.EventHandler(this.Aik91T27L6);
             // 
             // customerDiscountMenuItem
             // 
             this.customerDiscountMenuItem.Name = "customerDiscountMenuItem";
             this.customerDiscountMenuItem.Size = new System.Drawing.Size(196, 22);
             this.customerDiscountMenuItem.Text = "客户优惠兑换";
-            this.customerDiscountMenuItem.Click += new System.EventHandler(this.m0EkGuY0EQ);
             // 
             // prizeExchangeMenuItem
             // 
             this.prizeExchangeMenuItem.Name = "prizeExchangeMenuItem";
             this.prizeExchangeMenuItem.Size = new System.Drawing.Size(196, 22);
             this.prizeExchangeMenuItem.Text = "兑换彩品";
-            this.prizeExchangeMenuItem.Click += new System.EventHandler(this.Rww9i9yaHa);
             // 
             // liveItemThreeMenuItem
             // 
             this.liveItemThreeMenuItem.Name = "liveItemThreeMenuItem";
             this.liveItemThreeMenuItem.Size = new System.Drawing.Size(196, 22);
             this.liveItemThreeMenuItem.Text = "直播项三";
-            this.liveItemThreeMenuItem.Click += new System.EventHandler(this.i1A99hMofV);
             // 
             // agentExitMenuItem
             // 
             this.agentExitMenuItem.Name = "agentExitMenuItem";
             this.agentExitMenuItem.Size = new System.Drawing.Size(196, 22);
             this.agentExitMenuItem.Text = "经纪人退出";
-            this.agentExitMenuItem.Click += new System.EventHandler(this.jB99kjuC70);
             // 
             // weChatMenu
             // 
@@ -1295,14 +1255,12 @@ namespace valvaLin
             this.marketerMenuItem.Name = "marketerMenuItem";
             this.marketerMenuItem.Size = new System.Drawing.Size(141, 22);
             this.marketerMenuItem.Text = "营销员";
-            this.marketerMenuItem.Click += new System.EventHandler(this.a5v9Bs4jqB);
             // 
             // gameFloatStatsMenuItem
             // 
             this.gameFloatStatsMenuItem.Name = "gameFloatStatsMenuItem";
             this.gameFloatStatsMenuItem.Size = new System.Drawing.Size(141, 22);
             this.gameFloatStatsMenuItem.Text = "游戏浮动统计";
-            this.gameFloatStatsMenuItem.Click += new System.EventHandler(this.DED9GtNKBE);
             // 
             // weChatSeparator1
             // 
@@ -1314,14 +1272,12 @@ namespace valvaLin
             this.liveAccountMenuItem.Name = "liveAccountMenuItem";
             this.liveAccountMenuItem.Size = new System.Drawing.Size(141, 22);
             this.liveAccountMenuItem.Text = "直播帐户";
-            this.liveAccountMenuItem.Click += new System.EventHandler(this.SJv9MZgDo5);
             // 
             // bankerGrabStatsMenuItem
             // 
             this.bankerGrabStatsMenuItem.Name = "bankerGrabStatsMenuItem";
             this.bankerGrabStatsMenuItem.Size = new System.Drawing.Size(141, 22);
             this.bankerGrabStatsMenuItem.Text = "抢庄统计";
-            this.bankerGrabStatsMenuItem.Click += new System.EventHandler(this.BeH9YjCw7V);
             // 
             // weChatSeparator2
             // 
@@ -1332,8 +1288,8 @@ namespace valvaLin
             // 
             this.weChatItemMenuItem.Name = "weChatItemMenuItem";
             this.weChatItemMenuItem.Size = new System.Drawing.Size(141, 22);
-            this.weChatItemMenuItem.Text = "微信项";
-            this.weChatItemMenuItem.Click += new System.EventHandler(this.XGj9yufRGh);
+            this.weChatItemMenuItem.Text = "测试";
+            this.weChatItemMenuItem.Click += new System.EventHandler(this.OnOpenTestDialogClick);
             // 
             // reserveFundMenu
             // 
@@ -1349,22 +1305,21 @@ namespace valvaLin
             // 
             this.reserveFundRecordMenuItem.Name = "reserveFundRecordMenuItem";
             this.reserveFundRecordMenuItem.Size = new System.Drawing.Size(164, 22);
-            this.reserveFundRecordMenuItem.Text = "备用金记录";
-            this.reserveFundRecordMenuItem.Click += new System.EventHandler(this.zIfkz6E2uh);
+            this.reserveFundRecordMenuItem.Text = "员工借款";
+            this.reserveFundRecordMenuItem.Click += new System.EventHandler(this.OnStaffLoanClick);
             // 
             // turnoverEditMenuItem
             // 
             this.turnoverEditMenuItem.Name = "turnoverEditMenuItem";
             this.turnoverEditMenuItem.Size = new System.Drawing.Size(164, 22);
-            this.turnoverEditMenuItem.Text = "营业额修改";
-            this.turnoverEditMenuItem.Click += new System.EventHandler(this.WIM94snTxe);
+            this.turnoverEditMenuItem.Text = "报账还款";
+            this.turnoverEditMenuItem.Click += new System.EventHandler(this.OnReimbursementRepaymentClick);
             // 
             // ledgerMenuItem
             // 
             this.ledgerMenuItem.Name = "ledgerMenuItem";
             this.ledgerMenuItem.Size = new System.Drawing.Size(164, 22);
             this.ledgerMenuItem.Text = "登记台帐";
-            this.ledgerMenuItem.Click += new System.EventHandler(this.wAN9Xg4upF);
             // 
             // printServiceMenu
             // 
@@ -1386,36 +1341,36 @@ namespace valvaLin
             this.refreshPrintServiceMenuItem.Name = "refreshPrintServiceMenuItem";
             this.refreshPrintServiceMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F1;
             this.refreshPrintServiceMenuItem.Size = new System.Drawing.Size(163, 22);
-            this.refreshPrintServiceMenuItem.Text = "刷新打印服务";
-            this.refreshPrintServiceMenuItem.Click += new System.EventHandler(this.BS49uZ99wi);
+            this.refreshPrintServiceMenuItem.Text = "帮助";
+            this.refreshPrintServiceMenuItem.Click += new System.EventHandler(this.OnHelpClick);
             // 
             // switchUserMenuItem
             // 
             this.switchUserMenuItem.Name = "switchUserMenuItem";
             this.switchUserMenuItem.Size = new System.Drawing.Size(163, 22);
-            this.switchUserMenuItem.Text = "切换用户";
-            this.switchUserMenuItem.Click += new System.EventHandler(this.U6w9HySimJ);
+            this.switchUserMenuItem.Text = "软件更新";
+            this.switchUserMenuItem.Click += new System.EventHandler(this.OnSoftwareUpdateClick);
             // 
             // compensationReserveMenuItem
             // 
             this.compensationReserveMenuItem.Name = "compensationReserveMenuItem";
             this.compensationReserveMenuItem.Size = new System.Drawing.Size(163, 22);
-            this.compensationReserveMenuItem.Text = "赔偿备用金";
-            this.compensationReserveMenuItem.Click += new System.EventHandler(this.xPE9eE50El);
+            this.compensationReserveMenuItem.Text = "注册";
+            this.compensationReserveMenuItem.Click += new System.EventHandler(this.OnRegisterClick);
             // 
             // positionRecordMenuItem
             // 
             this.positionRecordMenuItem.Name = "positionRecordMenuItem";
             this.positionRecordMenuItem.Size = new System.Drawing.Size(163, 22);
-            this.positionRecordMenuItem.Text = "头寸记录";
-            this.positionRecordMenuItem.Click += new System.EventHandler(this.Yiq9zqUiI2);
+            this.positionRecordMenuItem.Text = "留言反馈";
+            this.positionRecordMenuItem.Click += new System.EventHandler(this.OnFeedbackClick);
             // 
             // positionMenuItem
             // 
             this.positionMenuItem.Name = "positionMenuItem";
             this.positionMenuItem.Size = new System.Drawing.Size(163, 22);
-            this.positionMenuItem.Text = "头寸";
-            this.positionMenuItem.Click += new System.EventHandler(this.WGoBJSK95b);
+            this.positionMenuItem.Text = "了解正式版";
+            this.positionMenuItem.Click += new System.EventHandler(this.OnLearnFullVersionClick);
             // 
             // printServiceSeparator1
             // 
@@ -1427,7 +1382,7 @@ namespace valvaLin
             this.aboutMenuItem.Name = "aboutMenuItem";
             this.aboutMenuItem.Size = new System.Drawing.Size(163, 22);
             this.aboutMenuItem.Text = "关于";
-            this.aboutMenuItem.Click += new System.EventHandler(this.FP39rWj8S3);
+            this.aboutMenuItem.Click += new System.EventHandler(this.OnAboutClick);
             // 
             // workPanelMenuItem
             // 
@@ -1435,7 +1390,6 @@ namespace valvaLin
             this.workPanelMenuItem.Size = new System.Drawing.Size(163, 22);
             this.workPanelMenuItem.Text = "工作面板";
             this.workPanelMenuItem.Visible = false;
-            this.workPanelMenuItem.Click += new System.EventHandler(this.JH1Bcvmkju);
             // 
             // Main
             // 

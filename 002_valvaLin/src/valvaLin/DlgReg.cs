@@ -742,6 +742,13 @@ namespace valvaLin
         }
 
         /// <summary>
+        /// 构造前的准备：原为基类构造函数的转发，C# 已隐式调用
+        /// </summary>
+        internal static void PrepareForm(object form)
+        {
+        }
+
+        /// <summary>
         /// 显示模态对话框
         /// </summary>
         /// <param name="form"></param>

@@ -11,7 +11,7 @@ using DevExpress.Utils;
 
 using ZalneNex.Utility;
 using DevExpress.XtraBars;
-using AboutDialog;
+using zalleRen.Forms;
 
 namespace valvaLin
 {
@@ -138,9 +138,9 @@ namespace valvaLin
                         oPerfmonStopwatch.Stop();
                         Console.WriteLine("Time1:" + oPerfmonStopwatch.ElapsedMilliseconds);
 
-                        if (e.m_returnType == ReturnTypeValue.cetYes)
+                        if (e.m_returnType == ExecuteReturnType.ReturnData)
                         {
-                            netServer.Write(e.m_tcpInfo, CmdExecuteType.cetSaveBill,
+                            netServer.SendExecuteReturnCommand(e.m_tcpInfo, CmdExecuteType.cetSaveBill,
                                 e.m_nOrderNo, System.BitConverter.GetBytes(nRow));
                         }
                         break;

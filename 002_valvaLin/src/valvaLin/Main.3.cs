@@ -17,8 +17,6 @@ namespace valvaLin
     /// </summary>
     public partial class Main : DevExpress.XtraEditors.XtraForm
     {
-        delegate void ConnectEventHandler(NetConnect.Net.ConnectEventType e, NetConnect.Net.TcpInfo o);
-
         private void LoadLogGrid()
         {
             this.clientCountLabel.Text = "请配置服务器";
@@ -246,7 +244,7 @@ namespace valvaLin
             var nServerPort = Convert.ToInt32(serverPortEdit.Value);
             // A port already held by this server's own running listener counts as usable, because
             // the trial bind below would fail on it.
-            if (netServer.IsRunning && netServer.Port == nServerPort)
+            if (netServer.IsListening && netServer.Port == nServerPort)
                 bCanUse = true;
 
             if (!bCanUse)
@@ -300,7 +298,7 @@ namespace valvaLin
                 oConnString.UserID = sUser;
                 oConnString.Password = sPSWD;
 
-                using (SqlConnection myConn = new SqlConnection(oConnString.ConnectionString))
+                using (System.Data.Common.DbConnection myConn = Stubs.SqlServer.Server.Connect(oConnString.ConnectionString))
                 {
                     // Opening and disposing the connection at once only proves the login and
                     // database are reachable; nothing is queried.

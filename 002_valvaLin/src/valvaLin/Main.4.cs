@@ -416,7 +416,7 @@ namespace valvaLin {
             startTipItem.Text = ResolveItem(57922);
             startTip.Items.Add(startTipItem);
             this.startButton.SuperTip = startTip;
-            this.startButton.ItemClick += new ItemClickEventHandler(this.OnStartItemClicked);
+            this.startButton.ItemClick += new ItemClickEventHandler(this.OnRegisterClicked);
             // homeButton
             this.homeButton.Caption = ResolveItem(57976);
             this.homeButton.Glyph = (Image)resources.GetObject(ResolveItem(57984));
@@ -1176,7 +1176,7 @@ namespace valvaLin {
             this.showMenuItem.Name = ResolveItem(63776);
             this.showMenuItem.Size = new Size(116, 22);
             this.showMenuItem.Text = ResolveItem(63790);
-            this.showMenuItem.Click += new EventHandler(this.OnShowMenuItemClicked);
+            this.showMenuItem.Click += new EventHandler(this.OnRestoreWindow);
             // trayMenuSeparator
             this.trayMenuSeparator.Name = ResolveItem(63806);
             this.trayMenuSeparator.Size = new Size(113, 6);

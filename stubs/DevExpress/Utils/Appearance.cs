@@ -7,13 +7,11 @@ namespace DevExpress.Utils
     public enum DefaultBoolean { True, False, Default }
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum WordWrap { Default, Wrap, NoWrap }
 
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
-        public WordWrap WordWrap { get; set; }
     }
 
     public class AppearanceOptions
@@ -21,7 +19,6 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseImage { get; set; }
         public bool UseTextOptions { get; set; }
     }
@@ -34,10 +31,7 @@ namespace DevExpress.Utils
         Color foreColor, backColor;
         public Color ForeColor { get { return foreColor; } set { foreColor = value; OnChanged(); } }
         public Color BackColor { get { return backColor; } set { backColor = value; OnChanged(); } }
-        public Color BackColor2 { get; set; }
-        public Color BorderColor { get; set; }
         public Image Image { get; set; }
-        public ContentAlignment ImageAlign { get; set; }
         public TextOptions TextOptions { get; } = new TextOptions();
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
@@ -47,7 +41,7 @@ namespace DevExpress.Utils
         {
             if (font != null) c.Font = font;
             if (!foreColor.IsEmpty) c.ForeColor = foreColor;
-            if (!backColor.IsEmpty) c.BackColor = backColor;
+            if (!backColor.IsEmpty) try { c.BackColor = backColor; } catch (ArgumentException) { } // 有的控件不支持透明背景
         }
     }
 

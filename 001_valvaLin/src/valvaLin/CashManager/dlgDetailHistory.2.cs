@@ -9,9 +9,7 @@ namespace valvaLin.CashManager
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid.Columns;
     using ZalneNex;
-    using ZalneNex.Exten;
     using ZalneNex.Interface;
-    using ZalneNex.SqliteDAO;
     using global::valvaLin.Data;
     using WeifenLuo.WinFormsUI.Docking;
     using valvaLin.Report;
@@ -24,22 +22,22 @@ namespace valvaLin.CashManager
         /// <returns>过滤条件</returns>
         private string GetFilterText( )
         {
-            string value = (string)G96aaimyifPH6O7fpdyi( NomjC9mDpoY2CkoCH2f5( gridLookUpEdit查询值 ) );
+            string value = (string)ToText( GetEditValue( gridLookUpEdit查询值 ) );
             // When the lookup shows the same text as its null-value prompt, treat it as no input
             // so the prompt text is never used as a filter value.
-            if( jDHYC2mySp1VGWnqHXyB( value, m8qGF4myY57GZDTy0wWL( gridLookUpEdit查询值.Properties ) ) )
+            if( TextEquals( value, GetNullText( gridLookUpEdit查询值.Properties ) ) )
                 value = "";
             // An empty value yields an empty filter, leaving the grid unfiltered.
-            if( zYk3qsmy8PvJ1QOtSuND( value ) )
+            if( string.IsNullOrEmpty( value ) )
                 return value;
 
             string filter = "";
             // A selected category narrows the filter to that single column; the key of the
             // selected item is used as the column name.
-            if( fhYg9DmyOgxAFPcKakuY( YRrS2LXiUE ) >= 0 )
+            if( GetSelectedIndex( comboBoxEdit1 ) >= 0 )
             {
-                ItemKeyValue<string, string> cbeEvent = YRrS2LXiUE.SelectedItem as ItemKeyValue<string, string>;
-                filter = (string)S5YI2SmysJioUZ8FvWuI( GetString( 17510 ), cbeEvent.Key, value );
+                ItemKeyValue<string, string> cbeEvent = comboBoxEdit1.SelectedItem as ItemKeyValue<string, string>;
+                filter = (string)string.Format( GetString( 17510 ), cbeEvent.Key, value );
                 return filter;
             }
 
@@ -57,11 +55,11 @@ namespace valvaLin.CashManager
                 GetString( 17446 ) };
             foreach( string column in columns )
             {
-                filter = (string)YlQo6wmDXikRgSf84UMU( filter, S5YI2SmysJioUZ8FvWuI( GetString( 17576 ), column, value ) );
+                filter = (string)string.Concat( filter, string.Format( GetString( 17576 ), column, value ) );
             }
             // Each appended condition carries a trailing three-character joiner, so the last three
             // characters are dropped to leave a well-formed expression.
-            filter = (string)dkd3qDmye5tq9dGy3Jwv( filter, 3 );
+            filter = (string)SubstringFrom( filter, 3 );
             return filter;
         }
 
@@ -84,7 +82,7 @@ namespace valvaLin.CashManager
             DataTable query = Cache.ReportDAO.Summarize( dlg.ID as string );
             if( query == null )
                 return;
-            this.waUaYDfZkS.SetDataTable( query );
+            SetDataTable( query );
             // Runs after the table is bound, on the same table object, so the named fields are
             // adjusted in what the grid displays.
             ThisPublic.SetDtFieldNull( query, new string[] { GetString( 11032 ), GetString( 10294 ), GetString( 10260 ) } );
@@ -99,16 +97,16 @@ namespace valvaLin.CashManager
         {
             // With no category selected the lookup is cleared and reset so stale values from the
             // previous category cannot be picked.
-            if( OHKSipmyZ95f7RslVTUI( YRrS2LXiUE ) == null )
+            if( GetComboSelectedItem( comboBoxEdit1 ) == null )
             {
-                E7MTvhmyvBOMwc7aZTOb( gridLookUpEdit查询值 );
-                mZZaQQmyNmAA9rFWSLfv( gridLookUpEdit查询值 );
+                ResetLookUp( gridLookUpEdit查询值 );
+                NothingQuery( gridLookUpEdit查询值 );
                 return;
             }
-            if( fhYg9DmyOgxAFPcKakuY( YRrS2LXiUE ) < 0 )
+            if( GetSelectedIndex( comboBoxEdit1 ) < 0 )
                 return;
 
-            ItemKeyValue<string, string> cbeEvent = YRrS2LXiUE.SelectedItem as ItemKeyValue<string, string>;
+            ItemKeyValue<string, string> cbeEvent = comboBoxEdit1.SelectedItem as ItemKeyValue<string, string>;
             string key = cbeEvent.Key;
             if( key == null )
                 return;
@@ -117,33 +115,33 @@ namespace valvaLin.CashManager
             // category never mix with the new list.
             if( key == GetString( 17354 ) )
             {
-                E7MTvhmyvBOMwc7aZTOb( gridLookUpEdit查询值 );
-                ao5bfymyQ6E5DKf4gTJa( gridLookUpEdit查询值, false, true, false );
+                ResetLookUp( gridLookUpEdit查询值 );
+                QueryCustomers( gridLookUpEdit查询值, false, true, false );
             }
             else if( key == GetString( 17378 ) )
             {
-                E7MTvhmyvBOMwc7aZTOb( gridLookUpEdit查询值 );
-                bBSGvsmy6WasqKBTRdOi( gridLookUpEdit查询值, false, true, false );
+                ResetLookUp( gridLookUpEdit查询值 );
+                QueryAccounts( gridLookUpEdit查询值, false, true, false );
             }
             else if( key == GetString( 17402 ) )
             {
-                E7MTvhmyvBOMwc7aZTOb( gridLookUpEdit查询值 );
-                j877q1myjUHk1hgCq87Z( gridLookUpEdit查询值, SubjectType.全部科目, false, true, false );
+                ResetLookUp( gridLookUpEdit查询值 );
+                QuerySubjects( gridLookUpEdit查询值, SubjectType.全部科目, false, true, false );
             }
             else if( key == GetString( 17422 ) )
             {
-                E7MTvhmyvBOMwc7aZTOb( gridLookUpEdit查询值 );
-                NyG7mqmyMFws015Npe1Y( gridLookUpEdit查询值, false, true, false );
+                ResetLookUp( gridLookUpEdit查询值 );
+                QueryPayTypes( gridLookUpEdit查询值, false, true, false );
             }
             else if( key == GetString( 17030 ) || key == GetString( 17466 ) || key == GetString( 17488 ) || key == GetString( 17568 ) )
             {
-                E7MTvhmyvBOMwc7aZTOb( gridLookUpEdit查询值 );
-                fIm2QFmydvQgwxtLCnpc( gridLookUpEdit查询值, false, true, false );
+                ResetLookUp( gridLookUpEdit查询值 );
+                QueryEmployees( gridLookUpEdit查询值, false, true, false );
             }
             else if( key == GetString( 17446 ) )
             {
-                E7MTvhmyvBOMwc7aZTOb( gridLookUpEdit查询值 );
-                iPgEb9my0kHbG9Pxexmc( gridLookUpEdit查询值, false, true, false );
+                ResetLookUp( gridLookUpEdit查询值 );
+                QueryVouchers( gridLookUpEdit查询值, false, true, false );
             }
         }
 
@@ -156,7 +154,7 @@ namespace valvaLin.CashManager
         private void gridLookUpEdit查询值_EditValueChanged( object sender, EventArgs e )
         {
             // Any change of the lookup value re-applies the filter immediately.
-            this.n68alxsxww( );
+            ApplyFilter( );
         }
         #endregion
 

@@ -301,7 +301,6 @@ namespace valvaLin.CashManager
 			this.menuItem14.ShortcutKeys = ((Keys)((Keys.Control | Keys.C)));
 			this.menuItem14.Size = new Size(161, 22);
 			this.menuItem14.Text = "";
-			this.menuItem14.Click += new EventHandler(this.menuItem14_Click);
 			// 
 			// menuItem15
 			// 
@@ -309,21 +308,18 @@ namespace valvaLin.CashManager
 			this.menuItem15.ShortcutKeys = Keys.Insert;
 			this.menuItem15.Size = new Size(161, 22);
 			this.menuItem15.Text = "";
-			this.menuItem15.Click += new EventHandler(this.menuItem15_Click);
 			// 
 			// menuItem16
 			// 
 			this.menuItem16.Name = "";
 			this.menuItem16.Size = new Size(161, 22);
 			this.menuItem16.Text = "";
-			this.menuItem16.Click += new EventHandler(this.menuItem16_Click);
 			// 
 			// menuItem17
 			// 
 			this.menuItem17.Name = "";
 			this.menuItem17.Size = new Size(161, 22);
 			this.menuItem17.Text = "";
-			this.menuItem17.Click += new EventHandler(this.menuItem17_Click);
 			// 
 			// gridView
 			// 
@@ -737,5 +733,61 @@ namespace valvaLin.CashManager
 			((ISupportInitialize)(this.comboBoxEdit2.Properties)).EndInit();
 			this.ResumeLayout(false);
 		}
+	
+
+		private SimpleButton buttonQuery;
+		private CheckEdit checkEdit1;
+		private CheckEdit checkEdit10;
+		private CheckEdit checkEdit11;
+		private CheckEdit checkEdit12;
+		private CheckEdit checkEdit13;
+		private CheckEdit checkEdit2;
+		private CheckEdit checkEdit3;
+		private CheckEdit checkEdit4;
+		private CheckEdit checkEdit5;
+		private CheckEdit checkEdit6;
+		private CheckEdit checkEdit7;
+		private CheckEdit checkEdit8;
+		private CheckEdit checkEdit9;
+		private ComboBoxEdit comboBoxEdit1;
+		private ComboBoxEdit comboBoxEdit2;
+		private ContextMenuStrip contextMenuStrip;
+		private DateEdit dateEdit1;
+		private DateEdit dateEdit2;
+		private GridControl gridControl;
+		private GridView gridLookUpEditView;
+		private GridLookUpEdit gridLookUpEdit查询值;
+		private GridView gridView;
+		private LabelControl labelControl1;
+		private LabelControl labelControl2;
+		private LabelControl labelControl3;
+		private LabelControl labelControl4;
+		private LabelControl labelControl5;
+		private ToolStripMenuItem menuItem1;
+		private ToolStripMenuItem menuItem10;
+		private ToolStripMenuItem menuItem11;
+		private ToolStripMenuItem menuItem12;
+		private ToolStripMenuItem menuItem13;
+		private ToolStripMenuItem menuItem14;
+		private ToolStripMenuItem menuItem15;
+		private ToolStripMenuItem menuItem16;
+		private ToolStripMenuItem menuItem17;
+		private ToolStripMenuItem menuItem2;
+		private ToolStripMenuItem menuItem3;
+		private ToolStripMenuItem menuItem4;
+		private ToolStripMenuItem menuItem5;
+		private ToolStripMenuItem menuItem6;
+		private ToolStripMenuItem menuItem7;
+		private ToolStripMenuItem menuItem8;
+		private ToolStripMenuItem menuItem9;
+		private PanelControl panelOptions;
+		private PanelControl panelQuery;
+		private ToolStripSeparator toolStripSeparator1;
+		private ToolStripSeparator toolStripSeparator2;
+		private ToolStripSeparator toolStripSeparator3;
+		private ToolStripSeparator toolStripSeparator4;
+		private ToolStripSeparator toolStripSeparator5;
+		private ToolStripSeparator toolStripSeparator6;
+		private ToolStripSeparator toolStripSeparator7;
 	}
 }

@@ -87,14 +87,6 @@ namespace valvaLin.CashManager
             ((Form)e).ClientSize = f;
             return;
         }
-        /// <summary>
-        /// Returns the control collection as object, so callers have to cast it back to
-        /// Control.ControlCollection before adding children.
-        /// </summary>
-        internal static object GetControls(object e)
-        {
-            return ((Control)e).Controls;
-        }
         internal static void SetFormBorderStyle(object e, FormBorderStyle f)
         {
             ((Form)e).FormBorderStyle = f;
@@ -125,11 +117,6 @@ namespace valvaLin.CashManager
         internal static void SetFormMinimizeBox(object e, bool f)
         {
             ((Form)e).MinimizeBox = f;
-            return;
-        }
-        internal static void SetControlName(object e, object f)
-        {
-            ((Control)e).Name = (string)f;
             return;
         }
         internal static void SetFormStartPosition(object e, FormStartPosition f)

@@ -475,7 +475,7 @@ namespace valvaLin.CashManager {
         /// array must be a GridColumn[] at run time.
         /// </summary>
         internal static void ConfigureGridView(object view, bool first, bool second, bool third, object columns) {
-            DevFunc.InitGrid((GridView)view, first, second, third, (GridColumn[])columns);
+            valvaLin.Data.DevFunc.InitGrid((GridView)view, first, second, third, (GridColumn[])columns);
         }
 
         /// <summary>

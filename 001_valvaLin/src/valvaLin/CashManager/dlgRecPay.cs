@@ -11,9 +11,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Controls;
 
-using ZalneNex.Loader;
 
-using ZalneNex.Sql;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
 using WeifenLuo.WinFormsUI.Docking;

@@ -12,7 +12,6 @@ using ZalneNex.Dev.DevForm;
 
 using valvaLin.Data;
 using valvaLin.Data.Model;
-using valvaLin.Entity;
 using valvaLin.Help;
 using valvaLin.Temp;
 using valvaLin.TempInstance;

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 
 using ZalneNex;
 using ZalneNex.Db;
-using ZalneNex.Reg; 
 using ZalneNex.Dev;
 
 using valvaLin.Data;

@@ -10,8 +10,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 
-using DLibrary;
-using DLibrary.MdiUi;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 

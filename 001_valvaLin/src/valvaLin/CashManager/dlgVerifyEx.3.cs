@@ -19,9 +19,9 @@ namespace valvaLin.CashManager
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void wt9ZmvqvAW(object e, EventArgs f)
         {
-            // When M1IDx9mFfAreODXLGfe7 returns true the handler does nothing at all: no message,
+            // When ShowDisconnect returns true the handler does nothing at all: no message,
             // no check and no change.
-            if (M1IDx9mFfAreODXLGfe7())
+            if (ShowDisconnect())
             {
                 return;
             }
@@ -31,45 +31,45 @@ namespace valvaLin.CashManager
             bool fromButton = e == (object)fKUtO2hTX6;
             // The grid's data source has to be a DataTable; any other source, or none, is reported
             // as a message naming the current action, and nothing is changed.
-            DataTable table = HYi1ECmFm5xesqhDarpL(EfmZp0RlmL) as DataTable;
+            DataTable table = GetGridDataSource(EfmZp0RlmL) as DataTable;
             if (table == null)
             {
-                YFAsRcmFGuaeML90FDJp(m3DZRLmNv09yYOENJB8u(WnNSofmUXKE8Dv3oMIOT(165752), fromButton ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784)));
+                ShowErrorMessage(FormatText(WnNSofmUXKE8Dv3oMIOT(165752), fromButton ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784)));
                 return;
             }
-            // Nothing is asked or changed unless FW8UjGmF6TiRUNg4KYMx returns true for the main
+            // Nothing is asked or changed unless DoCheckTrial returns true for the main
             // window.
-            if (!FW8UjGmF6TiRUNg4KYMx(Main.Instance))
+            if (!DoCheckTrial(Main.Instance))
             {
                 return;
             }
             // The user must confirm the action by name before any row is touched; declining leaves
             // all data as it was.
-            if (!ngEuTbmFskQM13CQKvE2(m3DZRLmNv09yYOENJB8u(WnNSofmUXKE8Dv3oMIOT(165792), fromButton ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784))))
+            if (!AskQuestion(FormatText(WnNSofmUXKE8Dv3oMIOT(165792), fromButton ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784))))
             {
                 return;
             }
             int count = 0;
-            // The loop runs over every row returned by HlkO6JmNXO6v6y8IlsN8, not only the rows the
+            // The loop runs over every row returned by GetTableRows, not only the rows the
             // grid filter shows, so a ticked row hidden by the current filter is still processed.
-            foreach (DataRow row in (IEnumerable)HlkO6JmNXO6v6y8IlsN8(table))
+            foreach (DataRow row in (IEnumerable)GetTableRows(table))
             {
                 // The id is read before the selection check, so every row must hold a value in
                 // this column that unboxes to int, even unticked rows; a DBNull or other type
                 // throws here.
-                int id = (int)N5nYMXmNBUtY7oUvd2J8(row, WnNSofmUXKE8Dv3oMIOT(17328));
-                // The selection cell is passed through i9WnG4mFjMQxIfq8o9ry with false as the
+                int id = (int)GetRowValue(row, WnNSofmUXKE8Dv3oMIOT(17328));
+                // The selection cell is passed through IsNullValue with false as the
                 // second argument before the cast to bool, so the cast never sees anything but the
                 // helper's result.
-                bool selected = (bool)i9WnG4mFjMQxIfq8o9ry(N5nYMXmNBUtY7oUvd2J8(row, WnNSofmUXKE8Dv3oMIOT(165470)), (object)false);
+                bool selected = (bool)IsNullValue(GetRowValue(row, WnNSofmUXKE8Dv3oMIOT(165470)), (object)false);
                 if (!selected)
                 {
                     continue;
                 }
                 // Operation type and state are read only for ticked rows, and are cast directly; a
                 // null or differently typed value in a ticked row throws and ends the whole loop.
-                OperType operType = (OperType)N5nYMXmNBUtY7oUvd2J8(row, WnNSofmUXKE8Dv3oMIOT(25034));
-                int state = (int)N5nYMXmNBUtY7oUvd2J8(row, WnNSofmUXKE8Dv3oMIOT(99116));
+                OperType operType = (OperType)GetRowValue(row, WnNSofmUXKE8Dv3oMIOT(25034));
+                int state = (int)GetRowValue(row, WnNSofmUXKE8Dv3oMIOT(99116));
                 // e3rtoXeHQU pairs an operation type with a flag value. A row is acted on only
                 // when its type appears in this list. If the type appears in several entries, each
                 // matching entry is tested, so one row can be processed, and counted, more than
@@ -89,11 +89,11 @@ namespace valvaLin.CashManager
                         : (pair.Value == 0 && state == 1);
                     if (allowed)
                     {
-                        // Each allowed row is passed to UR4yc4mFMGAOfE1Ab5up with its type, id and
+                        // Each allowed row is passed to VerifyBill with its type, id and
                         // the action flag. No exception is caught here, so a failure partway
                         // leaves earlier rows already processed while the count, the message and
                         // the refresh below never happen.
-                        UR4yc4mFMGAOfE1Ab5up(operType, id, fromButton);
+                        VerifyBill(operType, id, fromButton);
                         count++;
                     }
                 }
@@ -104,14 +104,14 @@ namespace valvaLin.CashManager
             {
                 return;
             }
-            iv0sCjmFh8DdFNQWM5l7();
+            PlayOKSound();
             // The result message is built from a format string, the action word and the number of
             // rows handled. For example, three qualifying rows give a count of 3 in the text.
-            d6SKo2mFd1d5kP7JbIql(VoWtaLmNYNUwyOjyYNMl(WnNSofmUXKE8Dv3oMIOT(165824), fromButton ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784), (object)count));
+            MsgSuccess(FormatText(WnNSofmUXKE8Dv3oMIOT(165824), fromButton ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784), (object)count));
             // The data is reloaded only after at least one row changed, so the grid shows the new
             // states and drops the old ticks.
             RefreshTheData(null, EventArgs.Empty);
-            iGCyVomFtocyHw9lwwe6(Main.Instance, this);
+            RefreshMain(Main.Instance, this);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void I62Z0HsR1L(object e, EventArgs f)
@@ -120,14 +120,14 @@ namespace valvaLin.CashManager
             // The exclusive or applies a filter only when exactly one of the two checkboxes is
             // ticked. With both ticked or both clear the filter stays empty and every row is
             // shown.
-            if (muyZjpmFHNliyjLh8xy1(jwOths0sEK) ^ muyZjpmFHNliyjLh8xy1(Owat2qjWlk))
+            if (IsChecked(jwOths0sEK) ^ IsChecked(Owat2qjWlk))
             {
                 // The ticked checkbox chooses the value placed into the filter format string.
-                filter = (string)m3DZRLmNv09yYOENJB8u(WnNSofmUXKE8Dv3oMIOT(165856), muyZjpmFHNliyjLh8xy1(jwOths0sEK) ? WnNSofmUXKE8Dv3oMIOT(161086) : WnNSofmUXKE8Dv3oMIOT(134338));
+                filter = (string)FormatText(WnNSofmUXKE8Dv3oMIOT(165856), IsChecked(jwOths0sEK) ? WnNSofmUXKE8Dv3oMIOT(161086) : WnNSofmUXKE8Dv3oMIOT(134338));
             }
             // The reload is always run, including with an empty filter, so clearing a checkbox
             // also restores the unfiltered list.
-            xiqBRhmF0aBPVBQK3Jkr(true, t3yZC6ZL6r, WnNSofmUXKE8Dv3oMIOT(134286), filter);
+            SetFilterInfo(true, t3yZC6ZL6r, WnNSofmUXKE8Dv3oMIOT(134286), filter);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void da4Rx5mUiJhVEvFG8oG9(object e)
@@ -141,7 +141,7 @@ namespace valvaLin.CashManager
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void JJx6AFmUY43miXiiHMEw(object e, bool f)
         {
-            ((System.Windows.Forms.Form)e).Dispose(f);
+            ((dlgVerifyEx)e).Dispose(f);
         }
         /// <summary>
         /// Always returns true.

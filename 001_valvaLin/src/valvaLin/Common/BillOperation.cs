@@ -90,7 +90,7 @@ internal partial class BillOperation
       // The row handle is saved before the delete so focus can return to the same position after
       // the views reload.
       int focusedRowHandle = columnView.FocusedRowHandle;
-      DataRow row = DevFunc.GetCurrentDataRow((GridView)view);
+      DataRow row = valvaLin.Data.DevFunc.GetCurrentDataRow((GridView)view);
       if (row == null)
       {
          return false;
@@ -198,6 +198,12 @@ internal partial class BillOperation
    {
       BpBWp0Bn163HSfRg5y.XX1Rp0oooTXsPCELrX.KIdKr5CzKu39v();
       h09pfgEAUf2ZDljqcZlq(this);
+   }
+
+   // 混淆器放在构造里的基类构造调用（object 的构造不做任何事）
+   private static void h09pfgEAUf2ZDljqcZlq(
+      object o)
+   {
    }
 
    private static string GetString(

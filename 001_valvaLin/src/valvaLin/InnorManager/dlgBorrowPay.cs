@@ -568,7 +568,6 @@ namespace valvaLin.InnorManager
             this.buttonVerify.SuperTip = superToolTip10;
             this.buttonVerify.TabIndex = 5;
             this.buttonVerify.Text = DecryptString(35644);
-            this.buttonVerify.Click += new EventHandler(this.buttonVerify_Click);
 
             this.AutoScaleDimensions = new SizeF(7F, 14F);
             this.AutoScaleMode = AutoScaleMode.Font;
@@ -621,5 +620,58 @@ namespace valvaLin.InnorManager
             ((ISupportInitialize)(this.textEdit备注.Properties)).EndInit();
             this.ResumeLayout(false);
         }
+    
+
+        private BarDockControl barDockControlBottom;
+        private BarDockControl barDockControlLeft;
+        private BarDockControl barDockControlRight;
+        private BarDockControl barDockControlTop;
+        private BarListItem barListItem1;
+        private BarManager barManager1;
+        private BarStaticItem barStaticItem1;
+        private BarStaticItem barStaticItem2;
+        private BarStaticItem barStaticItem3;
+        private BarStaticItem barStaticItem4;
+        private Bar barStatus;
+        private SimpleButton buttonExit;
+        private SimpleButton buttonPrint;
+        private SimpleButton buttonSave;
+        private SimpleButton buttonVerify;
+        private CalcEdit calcEdit尚欠金额;
+        private CalcEdit calcEdit报账金额;
+        private CalcEdit calcEdit支现金额;
+        private CalcEdit calcEdit账户余额;
+        private CalcEdit calcEdit还款金额;
+        private Container components;
+        private ControlGoodsType controlGoodsType;
+        private DateEdit dateEdit日期;
+        private GridLookUpEdit gridLookUpEdit交易账户;
+        private GridView gridLookUpEdit交易账户View;
+        private GridLookUpEdit gridLookUpEdit凭证;
+        private GridView gridLookUpEdit凭证View;
+        private GridLookUpEdit gridLookUpEdit报账人员;
+        private GridView gridLookUpEdit报账人员View;
+        private GridLookUpEdit gridLookUpEdit支付方式;
+        private GridView gridLookUpEdit支付方式View;
+        private GridLookUpEdit gridLookUpEdit经手人员;
+        private GridView gridLookUpEdit经手人员View;
+        private GroupControl groupControl2;
+        private GroupControl groupControl信息;
+        private LabelControl labelControl1;
+        private LabelControl labelControl10;
+        private LabelControl labelControl11;
+        private LabelControl labelControl12;
+        private LabelControl labelControl2;
+        private LabelControl labelControl3;
+        private LabelControl labelControl4;
+        private LabelControl labelControl5;
+        private LabelControl labelControl6;
+        private LabelControl labelControl7;
+        private LabelControl labelControl8;
+        private LabelControl labelControl交易账户;
+        private LabelControl labelControl账户余额;
+        private TextEdit textEdit单据编号;
+        private MemoEdit textEdit备注;
+        private LabelControl tipExample;
     }
 }

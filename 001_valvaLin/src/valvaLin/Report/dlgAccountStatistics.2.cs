@@ -9,10 +9,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
 using System.Data;
 using ZalneNex;
-using ZalneNex.Class;
 using ZalneNex.Interface;
 using DevExpress.XtraCharts;
-using form = ZalneNex.Form;
 
 namespace valvaLin.Report
 {

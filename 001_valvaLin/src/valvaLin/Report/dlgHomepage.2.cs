@@ -5,12 +5,9 @@ using System.Windows.Forms;
 using ZalneNex.Interface;
 
 using valvaLin.Report;
-using valvaLin.ApplicationCoordinator;
-using ZalneNex.My.Customisation;
 using valvaLin.Properties;
 
 using ZalneNex;
-using ZalneNex.sql;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;

@@ -7,15 +7,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
 using ZalneNex;
-using ZalneNex.CashManager.Data;
-using ZalneNex.CashManager.Report;
-using ZalneNex.CashManager.Services;
 using ZalneNex.Dev;
 using ZalneNex.Interface;
 using WeifenLuo.WinFormsUI.Docking;
-using valvaLin.DataSet;
-using zalleRen.Components;
-using zalleRen.Core.Utils;
 
 namespace valvaLin.Report
 {

@@ -10,8 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZalneNex.Interface;
-using ZalneNex.Resources.Language;
-using ZalneNex.xDlUtility;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -937,7 +935,6 @@ namespace valvaLin.Report
             this.TabText = "首页";
             this.Text = "首页";
             this.Load += new System.EventHandler(this.dlgHomepage_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.dlgHomepage_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.splitMain)).EndInit();
             this.splitMain.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitBottom)).EndInit();

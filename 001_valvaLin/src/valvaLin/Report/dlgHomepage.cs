@@ -9,15 +9,10 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using ZalneNex.Dev;
-using ZalneNex.Def;
 using ZalneNex.Db;
 using ZalneNex.Interface;
-using ZalneNex.Excel.NPOIExcel;
-using ZalneNex.File;
-using valvaLin.Def;
 using WeifenLuo.WinFormsUI.Docking;
 using valvaLin.Data;
-using valvaLin.Dialog;
 
 namespace valvaLin.Report
 {

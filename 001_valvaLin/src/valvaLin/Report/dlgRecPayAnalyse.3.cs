@@ -24,19 +24,10 @@ namespace valvaLin.Report
     using WeifenLuo.WinFormsUI.Docking;
 
     using ZalneNex;
-    using ZalneNex.Data;
-    using ZalneNex.Database;
     using ZalneNex.Dev;
-    using ZalneNex.Excel;
     using ZalneNex.Interface;
-    using ZalneNex.Keyboard;
-    using ZalneNex.Misc;
-    using ZalneNex.Query;
 
     using valvaLin.Data;
-    using valvaLin.Define;
-    using valvaLin.Database;
-    using valvaLin.Dialog;
 
 
     /// <summary>

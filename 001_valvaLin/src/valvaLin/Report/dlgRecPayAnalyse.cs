@@ -3,7 +3,6 @@ using System.Net.Sockets;
 using System.Management;
 
 using ZalneNex;
-using ZalneNex.Function;
 using ZalneNex.Interface;
 
 using NPOI.HSSF.Util;

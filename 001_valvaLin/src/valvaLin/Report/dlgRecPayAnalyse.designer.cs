@@ -154,7 +154,6 @@ namespace valvaLin.Report {
             this.menuPageSetup.Name = "menuPageSetup";
             this.menuPageSetup.Size = new System.Drawing.Size(152, 22);
             this.menuPageSetup.Text = "页面设置(&U)";
-            this.menuPageSetup.Click += new System.EventHandler(this.menuPageSetup_Click);
             // 
             // menuPrintPreview
             // 
@@ -240,7 +239,6 @@ namespace valvaLin.Report {
             this.gridView.OptionsView.ShowFooter = true;
             this.gridView.OptionsView.ShowGroupPanel = false;
             this.gridView.DoubleClick += new System.EventHandler(this.gridView_DoubleClick);
-            this.gridView.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView_CustomDrawCell);
             // 
             // colPayer
             // 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
-using ZalneNex.UI;
 using ZalneNex.Utility;
 
 namespace valvaLin.SysManage

@@ -7,12 +7,10 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZalneNex;
-using ZalneNex.Data;
 using ZalneNex.Dev;
 using WeifenLuo.WinFormsUI.Docking;
 using valvaLin.Basic;
 using valvaLin.Data;
-using valvaLin.Pub;
 using valvaLin.Temp;
 
 namespace valvaLin.SysManage

@@ -5,8 +5,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using ZalneNex;
 using valvaLin.Data;
-using valvaLin.ReportModel;
-using IniFile = ZalneNex.IniFile;
+using IniFile = ZalneNex.Utility.Ini;
 
 namespace valvaLin.SysManage
 {

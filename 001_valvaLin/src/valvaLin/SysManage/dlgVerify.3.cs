@@ -20,7 +20,7 @@ namespace valvaLin.SysManage
 
             // The "as" cast yields null when the grid has no source or the source is not a
             // DataTable. Both cases end with the same message.
-            DataTable dt = oBkYSYtums.DataSource as DataTable;
+            DataTable dt = gridControlDetail.DataSource as DataTable;
             if (dt == null)
             {
                 ShowMessage(Resource.STR_VERIFY);

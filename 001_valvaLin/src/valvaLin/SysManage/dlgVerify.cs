@@ -97,14 +97,12 @@ namespace valvaLin.SysManage
             this.menuSummaryItemA.Name = "menuSummaryItemA";
             this.menuSummaryItemA.Size = new System.Drawing.Size(112, 22);
             this.menuSummaryItemA.Text = "Command A";
-            this.menuSummaryItemA.Click += new System.EventHandler(this.SharedMenuItemA_Click);
             // 
             // menuSummaryItemB
             // 
             this.menuSummaryItemB.Name = "menuSummaryItemB";
             this.menuSummaryItemB.Size = new System.Drawing.Size(112, 22);
             this.menuSummaryItemB.Text = "Command B";
-            this.menuSummaryItemB.Click += new System.EventHandler(this.SharedMenuItemB_Click);
             // 
             // gridViewSummary
             // 
@@ -169,14 +167,12 @@ namespace valvaLin.SysManage
             this.menuItem1.Name = "menuItem1";
             this.menuItem1.Size = new System.Drawing.Size(153, 22);
             this.menuItem1.Text = "Item 1";
-            this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
             // 
             // menuItem2
             // 
             this.menuItem2.Name = "menuItem2";
             this.menuItem2.Size = new System.Drawing.Size(153, 22);
             this.menuItem2.Text = "Item 2";
-            this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click);
             // 
             // menuSeparator
             // 
@@ -189,21 +185,18 @@ namespace valvaLin.SysManage
             this.menuItemInsert.ShortcutKeys = System.Windows.Forms.Keys.Insert;
             this.menuItemInsert.Size = new System.Drawing.Size(153, 22);
             this.menuItemInsert.Text = "Item 3";
-            this.menuItemInsert.Click += new System.EventHandler(this.menuItemInsert_Click);
             // 
             // menuDetailItemA
             // 
             this.menuDetailItemA.Name = "menuDetailItemA";
             this.menuDetailItemA.Size = new System.Drawing.Size(153, 22);
             this.menuDetailItemA.Text = "Command A";
-            this.menuDetailItemA.Click += new System.EventHandler(this.SharedMenuItemA_Click);
             // 
             // menuDetailItemB
             // 
             this.menuDetailItemB.Name = "menuDetailItemB";
             this.menuDetailItemB.Size = new System.Drawing.Size(153, 22);
             this.menuDetailItemB.Text = "Command B";
-            this.menuDetailItemB.Click += new System.EventHandler(this.SharedMenuItemB_Click);
             // 
             // splitContainer
             // 
@@ -452,5 +445,37 @@ namespace valvaLin.SysManage
             this.panelTop.PerformLayout();
             this.ResumeLayout(false);
         }
+
+        private DevExpress.XtraEditors.SimpleButton buttonAction;
+        private DevExpress.XtraEditors.CheckEdit checkEditAll;
+        private DevExpress.XtraGrid.Columns.GridColumn colAmount;
+        private DevExpress.XtraGrid.Columns.GridColumn colCheck;
+        private DevExpress.XtraGrid.Columns.GridColumn colDate;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail1;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail3;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail5;
+        private DevExpress.XtraGrid.Columns.GridColumn colDetail6;
+        private DevExpress.XtraGrid.Columns.GridColumn colSummary1;
+        private DevExpress.XtraGrid.Columns.GridColumn colSummary2;
+        private DevExpress.XtraGrid.Columns.GridColumn colSummary3;
+        private System.Windows.Forms.ContextMenuStrip contextMenuDetail;
+        private System.Windows.Forms.ContextMenuStrip contextMenuSummary;
+        private DevExpress.XtraGrid.GridControl gridControlDetail;
+        private DevExpress.XtraGrid.GridControl gridControlSummary;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewDetail;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewSummary;
+        private DevExpress.XtraEditors.LabelControl labelDetail;
+        private DevExpress.XtraEditors.LabelControl labelTop;
+        private System.Windows.Forms.ToolStripMenuItem menuDetailItemA;
+        private System.Windows.Forms.ToolStripMenuItem menuDetailItemB;
+        private System.Windows.Forms.ToolStripMenuItem menuItem1;
+        private System.Windows.Forms.ToolStripMenuItem menuItem2;
+        private System.Windows.Forms.ToolStripMenuItem menuItemInsert;
+        private System.Windows.Forms.ToolStripSeparator menuSeparator;
+        private System.Windows.Forms.ToolStripMenuItem menuSummaryItemA;
+        private System.Windows.Forms.ToolStripMenuItem menuSummaryItemB;
+        private DevExpress.XtraEditors.PanelControl panelDetail;
+        private DevExpress.XtraEditors.PanelControl panelTop;
+        private System.Windows.Forms.SplitContainer splitContainer;
     }
 }

@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors;
 using System;
 using ZalneNex.Dev;
+using DevForm = ZalneNex.Dev.DevForm;
 using valvaLin.SysManage.BillConfig;
 
 namespace valvaLin.SysManage

@@ -19,7 +19,7 @@ namespace zalleRen.Forms
             // components is only non-null if the designer created container-owned components; the
             // null check keeps Dispose from throwing when none exist.
             if( disposing && ( components != null ) )
-                ( ( System.ComponentModel.IDisposable )components ).Dispose( );
+                ( ( System.IDisposable )components ).Dispose( );
             base.Dispose( disposing );
         }
         private void InitializeComponent()

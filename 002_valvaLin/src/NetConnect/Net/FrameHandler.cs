@@ -172,12 +172,12 @@ namespace NetConnect.Net
                     case CmdType.ctConnectLogin:
                     case CmdType.ctConnectLimit:
                     case CmdType.ctConnectPermit:
+                    case CmdType.ctConnectDbOk:
                         {
                             nf.m_strData = Encoding.UTF8.GetString(nf.m_byData);
                             break;
                         }
                     // These types keep only their raw bytes. m_strData is not set here.
-                    case CmdType.ctConnectDbOk:
                     case CmdType.ctHeartbeat:
                     case CmdType.ctConnectClose:
                     case CmdType.ctExecuteRemote:
@@ -219,15 +219,15 @@ namespace NetConnect.Net
                     string mac = GetMACAddress(args[0] as string);
                     mac = mac.Replace("-", "");
                     string pid = GetProcessID();
-                    // Example payload: "MAC:<mac without hyphens>&PID:1234".
-                    nf.m_strData = String.Format("MAC:{0}&PID:{1}", mac, pid);
+                    // Example payload: "<mac without hyphens>|1234", split on "|" by NetServer.
+                    nf.m_strData = String.Format("{0}|{1}", mac, pid);
                     break;
-                case CmdType.ctConnectDbOk:
                 case CmdType.ctHeartbeat:
                 case CmdType.ctConnectClose:
                 case CmdType.ctConnectPermit:  //连接许可
                     break;
 
+                case CmdType.ctConnectDbOk:
                 case CmdType.ctConnectString: //连接字符串
                 case CmdType.ctConnectLogin: //登录标记
                 case CmdType.ctConnectLimit: //登录限制
@@ -260,8 +260,8 @@ namespace NetConnect.Net
             string[] addAray;
             System.Management.ManagementClass mc;
             System.Management.ManagementObjectCollection moc;
-            mc = new System.Management.ManagementClass("Win32_NetworkAdapterConfiguration");
-            moc = mc.GetInstances();
+            try { mc = new System.Management.ManagementClass("Win32_NetworkAdapterConfiguration"); moc = mc.GetInstances(); }
+            catch (NotImplementedException) { return macAddress; } // Mono 无 WMI：MAC 为空
             foreach (System.Management.ManagementObject mo in moc)
             {
                 addAray = null;

@@ -98,7 +98,7 @@ namespace valvaLin.Data
             // Payables are stored negated, so a payable of 300 goes to GetAccount as -300 and
             // receivables keep their sign. Only 原始金额 gets this value; [金额] takes info.应收应付 as
             // given.
-            if (info.类型ID == (int)OperType.应付款)
+            if (info.类型ID == (int)OperType.应付款项)
                 yfje = CommonOper.GetAccount(-yfje);
             else
                 yfje = CommonOper.GetAccount(yfje);

@@ -18,7 +18,7 @@ namespace valvaLin.Data
         public static SqlConn Instance;//SQL数据版本
 
         //检查访问接口
-        public static DataCRUDSql CheckInstance;
+        public static DataCRUDSql CheckInstance = new DataCRUDSql();
         #endregion
 
 

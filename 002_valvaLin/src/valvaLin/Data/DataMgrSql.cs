@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using ZalneNex.File;
 using ZalneNex.Db;
 using System.Configuration;
 
@@ -12,7 +11,7 @@ using valvaLin;
 
 namespace valvaLin.Data
 {
-	public class DataMgrSql : SqlConn
+	public partial class DataMgrSql : SqlConn
 	{
 		static DataMgrSql m_Instance = null;
 		public static DataMgrSql Instance

@@ -8,7 +8,7 @@ using ZalneNex.Db;
 
 namespace valvaLin.Data
 {
-    public class DataUser
+    public partial class DataUser
     {
         // 当前用户 角色|用户ID
         static public UserInfo CurrentUser;

@@ -8,7 +8,7 @@ using System.IO;
 
 namespace valvaLin.Data
 {
-    public class SystemConfig
+    public partial class SystemConfig
     {
         // 是否使用服务器端的定时器进行WEB直连访问
         public static bool EnableTimerWeb = true;
@@ -238,6 +238,7 @@ namespace valvaLin.Data
             string strTemp = null;
             iniFile = new ZalneNex.Utility.Ini();
 
+            m_ServerIP = iniFile.IniReadValue("ServerCfg", "ServerIP", m_ServerIP);
             m_nServerPort = iniFile.IniReadInt("ServerCfg", "ServerPort", 5588);
             // Defaults to the ServerPort value just read, so this line must stay after it.
             m_nServerRooterPort = iniFile.IniReadInt("ServerCfg", "ServerRooterPort", m_nServerPort);

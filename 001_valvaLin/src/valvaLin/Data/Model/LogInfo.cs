@@ -1,5 +1,4 @@
 using System;
-using ZalneNex.Data;
 using ZalneNex.Db;
 using valvaLin.Data;
 using DevExpress.XtraEditors;

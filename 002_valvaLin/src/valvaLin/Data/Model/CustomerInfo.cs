@@ -5,7 +5,7 @@ namespace valvaLin.Data.Model
     /// <summary>
     /// 客户信息类
     /// </summary>
-    public class CustomerInfo
+    public partial class CustomerInfo
     {
         /// <summary>
         /// 客户ID

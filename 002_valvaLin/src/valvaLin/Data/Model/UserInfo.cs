@@ -1,4 +1,3 @@
-using valvaLin.Common;
 
 namespace valvaLin.Data.Model
 {

@@ -2,9 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using Cryptography;
-using valvaLin.Reg.Dog;
-using valvaLin.Reg.Reg;
-using valvaLin.Reg.Attack;
 
 namespace valvaLin.Reg.Verify
 {

@@ -1,0 +1,165 @@
+using System;
+using System.Data;
+using DevExpress.XtraGrid.Views.Grid;
+using valvaLin.Data;
+using valvaLin.Data.Model;
+
+namespace valvaLin.Basic
+{
+    // 通讯录：列表装入、新增、查找及接口方法
+    public partial class dlgCustomer
+    {
+        private object MinorAttrib;          // 客户附加属性的SQL
+        private DataMgrSql changeMajor;      // 保存所用的数据连接
+        private string SQLLoad;              // 列表的查询语句
+        private bool modifyMode;             // true-编辑当前行 false-新增
+        private bool changeMinor;            // 输入框已修改未保存
+        private DataRow dataRow;             // 当前行
+        private readonly LedgerManager ledgerMgr = new LedgerManager();
+
+        private GridView gridView1 { get { return this.gridView; } }
+
+        public dlgCustomer()
+        {
+            InitializeComponent();
+        }
+
+        // 按SQLLoad重新装入列表
+        private void DataLoad()
+        {
+            SetGridDataSource(this.gridControl, QueryTable(GetDataManager(), this.SQLLoad));
+            DispData();
+        }
+
+        // 清空输入框，准备新增（编辑时由调用者随后填入当前行）
+        private void AddNew()
+        {
+            if (!modifyMode)
+            {
+                this.txtID.Text = null;
+            }
+            this.txtQQNum.Text = this.txtName.Text = this.txtCompany.Text = this.txtMobile.Text = this.txtHomePhone.Text = null;
+            this.txtAddress.Text = this.txtPostCode.Text = this.txtIMNum.Text = this.txtEMail.Text = this.memoNote.Text = null;
+            this.dateEdit1.EditValue = null;
+            this.ckSMS.Checked = true;
+            this.changeMinor = true;
+            this.txtName.Focus();
+        }
+
+        private void gridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        {
+            DispData();
+        }
+
+        private void gridView_DoubleClick(object sender, EventArgs e)
+        {
+            if (GetCurrentRow(this.gridView1) != null)
+            {
+                bbtModify_ItemClick(sender, null);
+            }
+        }
+
+        private void calcFee_EditValueChanged(object sender, EventArgs e)
+        {
+            this.changeMinor = true;
+        }
+
+        private void Calc_EditValueChanged(object sender, EventArgs e)
+        {
+            this.changeMinor = true;
+        }
+
+        private void btnAddRow_Click(object sender, EventArgs e)
+        {
+            modifyMode = false;
+            AddNew();
+        }
+
+        // 按客户名称或单位查找
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            DataTable table = GetDataSource(this.gridControl) as DataTable;
+            if (table == null)
+            {
+                return;
+            }
+            string text = TrimText(this.btnEditCustomer.Text).Replace("'", "''");
+            SetRowFilter(GetDefaultView(table), text == "" ? "" : FormatMessage("cName like '%{0}%' or cCompany like '%{0}%'", text));
+        }
+
+        private void btnReset_Click(object sender, EventArgs e)
+        {
+            this.btnEditCustomer.Text = "";
+            this.DataLoad();
+        }
+
+        // 给当前客户写邮件
+        private void btnEmail_Click(object sender, EventArgs e)
+        {
+            if (TrimText(this.txtEMail.Text) != "")
+            {
+                System.Diagnostics.Process.Start("mailto:" + TrimText(this.txtEMail.Text));
+            }
+        }
+
+        public void RefreshTheData(object sender, EventArgs e)
+        {
+            this.DataLoad();
+        }
+
+        public void Print(bool bPreview)
+        {
+            PrintDocument(this.gridControl, this.Text);
+        }
+
+        public void Export()
+        {
+            ExportToExcel(this.gridControl, this.Text);
+        }
+
+        // 本地账套（ddd.LOCAL）：打开后客户同时存入其自定义表
+        private class LedgerManager
+        {
+            public bool Opened;
+            public LedgerInfo ledgerInfo = new LedgerInfo();
+        }
+
+        private class LedgerInfo
+        {
+            public string FileName = "ddd.LOCAL";
+
+            Mono.Data.Sqlite.SqliteConnection Open()
+            {
+                var conn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + FileName);
+                conn.Open();
+                return conn;
+            }
+
+            public void CreateSqlLiteCustomerIfNotExist()
+            {
+                using (var conn = Open())
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "create table if not exists SYS_Customer (iID integer primary key, cName text, cCompany text, cMobile text, cEMail text, cMemo text)";
+                    cmd.ExecuteNonQuery();
+                }
+            }
+
+            public void SaveSqllitCustomer(CustomerInfo item)
+            {
+                using (var conn = Open())
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "insert or replace into SYS_Customer (iID, cName, cCompany, cMobile, cEMail, cMemo) values (@id, @name, @company, @mobile, @email, @memo)";
+                    cmd.Parameters.AddWithValue("@id", item.ID);
+                    cmd.Parameters.AddWithValue("@name", item.Name);
+                    cmd.Parameters.AddWithValue("@company", item.Company);
+                    cmd.Parameters.AddWithValue("@mobile", item.Mobile);
+                    cmd.Parameters.AddWithValue("@email", item.EMail);
+                    cmd.Parameters.AddWithValue("@memo", item.Memo);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace NetConnect.Net
+{
+    /// <summary>
+    /// 连接状态标识
+    /// </summary>
+    public enum StateTag
+    {
+        stDisconnect = 0,
+        stNetConnected,
+    }
+}
