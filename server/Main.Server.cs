@@ -35,6 +35,19 @@ namespace valvaLin
         private TextEdit atFInnumF8 { get { return backupFileEdit; } }           // 备份文件
         private BarStaticItem lW12wVecDA { get { return serverStatusItem; } }    // 服务状态
 
+        private bool isLoadRaised;
+
+        /// <summary>
+        /// Load 只发一次：Mono 在 Load 中改 ShowInTaskbar（自动隐藏）时重建窗口句柄，会再发一次 Load
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (isLoadRaised)
+                return;
+            isLoadRaised = true;
+            base.OnLoad(e);
+        }
+
         /// <summary>
         /// 还原：从备份文件还原（或附加 .mdf 数据文件），先做安全备份，成功后退出并重启本程序
         /// </summary>

@@ -41,6 +41,7 @@ namespace valvaLin
             if (NetClient != null)
             {
                 RemoveConnectHandler(NetClient, connectHandler);
+                SendConnectCloseMsg(NetClient);
                 ExitClient(NetClient);
             }
             SysCfg.LoadLocalConfig();
@@ -56,6 +57,8 @@ namespace valvaLin
                 bConnect = IsDbOpened(GetDataMgr());
                 if (bConnect)
                     LoadSysConfig();
+                if (bConnect && DataUser.CurrentUser != null)
+                    NetClient.SendLogin(DataUser.CurrentUser.用户名称);
             }
             if (limitText != null)
                 ShowError(string.Format("服务器的连接数已满（{0}个），不能再连接。", limitText));
@@ -254,19 +257,7 @@ namespace valvaLin
         void 注册() { ShowDialogForm(new dlgReg()); }
 
         // 以下界面尚未写成（见报告），暂不打开
-        void 科目收支趋势分析() { }
-        void 科目分类统计() { }
-        void 人员分类统计() { }
-        void 借款报账明细统计() { }
-        void 员工借款明细统计() { }
-        void 员工借款汇总统计() { }
-        void 内资明细统计() { }
-        void 其他收支明细统计() { }
-        void 账户设置() { }
-        void 基本信息() { }
-        void 权限设置() { }
         void 备份还原() { }
-        void 密码设置() { }
         void 导入单机版数据库() { }
         void 操作日志() { }
         void 数据结转() { }

@@ -5,6 +5,7 @@
 create table 账户 (ID int primary key, 账户名称 nvarchar(100), 简拼 nvarchar(50), 开户银行 nvarchar(100), 账号 nvarchar(50), 初始金额 decimal(18,2) default 0, 账户余额 decimal(18,2) default 0, 备注 nvarchar(200), Visible int default 1);
 create table SYS_Customer (ID int primary key, 客户名称 nvarchar(100), 简拼 nvarchar(50), 开户银行 nvarchar(100), 账号 nvarchar(50), 联系方式 nvarchar(100), 地址 nvarchar(200), 联系人 nvarchar(50), 登记日期 datetime, 信用额度 decimal(18,2) default 0, 初始应收 decimal(18,2) default 0, 应收应付 decimal(18,2) default 0, 备注 nvarchar(200), Visible int default 1,
     iStatus int default 1, cCompany nvarchar(100), cName nvarchar(100),
+    iID int, cQQNum nvarchar(50), cMobile nvarchar(50), cHomePhone nvarchar(50), dBirthDate datetime, cAddress nvarchar(200), cPostCode nvarchar(20), cIMNum nvarchar(50), cEMail nvarchar(100), cMemo nvarchar(500), iSendSms int default 1,
     ContractDate datetime, EmpCount int, HdName nvarchar(50), Job nvarchar(50), Name nvarchar(100), NumUl nvarchar(50), Ph nvarchar(50), PlaceName nvarchar(100), PlaceNo nvarchar(50), account_op_name nvarchar(50), startDate datetime, 사업자등록증 nvarchar(50));
 create table 员工 (ID int primary key, 姓名 nvarchar(50), 简拼 nvarchar(50), 部门 nvarchar(50), 住址 nvarchar(200), 联系方式 nvarchar(100), Email nvarchar(100), QQ_MSN nvarchar(100), 备注 nvarchar(200), 初始欠款 decimal(18,2) default 0, 尚欠金额 decimal(18,2) default 0, Visible int default 1);
 create table 类型 (ID int primary key, Name nvarchar(100), JP nvarchar(50), Memo nvarchar(200), Visible int default 1, Type int default 0);
@@ -36,9 +37,9 @@ create table 日志 (ID int primary key, 时间 datetime, 用户 nvarchar(50), I
 create table 日记事 (ID int primary key, 日期 datetime, 内容 nvarchar(2000), 制单人ID int default 0);
 create table 备忘录 (ID int primary key, 日期 datetime, 相关客户 nvarchar(100), 内容 nvarchar(2000), 执行情况 int default 0, 制单人ID int default 0, 类型 int default 0);
 create table 用户表 (ID int primary key, 用户名称 nvarchar(50), 简拼 nvarchar(50), 密码 nvarchar(50), 员工ID int default 0, 员工 nvarchar(50), 备注 nvarchar(200), 计时器单价 decimal(18,2) default 0, 积分 int default 0, 权限 nvarchar(2000), IP nvarchar(50), Visible int default 1);
-create table cfg_user (用户ID int primary key, 称谓 nvarchar(50), 密码 nvarchar(50), 权限 nvarchar(2000), Visible int default 1, 简拼 nvarchar(50), 员工ID int default 0, 备注 nvarchar(200));
+-- 登录读 cfg_user（称谓为小写的用户名称），保存用户、改密码写 用户表：同一份数据
+create view cfg_user as select ID as 用户ID, lower(用户名称) as 称谓, 密码, 权限, Visible, 简拼, 员工ID, 备注 from 用户表;
 create table SysOption (Name nvarchar(100) primary key, Value nvarchar(1000));
 
 -- 系统管理员：ID 1（UserInfo.IsAdmin / DataUser.IsAdmin），空密码
 insert into 用户表 (ID, 用户名称, 简拼, 密码, 权限, Visible) values (1, '系统管理员', 'xtgly', '', '', 1);
-insert into cfg_user (用户ID, 称谓, 密码, 权限, Visible, 简拼, 员工ID, 备注) values (1, '系统管理员', '', '', 1, 'xtgly', 0, '');

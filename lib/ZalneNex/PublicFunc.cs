@@ -7,7 +7,7 @@ using ZalneNex.Utility;
 namespace ZalneNex
 {
     /// <summary>
-    /// 公共函数：日志、声音、等待光标、运行文件等
+    /// 公共函数：日志、声音、运行文件等
     /// </summary>
     public class PublicFunc
     {
@@ -64,16 +64,6 @@ namespace ZalneNex
         public static void PlayErrorSound()
         {
             SystemSounds.Hand.Play();
-        }
-
-        public static void WaitShow()
-        {
-            Cursor.Current = Cursors.WaitCursor;
-        }
-
-        public static void WaitClose()
-        {
-            Cursor.Current = Cursors.Default;
         }
     }
 }

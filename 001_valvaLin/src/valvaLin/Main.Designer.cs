@@ -179,18 +179,6 @@ namespace valvaLin
             // 
             this.toolbarImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("Bp3BMOyG2G.ImageStream")));
             this.toolbarImageList.TransparentColor = System.Drawing.Color.Transparent;
-            this.toolbarImageList.Images.SetKeyName(0, "cdg-16x16_std.png");
-            this.toolbarImageList.Images.SetKeyName(1, "cdg-24x24_std.png");
-            this.toolbarImageList.Images.SetKeyName(2, "cdg-32x32_std.png");
-            this.toolbarImageList.Images.SetKeyName(3, "cdg-48x48_std.png");
-            this.toolbarImageList.Images.SetKeyName(4, "mdi20x20_std.png");
-            this.toolbarImageList.Images.SetKeyName(5, "mdi20x20_std.png");
-            this.toolbarImageList.Images.SetKeyName(6, "mdi32x32_std.png");
-            this.toolbarImageList.Images.SetKeyName(7, "mdi40x40_std.png");
-            this.toolbarImageList.Images.SetKeyName(8, "mdi48x48_std.png");
-            this.toolbarImageList.Images.SetKeyName(9, "simple16x16_std.png");
-            this.toolbarImageList.Images.SetKeyName(10, "tango16x16_std.png");
-            this.toolbarImageList.Images.SetKeyName(11, "tango32x32_std.png");
             // 
             // trayNotifyIcon
             // 

@@ -13,6 +13,12 @@ namespace valvaLin.Properties
         internal static Bitmap _32_VisualBasic_Import { get { return null; } }
         internal static Bitmap _32_action_flash { get { return null; } }
         internal static Bitmap Gu9QENAFK3() { return null; }
+        internal static Bitmap TubQWYrF9b() { return null; }
+        internal static Bitmap MREQNdMxT7() { return null; }
+        internal static Bitmap FBSQFVueWK() { return null; }
+        internal static Bitmap sv7TLpc9PT() { return null; }
+        internal static Bitmap D4PQly5QxA() { return null; }
+        internal static Bitmap VpOQtIqxmK() { return null; }
         internal static Bitmap HelpIcon { get { return null; } }
         internal static Bitmap HelpTipIcon { get { return null; } }
         internal static Bitmap help_16x16 { get { return null; } }

@@ -11,15 +11,15 @@ namespace ZalneNex.Utility
     /// </summary>
     public class Ini
     {
-        public string Path;
+        string m_strPath;
 
-        public Ini() : this(IniAppPath() + System.IO.Path.GetFileNameWithoutExtension(Application.ExecutablePath) + ".ini")
+        public Ini() : this(IniAppPath() + Path.GetFileNameWithoutExtension(Application.ExecutablePath) + ".ini")
         {
         }
 
         public Ini(string strPath)
         {
-            Path = strPath;
+            m_strPath = strPath;
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace ZalneNex.Utility
             // 与 WritePrivateProfileString 一样：目录不存在或无权限时写入失败，不抛异常
             try
             {
-                File.WriteAllLines(Path, lines.ToArray(), Encoding.Default);
+                File.WriteAllLines(m_strPath, lines.ToArray(), Encoding.Default);
             }
             catch (IOException) { }
             catch (UnauthorizedAccessException) { }
@@ -90,9 +90,9 @@ namespace ZalneNex.Utility
 
         List<string> ReadLines()
         {
-            if (!File.Exists(Path))
+            if (!File.Exists(m_strPath))
                 return new List<string>();
-            return new List<string>(File.ReadAllLines(Path, Encoding.Default));
+            return new List<string>(File.ReadAllLines(m_strPath, Encoding.Default));
         }
 
         // 返回 section 中 key 所在的行号，没有则为 -1

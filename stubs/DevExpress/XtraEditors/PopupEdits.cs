@@ -168,10 +168,14 @@ namespace DevExpress.XtraEditors
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     }
 
+    /// <summary>勾选下拉：EditValue 是勾选项的值，以 ", " 连成，随勾选项变化。</summary>
     public class CheckedComboBoxEdit : PopupContainerEdit
     {
+        public CheckedComboBoxEdit() { Properties.Items.Changed += (s, e) => { if (Properties.DataSource == null) EditValue = Properties.GetCheckedItems(); }; }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemCheckedComboBoxEdit(); }
         public new RepositoryItemCheckedComboBoxEdit Properties { get { return (RepositoryItemCheckedComboBoxEdit)base.Properties; } }
+        protected override object ParseText(string text) { return EditValue; }
+        protected override string EditText() { return Properties.GetDisplayText(EditValue); }
 
         protected override Control CreatePopupControl()
         {

@@ -18,7 +18,7 @@ namespace DevExpress.XtraEditors
             Box.Dock = DockStyle.Fill;
             Controls.Add(Box);
             Box.TextChanged += (s, e) => { if (!updating) { typing = true; try { EditValue = ParseText(Box.Text); } finally { typing = false; } } };
-            Box.Leave += (s, e) => UpdateDisplay();
+            Box.LostFocus += (s, e) => UpdateDisplay();
             Box.KeyDown += (s, e) => OnKeyDown(e);
             Box.KeyPress += (s, e) => OnKeyPress(e);
             Box.Click += (s, e) => OnClick(e);

@@ -16,7 +16,7 @@ namespace DevExpress.XtraGrid
 {
     public class GridControl : Control, ISupportInitialize, DevExpress.XtraPrinting.IPrintable
     {
-        public const int InvalidRowHandle = int.MinValue;
+        internal const int InvalidRowHandle = int.MinValue;
         readonly Label footer = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleRight };
         object dataSource;
         BaseView mainView;
@@ -162,13 +162,13 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    /// <summary>列页脚的合计项：SummaryType 与显示格式（如 "{0:N2}"），算出的值放在 SummaryValue。</summary>
+    /// <summary>列页脚的合计项：SummaryType 与显示格式（如 "{0:N2}"），算出的值记在 SummaryValue。</summary>
     public class GridSummaryItem
     {
         public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
         public string DisplayFormat { get; set; } = "";
         public string FieldName { get; set; } = "";
-        public object SummaryValue { get; internal set; }
+        internal object SummaryValue { get; set; }
     }
 }
 

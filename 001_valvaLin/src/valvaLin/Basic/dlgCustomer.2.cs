@@ -180,7 +180,7 @@ namespace valvaLin.Basic
             // The transaction check comes before the confirmation prompt, so staff are never asked
             // to confirm a delete that will be refused. Every GetCurrentRow call here needs a
             // focused row, because indexing a null row throws.
-            if(!CheckCanDelete(DataMgrSql.Instance, "SYS_Customer"
+            if(!CheckCanDelete(DataMgrSql.Instance, "客户"
                 , Conv.ToInt32(GetCurrentRow(this.gridView1)["iID"]))
                     )
             {

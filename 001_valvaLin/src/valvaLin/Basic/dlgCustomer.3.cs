@@ -1,5 +1,8 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using valvaLin.Data;
 using valvaLin.Data.Model;
@@ -22,6 +25,30 @@ namespace valvaLin.Basic
         public dlgCustomer()
         {
             InitializeComponent();
+            // 设计器中没有建的输入框、列（DispData、Save 所用）和保存、修改、删除按钮
+            FlowLayoutPanel pnl = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 64 };
+            string[] captions = { "客户名称", "单位", "手机", "电话", "QQ", "地址", "邮编", "即时通讯", "Email", "生日", "备注" };
+            Control[] edits = { txtName = new TextEdit(), txtCompany = new TextEdit(), txtMobile = new TextEdit(), txtHomePhone = new TextEdit(), txtQQNum = new TextEdit(), txtAddress = new TextEdit(),
+                txtPostCode = new TextEdit(), txtIMNum = new TextEdit(), txtEMail = new TextEdit(), dateEdit1 = new DateEdit(), memoNote = new MemoEdit { Height = 21 } };
+            for (int i = 0; i < edits.Length; i++)
+                pnl.Controls.AddRange(new Control[] { new Label { Text = captions[i], AutoSize = true }, edits[i] });
+            txtID = new TextEdit();
+            pnl.Controls.Add(ckSMS = new CheckEdit { Text = "短信" });
+            SimpleButton btnSave = new SimpleButton { Text = "保存" }, btnModify = new SimpleButton { Text = "修改" }, btnDelete = new SimpleButton { Text = "删除" };
+            btnSave.Click += delegate { Save(); };
+            btnModify.Click += delegate { bbtModify_ItemClick(null, null); };
+            btnDelete.Click += delegate { bbtDelete_ItemClick(null, null); };
+            pnl.Controls.AddRange(new Control[] { btnSave, btnModify, btnDelete });
+            Controls.Add(pnl);
+            string[][] columns = { new[] { "iID", "编号" }, new[] { "cQQNum", "QQ" }, new[] { "cCompany", "单位" }, new[] { "cMobile", "手机" }, new[] { "cHomePhone", "电话" }, new[] { "dBirthDate", "生日" },
+                new[] { "简拼", "简拼" }, new[] { "cAddress", "地址" }, new[] { "cPostCode", "邮编" }, new[] { "cEMail", "Email" }, new[] { "cIMNum", "即时通讯" }, new[] { "cMemo", "备注" } };
+            GridColumn[] cols = new GridColumn[columns.Length];
+            for (int i = 0; i < columns.Length; i++)
+                gridView.Columns.Add(cols[i] = new GridColumn { FieldName = columns[i][0], Caption = columns[i][1], Visible = true });
+            colID = cols[0]; colQQNum = cols[1]; colCompany = cols[2]; colMobile = cols[3]; colHomePhone = cols[4]; colBirthday = cols[5];
+            colJianPin = cols[6]; colAddress = cols[7]; colPostCode = cols[8]; colEMail = cols[9]; colIMNum = cols[10]; colMemo = cols[11];
+            colName.FieldName = "cName";
+            colName.Caption = "客户名称";
         }
 
         // 按SQLLoad重新装入列表

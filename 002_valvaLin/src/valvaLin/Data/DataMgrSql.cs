@@ -181,7 +181,7 @@ namespace valvaLin.Data
 
 			// The cast expects an int scalar: the first row's ID, so a matching ID of 0 also reads
 			// as deletable.
-			nSum = (int)ExecuteScale(strSql, new SqlParameter[0]);
+			nSum = Convert.ToInt32(ExecuteScale(strSql, new SqlParameter[0]));
 
 			// Deletion is allowed only when the query found no referencing row.
 			return nSum == 0;

@@ -1,4 +1,5 @@
 // Stand-in for DevExpress DevExpress.XtraEditors.Controls (not served): radio group items and checked list items.
+using System;
 using System.Collections.ObjectModel;
 using System.Windows.Forms;
 
@@ -29,5 +30,10 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>
     {
+        public event EventHandler Changed;
+        public void Add(object value, string description, CheckState checkState, bool enabled) { Add(new CheckedListBoxItem(value, description) { CheckState = checkState }); }
+        protected override void InsertItem(int index, CheckedListBoxItem item) { base.InsertItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
     }
 }

@@ -210,6 +210,19 @@ namespace DevExpress.XtraEditors.Repository
                 if (i.CheckState == System.Windows.Forms.CheckState.Checked) vals.Add(Convert.ToString(i.Value));
             return string.Join(", ", vals);
         }
+
+        /// <summary>显示勾选项的文字。</summary>
+        public override string GetDisplayText(object editValue)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            foreach (string v in Convert.ToString(editValue).Split(','))
+            {
+                CheckedListBoxItem item = null;
+                foreach (CheckedListBoxItem i in Items) if (Convert.ToString(i.Value) == v.Trim()) item = i;
+                if (v.Trim() != "") texts.Add(item != null ? item.ToString() : v.Trim());
+            }
+            return texts.Count == 0 ? NullText : string.Join(", ", texts);
+        }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem

@@ -43,9 +43,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView() { Columns = new GridColumnCollection(this); }
 
         public GridColumnCollection Columns { get; }
-        public ColumnViewOptionsSelection OptionsSelection { get { return GetOptionsSelection(); } }
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
-        internal virtual ColumnViewOptionsSelection GetOptionsSelection() { return null; }
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
 
@@ -104,22 +102,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return p?.GetValue(item);
         }
         public object GetRowCellValue(int rowHandle, GridColumn column) { return GetRowCellValue(rowHandle, column.FieldName); }
-        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
         public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column.FieldName); }
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column) { return column.GetDisplayText(GetRowCellValue(rowHandle, column)); }
-
-        /// <summary>选中行的句柄（由小到大）；未开多选时为焦点行。</summary>
-        public int[] GetSelectedRows()
-        {
-            var g = Grid;
-            if (g == null) return new int[0];
-            var list = new System.Collections.Generic.List<int>();
-            foreach (DataGridViewRow r in g.SelectedRows) list.Add(r.Index);
-            if (list.Count == 0) foreach (DataGridViewCell c in g.SelectedCells) if (!list.Contains(c.RowIndex)) list.Add(c.RowIndex);
-            if (list.Count == 0 && IsValidRowHandle(FocusedRowHandle)) list.Add(FocusedRowHandle);
-            list.Sort();
-            return list.ToArray();
-        }
 
         /// <summary>没有列时按数据源的字段建列（全部显示）。</summary>
         internal void PopulateColumns()

@@ -40,25 +40,20 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridViewAppearances
     {
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
     }
 
     public class GridView : ColumnView
     {
-        readonly GridOptionsSelection optionsSelection = new GridOptionsSelection();
-
         public GridView()
         {
             OptionsView.Changed = OnColumnsChanged;
             OptionsBehavior.Changed = OnColumnsChanged;
-            optionsSelection.Changed = OnColumnsChanged;
+            OptionsSelection.Changed = OnColumnsChanged;
         }
-        public GridView(GridControl grid) : this() { GridControl = grid; }
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
-        public new GridOptionsSelection OptionsSelection { get { return optionsSelection; } }
-        internal override ColumnViewOptionsSelection GetOptionsSelection() { return optionsSelection; }
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
@@ -168,7 +163,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             string text = col.GetDisplayText(value);
             if (!(Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)) { e.Value = text; e.FormattingApplied = true; }
             if (OptionsView.EnableAppearanceEvenRow && e.RowIndex % 2 == 1) Apply(Appearance.EvenRow, e.CellStyle);
-            if (OptionsView.EnableAppearanceOddRow && e.RowIndex % 2 == 0) Apply(Appearance.OddRow, e.CellStyle);
             if (!HasCustomDrawCell) return;
             var a = new RowCellCustomDrawEventArgs(e.RowIndex, col, value, text, new AppearanceObject());
             RaiseCustomDrawCell(a);
