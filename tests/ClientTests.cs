@@ -1,39 +1,66 @@
-extern alias server;
 using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using NetConnect.Net;
 using valvaLin.SysManage;
 using Xunit;
-using SNet = server::NetConnect.Net;
 
 namespace valvaLin.Tests
 {
     /// <summary>
-    /// 客户端：连接与登录（C1）、快捷键锁定（C2）、断线与重连（C3）、退出（C4），以及主窗口菜单项的连线
+    /// 测试用的服务器（客户端程序集中编入的 NetServer）：整个测试类共用一个，最后退出。
+    /// NetServer 退出时释放本进程的连接计数，之后本进程不能再启动同一份 NetServer，所以不逐个测试重启。
     /// </summary>
-    public class ClientTests
+    public class ClientServerFixture : IDisposable
     {
-        static int FreePort()
+        public readonly int Port;
+        public readonly NetServer Server;
+        public readonly List<string> Events = new List<string>();
+
+        public ClientServerFixture()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
-            int nPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            return nPort;
+            Server = new NetServer("127.0.0.1", Port, "db");
+            Server.ConnectEventHandler += (t, info) => { lock (Events) Events.Add(t + ":" + (info == null ? "" : info.m_strUserName)); };
+            Assert.True(Server.Start());
         }
 
-        static SNet.NetServer StartServer(int nPort, List<string> events)
+        public bool HasEvent(string strEvent)
         {
-            SNet.NetServer netServer = new SNet.NetServer("127.0.0.1", nPort, "db");
-            netServer.ConnectEventHandler += (t, info) => { lock (events) events.Add(t + ":" + (info == null ? "" : info.m_strUserName)); };
-            Assert.True(netServer.Start());
-            return netServer;
+            for (int i = 0; i < 100; i++)
+            {
+                lock (Events)
+                    if (Events.Contains(strEvent))
+                        return true;
+                Thread.Sleep(50);
+            }
+            return false;
+        }
+
+        public void Dispose()
+        {
+            Server.Exit();
+        }
+    }
+
+    /// <summary>
+    /// 客户端：连接与登录（C1）、快捷键锁定（C2）、断线与重连（C3）、退出（C4），以及主窗口菜单项的连线
+    /// </summary>
+    [Collection("NetServer")]
+    public class ClientTests : IClassFixture<ClientServerFixture>
+    {
+        readonly ClientServerFixture m_fx;
+
+        public ClientTests(ClientServerFixture fx)
+        {
+            m_fx = fx;
         }
 
         static bool WaitFor(Func<bool> f)
@@ -46,30 +73,31 @@ namespace valvaLin.Tests
         [Fact]
         public void C1_ConnectGetsDbOkAndLoginReachesServer()
         {
-            List<string> events = new List<string>();
-            int nPort = FreePort();
-            SNet.NetServer netServer = StartServer(nPort, events);
             string strDbOk = null;
-            NetClient client = new NetClient("127.0.0.1", nPort);
+            NetClient client = new NetClient("127.0.0.1", m_fx.Port);
             client.ConnectEventHandler += (t, s) => { if (t == CmdType.ctConnectDbOk) strDbOk = s; };
             try
             {
                 Assert.True(client.Connect());
                 Assert.Equal("db", strDbOk);                       // 服务器交出的连接信息
                 client.SendLogin("系统管理员");
-                Assert.True(WaitFor(() => { lock (events) return events.Contains("cetLogin:系统管理员"); }));
+                Assert.True(m_fx.HasEvent("cetLogin:系统管理员"));
             }
             finally
             {
+                client.SendConnectClose();
                 client.Exit();
-                netServer.Exit();
             }
         }
 
         [Fact]
         public void C1_UnreachableServerFailsToConnect()
         {
-            Assert.False(new NetClient("127.0.0.1", FreePort()).Connect());
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int nPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Assert.False(new NetClient("127.0.0.1", nPort).Connect());
         }
 
         [Fact]
@@ -96,89 +124,91 @@ namespace valvaLin.Tests
         }
 
         [Fact]
-        public void C3_ClientSeesLostLinkAndReconnects()
+        public void C3_ClientSeesServerCloseAndReconnects()
         {
-            List<string> events = new List<string>();
-            int nPort = FreePort();
-            SNet.NetServer netServer = StartServer(nPort, events);
             bool bLost = false;
-            NetClient client = new NetClient("127.0.0.1", nPort);
+            NetClient client = new NetClient("127.0.0.1", m_fx.Port);
             client.ConnectEventHandler += (t, s) => { if (t == CmdType.ctConnectClose) bLost = true; };
             Assert.True(client.Connect());
-            netServer.SendConnectClose();                          // 服务器停止时通知客户端
-            netServer.Exit();
+            m_fx.Server.SendConnectClose();                        // 服务器退出前通知客户端
             Assert.True(WaitFor(() => bLost && !client.IsConnected));
 
-            // 服务器重新启动（新进程里的 NetServer；本进程的服务器计数已随 Exit 释放，用客户端程序集中的同一类）
-            NetServer restarted = new NetServer("127.0.0.1", nPort, "db");
-            Assert.True(restarted.Start());
-            NetClient again = new NetClient("127.0.0.1", nPort);
+            NetClient again = new NetClient("127.0.0.1", m_fx.Port);
             try
             {
                 Assert.True(again.Connect());
             }
             finally
             {
+                again.SendConnectClose();
                 again.Exit();
-                restarted.Exit();
             }
         }
 
         [Fact]
         public void C4_ExitTellsServer()
         {
-            List<string> events = new List<string>();
-            int nPort = FreePort();
-            SNet.NetServer netServer = StartServer(nPort, events);
-            NetClient client = new NetClient("127.0.0.1", nPort);
-            try
-            {
-                Assert.True(client.Connect());
-                client.SendConnectClose();
-                client.Exit();
-                Assert.True(WaitFor(() => { lock (events) return events.Contains("cetDisconnected:(未登录)"); }));
-            }
-            finally
-            {
-                netServer.Exit();
-            }
+            NetClient client = new NetClient("127.0.0.1", m_fx.Port);
+            Assert.True(client.Connect());
+            client.SendLogin("退出测试");
+            Assert.True(m_fx.HasEvent("cetLogin:退出测试"));
+            client.SendConnectClose();
+            client.Exit();
+            Assert.True(m_fx.HasEvent("cetDisconnected:退出测试"));
         }
 
-        /// <summary>设计器中每个带 Click 的菜单项都接到 Main.cs 的功能处理函数，文字是功能名</summary>
+        /// <summary>设计器中的菜单项经 += 接到 Main.cs 的功能处理函数，文字是功能名（主窗口连上测试服务器后构造）</summary>
         [Fact]
         public void DesignerItemsReachMainHandlers()
         {
-            Main main = (Main)FormatterServices.GetUninitializedObject(typeof(Main));
-            typeof(Main).GetMethod("InitializeComponent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
-            FieldInfo fiClick = typeof(ToolStripItem).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic);
-            PropertyInfo piEvents = typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic);
-            Dictionary<string, string> handlerOf = new Dictionary<string, string>();
-            foreach (FieldInfo fi in typeof(Main).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+            ZalneNex.Utility.Ini ini = new ZalneNex.Utility.Ini();
+            string strOldPort = ini.IniReadValue("ServerCfg", "ServerPort");
+            ini.IniWriteInt("ServerCfg", "ServerPort", m_fx.Port);
+            Main main = null;
+            try
             {
-                ToolStripItem item = fi.GetValue(main) as ToolStripItem;
-                if (item == null)
-                    continue;
-                Delegate d = ((System.ComponentModel.EventHandlerList)piEvents.GetValue(item, null))[fiClick.GetValue(null)];
-                if (d != null)
-                    handlerOf[item.Text] = d.Method.Name;
+                main = new Main();
+                FieldInfo fiClick = typeof(ToolStripItem).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic);
+                PropertyInfo piEvents = typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic);
+                Dictionary<string, string> handlerOf = new Dictionary<string, string>();
+                foreach (FieldInfo fi in typeof(Main).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                {
+                    ToolStripItem item = fi.GetValue(main) as ToolStripItem;
+                    if (item == null)
+                        continue;
+                    Delegate d = ((System.ComponentModel.EventHandlerList)piEvents.GetValue(item, null))[fiClick.GetValue(null)];
+                    if (d != null)
+                        handlerOf[item.Text] = d.Method.Name;
+                }
+                Assert.Equal("OnSubjectSettingsClick", handlerOf["科目设置"]);
+                Assert.Equal("OnStaffLoanClick", handlerOf["员工借款"]);
+                Assert.Equal("OnAccountBalanceStatsClick", handlerOf["账户余额统计"]);
+                Assert.Equal("OnLockClick", handlerOf["锁定"]);
+                Assert.Equal("OnExitClick", handlerOf["退出系统"]);
+                Assert.Equal("OnRefreshClick", handlerOf["刷新"]);
+                Assert.Equal("OnReconnectClick", handlerOf["重新连接"]);
+                Assert.Equal("OnAboutClick", handlerOf["关于"]);
+                Assert.Equal("OnConfigurationClick", handlerOf["参数设置"]);
+                Assert.Equal("OnPermissionSettingsClick", handlerOf["用户管理"]);
+                Assert.Equal("OnImportStandaloneDatabaseClick", handlerOf["数据导入"]);
+                Assert.Equal("ValidateAndReconnect", handlerOf["当前状态"]);
+                // 每个功能处理函数都有菜单项（托盘双击的 OnLockMouseClick 接在托盘图标上）
+                foreach (MethodInfo mi in typeof(Main).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if ((mi.Name.StartsWith("On") && mi.Name.EndsWith("Click") && mi.Name != "OnLockMouseClick") || mi.Name == "ValidateAndReconnect")
+                        Assert.Contains(mi.Name, handlerOf.Values);
+                }
             }
-            Assert.Equal("OnSubjectSettingsClick", handlerOf["科目设置"]);
-            Assert.Equal("OnStaffLoanClick", handlerOf["员工借款"]);
-            Assert.Equal("OnAccountBalanceStatsClick", handlerOf["账户余额统计"]);
-            Assert.Equal("OnLockClick", handlerOf["锁定"]);
-            Assert.Equal("OnExitClick", handlerOf["退出系统"]);
-            Assert.Equal("OnRefreshClick", handlerOf["刷新"]);
-            Assert.Equal("OnReconnectClick", handlerOf["重新连接"]);
-            Assert.Equal("OnAboutClick", handlerOf["关于"]);
-            Assert.Equal("OnConfigurationClick", handlerOf["参数设置"]);
-            Assert.Equal("OnPermissionSettingsClick", handlerOf["用户管理"]);
-            Assert.Equal("OnImportStandaloneDatabaseClick", handlerOf["数据导入"]);
-            Assert.Equal("ValidateAndReconnect", handlerOf["当前状态"]);
-            // 48 个功能处理函数都有菜单项
-            foreach (MethodInfo mi in typeof(Main).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            finally
             {
-                if ((mi.Name.StartsWith("On") && mi.Name.EndsWith("Click") && mi.Name != "OnLockMouseClick") || mi.Name == "ValidateAndReconnect")
-                    Assert.Contains(mi.Name, handlerOf.Values);
+                ini.IniWriteValue("ServerCfg", "ServerPort", strOldPort);
+                if (Main.NetClient != null)
+                {
+                    Main.NetClient.SendConnectClose();
+                    Main.NetClient.Exit();
+                }
+                if (main != null)
+                    main.Dispose();
             }
         }
     }

@@ -69,6 +69,12 @@ namespace valvaLin.Tests
             int nPort = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
 
+            // 连接数按本机所有服务器进程合计（共享内存）；测试换用自己的一块，不受本机其他服务器影响
+            server::ZalneNex.Utility.ShareMem mem = new server::ZalneNex.Utility.ShareMem();
+            mem.Init("valvaLinNetCounterTest" + System.Diagnostics.Process.GetCurrentProcess().Id, 10240);
+            typeof(SNet.NetCounter).GetField("m_mapFile", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(SNet.NetCounter.Instance, mem);
+            typeof(SNet.NetCounter).GetField("m_nWritePos", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(SNet.NetCounter.Instance, -1);
+
             // 未注册时 CheckRegistration 把连接数限制设为 2
             SNet.NetServer.m_nLimitedCount = 2;
             SNet.NetServer netServer = new SNet.NetServer("127.0.0.1", nPort, "test");

@@ -6,15 +6,14 @@ using ZalneNex.Db;
 
 namespace valvaLin.Tests
 {
-    /// <summary>ZalneNex.Db.SqlConn 的三条路：查询、带参数的非查询、事务回滚</summary>
+    /// <summary>ZalneNex.Db.SqlConn 的三条路：查询、带参数的非查询、事务回滚（新库按随程序的 Db/valvaLin.sql 建表）</summary>
     public class SqlConnTests
     {
         static SqlConn NewConn()
         {
             Stubs.SqlServer.Server.DataFolder = Path.Combine(Path.GetTempPath(), "vl_sqlconn_" + Guid.NewGuid().ToString("N"));
             SqlConn conn = new SqlConn();
-            Assert.True(conn.InitDb("127.0.0.1,1433", "test", "sa", "", false));
-            conn.ExecuteNonQuery("create table 日志 (ID int, 内容 nvarchar(200))");
+            Assert.True(conn.InitDb("127.0.0.1,1433", "valvaLin", "sa", "", false));
             return conn;
         }
 
@@ -30,9 +29,9 @@ namespace valvaLin.Tests
         public void NonQueryWithParameters()
         {
             SqlConn conn = NewConn();
-            Assert.Equal(1, conn.ExecuteNonQuery("insert into 日志 (ID, 内容) values (@ID, @内容)",
-                new SqlParameter("@ID", 7), new SqlParameter("@内容", "登录")));
-            Assert.Equal("登录", conn.ExecuteScale("select 内容 from 日志 where ID = @ID", new SqlParameter("@ID", 7)));
+            Assert.Equal(1, conn.ExecuteNonQuery("insert into 日志 (ID, 说明) values (@ID, @说明)",
+                new SqlParameter("@ID", 7), new SqlParameter("@说明", "登录")));
+            Assert.Equal("登录", conn.ExecuteScale("select 说明 from 日志 where ID = @ID", new SqlParameter("@ID", 7)));
         }
 
         [Fact]
@@ -40,7 +39,7 @@ namespace valvaLin.Tests
         {
             SqlConn conn = NewConn();
             Assert.True(conn.BeginTrans());
-            conn.ExecuteNonQuery("insert into 日志 (ID, 内容) values (1, 'x')");
+            conn.ExecuteNonQuery("insert into 日志 (ID, 说明) values (1, 'x')");
             Assert.True(conn.Rollback());
             Assert.Equal(0, (int)conn.ExecuteScale("select count(*) from 日志"));
         }

@@ -256,18 +256,6 @@ namespace valvaLin
         void 关于() { ShowDialogForm(new zalleRen.Forms.AboutForm()); }
         void 注册() { ShowDialogForm(new dlgReg()); }
 
-        // 以下界面尚未写成（见报告），暂不打开
-        void 备份还原() { }
-        void 导入单机版数据库() { }
-        void 操作日志() { }
-        void 数据结转() { }
-        void 日记事() { }
-        void 备忘录() { }
-        void 帮助() { }
-        void 软件更新() { }
-        void 留言反馈() { }
-        void 了解正式版() { }
-
         #endregion
     }
 }

@@ -1,12 +1,15 @@
+using System;
 using valvaLin.Report;
 
 namespace valvaLin
 {
     /// <summary>
-    /// 主窗口：统计报表
+    /// 主窗口：首页和统计报表
     /// </summary>
     public partial class Main
     {
+        void OnHomepageClick(object e, EventArgs f) { ShowDock(typeof(dlgHomepage)); }
+
         void 科目收支趋势分析() { ShowDock(typeof(dlgSubjectTrend)); }
         void 科目分类统计() { ShowDock(typeof(dlgSubjectStatistics)); }
         void 人员分类统计() { ShowDock(typeof(dlgPersonStatistics)); }

@@ -83,7 +83,7 @@ namespace Stubs.SqlServer
         public static DataTable ExecuteTable(DbConnection conn, DbTransaction trans, string sql, SqlParameter[] parameters)
         {
             DataTable table = new DataTable();
-            if (sql.Trim().Equals("sp_who2", StringComparison.OrdinalIgnoreCase))
+            if (IsWho(sql))
             {
                 table.Columns.Add("SPID", typeof(int));
                 table.Columns.Add("DBName");
@@ -122,10 +122,15 @@ namespace Stubs.SqlServer
         public static int ExecuteNonQuery(DbConnection conn, DbTransaction trans, string sql, SqlParameter[] parameters)
         {
             int n = Special(conn, sql, parameters);
-            if (n >= 0)
-                return n;
+            if (n >= 0 || IsWho(sql))
+                return n;       // sp_who2 只返回行：-1，同 SQL Server
             using (DbCommand cmd = Command(conn, trans, sql, parameters))
                 return cmd.ExecuteNonQuery();
+        }
+
+        static bool IsWho(string sql)
+        {
+            return Regex.IsMatch(sql, @"^\s*(exec\s+)?sp_who2\s*;?\s*$", RegexOptions.IgnoreCase);
         }
 
         static Type ServerType(Type t)

@@ -348,7 +348,8 @@ namespace valvaLin
             this.workPanelButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.workPanelButton.Name = "workPanelButton";
             this.workPanelButton.Size = new System.Drawing.Size(36, 53);
-            this.workPanelButton.Text = "工作面板";
+            this.workPanelButton.Text = "首页";
+            this.workPanelButton.Click += new System.EventHandler(this.OnHomepageClick);
             this.workPanelButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
             // toolSeparator1
@@ -533,7 +534,8 @@ namespace valvaLin
             this.accountQueryButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.accountQueryButton.Name = "accountQueryButton";
             this.accountQueryButton.Size = new System.Drawing.Size(36, 53);
-            this.accountQueryButton.Text = "账目查询";
+            this.accountQueryButton.Text = "历史明细";
+            this.accountQueryButton.Click += new System.EventHandler(this.OnDetailHistoryClick);
             this.accountQueryButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.accountQueryButton.ToolTipText = "账目查询";
             // 
@@ -1175,7 +1177,8 @@ namespace valvaLin
             // 
             this.otcRedeemMenuItem.Name = "otcRedeemMenuItem";
             this.otcRedeemMenuItem.Size = new System.Drawing.Size(196, 22);
-            this.otcRedeemMenuItem.Text = "OTC码兑现";
+            this.otcRedeemMenuItem.Text = "收入记账";
+            this.otcRedeemMenuItem.Click += new System.EventHandler(this.OnIncomeClick);
             // 
             // liveSeparator1
             // 
@@ -1198,31 +1201,36 @@ namespace valvaLin
             // 
             this.discountStatsMenuItem.Name = "discountStatsMenuItem";
             this.discountStatsMenuItem.Size = new System.Drawing.Size(196, 22);
-            this.discountStatsMenuItem.Text = "优惠兑换统计";
+            this.discountStatsMenuItem.Text = "支出记账";
+            this.discountStatsMenuItem.Click += new System.EventHandler(this.OnExpenseClick);
             // 
             // customerDiscountMenuItem
             // 
             this.customerDiscountMenuItem.Name = "customerDiscountMenuItem";
             this.customerDiscountMenuItem.Size = new System.Drawing.Size(196, 22);
-            this.customerDiscountMenuItem.Text = "客户优惠兑换";
+            this.customerDiscountMenuItem.Text = "应收款项";
+            this.customerDiscountMenuItem.Click += new System.EventHandler(this.OnReceivableClick);
             // 
             // prizeExchangeMenuItem
             // 
             this.prizeExchangeMenuItem.Name = "prizeExchangeMenuItem";
             this.prizeExchangeMenuItem.Size = new System.Drawing.Size(196, 22);
-            this.prizeExchangeMenuItem.Text = "兑换彩品";
+            this.prizeExchangeMenuItem.Text = "应付款项";
+            this.prizeExchangeMenuItem.Click += new System.EventHandler(this.OnPayableClick);
             // 
             // liveItemThreeMenuItem
             // 
             this.liveItemThreeMenuItem.Name = "liveItemThreeMenuItem";
             this.liveItemThreeMenuItem.Size = new System.Drawing.Size(196, 22);
-            this.liveItemThreeMenuItem.Text = "直播项三";
+            this.liveItemThreeMenuItem.Text = "应收入账";
+            this.liveItemThreeMenuItem.Click += new System.EventHandler(this.OnReceivableEntryClick);
             // 
             // agentExitMenuItem
             // 
             this.agentExitMenuItem.Name = "agentExitMenuItem";
             this.agentExitMenuItem.Size = new System.Drawing.Size(196, 22);
-            this.agentExitMenuItem.Text = "经纪人退出";
+            this.agentExitMenuItem.Text = "应付入账";
+            this.agentExitMenuItem.Click += new System.EventHandler(this.OnPayableEntryClick);
             // 
             // weChatMenu
             // 
@@ -1242,13 +1250,15 @@ namespace valvaLin
             // 
             this.marketerMenuItem.Name = "marketerMenuItem";
             this.marketerMenuItem.Size = new System.Drawing.Size(141, 22);
-            this.marketerMenuItem.Text = "营销员";
+            this.marketerMenuItem.Text = "审核";
+            this.marketerMenuItem.Click += new System.EventHandler(this.OnVerifyClick);
             // 
             // gameFloatStatsMenuItem
             // 
             this.gameFloatStatsMenuItem.Name = "gameFloatStatsMenuItem";
             this.gameFloatStatsMenuItem.Size = new System.Drawing.Size(141, 22);
-            this.gameFloatStatsMenuItem.Text = "游戏浮动统计";
+            this.gameFloatStatsMenuItem.Text = "我的帐单";
+            this.gameFloatStatsMenuItem.Click += new System.EventHandler(this.OnMyBillClick);
             // 
             // weChatSeparator1
             // 
@@ -1259,7 +1269,8 @@ namespace valvaLin
             // 
             this.liveAccountMenuItem.Name = "liveAccountMenuItem";
             this.liveAccountMenuItem.Size = new System.Drawing.Size(141, 22);
-            this.liveAccountMenuItem.Text = "直播帐户";
+            this.liveAccountMenuItem.Text = "收支录入";
+            this.liveAccountMenuItem.Click += new System.EventHandler(this.OnRecPayClick);
             // 
             // bankerGrabStatsMenuItem
             // 
@@ -1307,7 +1318,8 @@ namespace valvaLin
             // 
             this.ledgerMenuItem.Name = "ledgerMenuItem";
             this.ledgerMenuItem.Size = new System.Drawing.Size(164, 22);
-            this.ledgerMenuItem.Text = "登记台帐";
+            this.ledgerMenuItem.Text = "转账";
+            this.ledgerMenuItem.Click += new System.EventHandler(this.OnTransferClick);
             // 
             // printServiceMenu
             // 

@@ -846,7 +846,8 @@ namespace valvaLin
 
         internal static void SetSuperTip(object control, object toolTip)
         {
-            ((DevExpress.XtraEditors.BaseControl)control).SuperTip = (DevExpress.Utils.SuperToolTip)toolTip;
+            // 按钮、标签、编辑框各有 SuperTip（DevExpress 替身里它们不都从 BaseControl 派生），按属性设置
+            control.GetType().GetProperty("SuperTip").SetValue(control, (DevExpress.Utils.SuperToolTip)toolTip, null);
         }
 
         internal static object GetHelpManager()

@@ -40,8 +40,8 @@ namespace valvaLin.Basic
             grid.MainView = view;
             Text = TabText = strTitle;
             Controls.Add(grid);
-            bar = AddEditBar(this, view, delegate { SaveRows(view, NameField, "名称不能为空！", SaveRow); RefreshTheData(null, EventArgs.Empty); },
-                delegate { DeleteFocusedRow(view, UsedField, NameField, "已被单据使用，不能删除。", DeleteRow); RefreshTheData(null, EventArgs.Empty); });
+            bar = AddEditBar(this, view, delegate { if (SaveRows(view, NameField, "名称不能为空！", SaveRow)) RefreshTheData(null, EventArgs.Empty); },
+                delegate { if (DeleteFocusedRow(view, UsedField, NameField, "已被单据使用，不能删除。", DeleteRow)) RefreshTheData(null, EventArgs.Empty); });
             Load += RefreshTheData;
         }
 

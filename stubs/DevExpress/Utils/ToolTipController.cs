@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum ToolTipType { Default, Standard, SuperTip }
+    public enum ToolTipType { Default, SuperTip }
 
     public class ToolTipController : Component
     {

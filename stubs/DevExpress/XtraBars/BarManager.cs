@@ -10,10 +10,10 @@ using DevExpress.XtraBars.Helpers.Docking;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-    [Flags] public enum BarCanDockStyle { Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
-    public enum BarStaticItemSize { None, Content, Spring }
-    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
+    public enum BarDockStyle { Top, Bottom }
+    [Flags] public enum BarCanDockStyle { Top = 4, Bottom = 16, All = 63 }
+    public enum BarStaticItemSize { Content, Spring }
+    public enum BarItemPaintStyle { Standard, CaptionGlyph }
 
     public class BarShortcut : KeyShortcut
     {
@@ -59,7 +59,7 @@ namespace DevExpress.XtraBars
             t.Text = caption;
             t.Enabled = enabled;
             t.Name = Name;
-            if (Glyph != null && PaintStyle != BarItemPaintStyle.Caption) t.Image = Glyph;
+            if (Glyph != null) t.Image = Glyph;
             if (SuperTip != null) t.ToolTipText = SuperTip.ToString();
             if (Appearance.Options.UseBackColor || !Appearance.BackColor.IsEmpty) t.BackColor = Appearance.BackColor;
             if (!Appearance.ForeColor.IsEmpty) t.ForeColor = Appearance.ForeColor;
@@ -90,7 +90,6 @@ namespace DevExpress.XtraBars
         {
             var l = new ToolStripStatusLabel { Spring = AutoSize == BarStaticItemSize.Spring };
             l.TextAlign = TextAlignment == StringAlignment.Near ? ContentAlignment.MiddleLeft : TextAlignment == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter;
-            if (Width > 0 && AutoSize == BarStaticItemSize.None) { l.AutoSize = false; l.Width = Width; }
             return l;
         }
     }
@@ -174,7 +173,7 @@ namespace DevExpress.XtraBars
                 bool status = bar == StatusBar || bar.DockStyle == BarDockStyle.Bottom;
                 ToolStrip strip = status ? new StatusStrip { SizingGrip = false } : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
                 strip.Text = bar.Text;
-                strip.Dock = bar.DockStyle == BarDockStyle.Left ? DockStyle.Left : bar.DockStyle == BarDockStyle.Right ? DockStyle.Right : status ? DockStyle.Bottom : DockStyle.Top;
+                strip.Dock = status ? DockStyle.Bottom : DockStyle.Top;
                 if (!bar.Appearance.BackColor.IsEmpty) strip.BackColor = bar.Appearance.BackColor;
                 foreach (LinkPersistInfo link in bar.LinksPersistInfo)
                 {

@@ -17,11 +17,12 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() { return new RepositoryItemPopupBase(); }
         public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
         public bool IsPopupOpen { get { return dropDown != null && dropDown.Visible; } }
+        protected override ButtonPredefines? DefaultButton { get { return ButtonPredefines.Combo; } }
 
         public override void PerformClick(EditorButton button)
         {
             base.PerformClick(button);
-            if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown || button.Kind == ButtonPredefines.Down) ShowPopup();
+            if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.Down) ShowPopup();
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -134,6 +135,7 @@ namespace DevExpress.XtraEditors
         protected override void UpdateDisplay() { base.UpdateDisplay(); Box.BackColor = Color.IsEmpty ? SystemColors.Window : Color; }
 
         protected override object ParseText(string text) { return EditValue; }
+        protected override string EditText() { return Properties.GetDisplayText(EditValue); }
 
         public override void PerformClick(EditorButton button)
         {
@@ -239,6 +241,7 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateProperties() { return new RepositoryItemSpinEdit(); }
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
+        protected override ButtonPredefines? DefaultButton { get { return null; } }
         public decimal Value { get { return CalcEdit.ToDecimal(EditValue); } set { EditValue = Clamp(value); } }
 
         decimal Clamp(decimal v)
@@ -267,6 +270,7 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateProperties() { return new RepositoryItemTimeEdit(); }
         public new RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)base.Properties; } }
+        protected override ButtonPredefines? DefaultButton { get { return null; } }
         public DateTime Time { get { return EditValue is DateTime d ? d : DateTime.MinValue; } set { EditValue = value; } }
 
         protected override object ParseText(string text)

@@ -75,39 +75,34 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
         public event ButtonPressedEventHandler ButtonClick;
 
+        /// <summary>没有列出按钮时（代码里直接 new 的编辑器）显示的默认按钮；null 表示没有。</summary>
+        protected virtual ButtonPredefines? DefaultButton { get { return ButtonPredefines.Ellipsis; } }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             buttons.Controls.Clear();
+            if (Properties.Buttons.Count == 0 && DefaultButton.HasValue) Properties.Buttons.Add(new EditorButton(DefaultButton.Value));
             foreach (EditorButton b in Properties.Buttons)
             {
                 if (!b.Visible) continue;
                 var eb = b;
-                var btn = new Button { Text = ButtonText(b), Width = 18, Dock = DockStyle.Right, FlatStyle = FlatStyle.Flat, Enabled = b.Enabled, TabStop = false, Padding = Padding.Empty };
+                var btn = new Button { Text = b.Kind == ButtonPredefines.Glyph ? b.Caption : "", Width = 18, Dock = DockStyle.Right, FlatStyle = FlatStyle.Flat, Enabled = b.Enabled, TabStop = false };
                 btn.Click += (s, a) => PerformClick(eb);
-                if (btn.Text == "") btn.Paint += (s, a) => DrawArrow(a.Graphics, btn.ClientRectangle);
+                if (b.Kind != ButtonPredefines.Glyph) btn.Paint += (s, a) => DrawGlyph(a.Graphics, btn.ClientRectangle, eb.Kind);
                 buttons.Controls.Add(btn);
             }
             buttons.Width = buttons.Controls.Count * 18;
             base.OnHandleCreated(e);
         }
 
-        static string ButtonText(EditorButton b)
-        {
-            switch (b.Kind)
-            {
-                case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: return "";
-                case ButtonPredefines.Ellipsis: return "…";
-                case ButtonPredefines.Right: return ">";
-                case ButtonPredefines.Left: return "<";
-                case ButtonPredefines.Glyph: return b.Caption;
-                default: return b.Kind.ToString().Substring(0, 1);
-            }
-        }
-
-        static void DrawArrow(Graphics g, Rectangle r)
+        // 下拉类按钮画三角，其余画三个点。
+        static void DrawGlyph(Graphics g, Rectangle r, ButtonPredefines kind)
         {
             int cx = r.Width / 2, cy = r.Height / 2;
-            g.FillPolygon(SystemBrushes.ControlText, new[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 2) });
+            if (kind == ButtonPredefines.Combo || kind == ButtonPredefines.Down)
+                g.FillPolygon(SystemBrushes.ControlText, new[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 2) });
+            else
+                for (int i = -1; i <= 1; i++) g.FillRectangle(SystemBrushes.ControlText, cx + i * 3 - 1, cy, 2, 2);
         }
 
         /// <summary>按下编辑器按钮：触发 ButtonClick。</summary>
@@ -122,6 +117,8 @@ namespace DevExpress.XtraEditors
     public class MemoEdit : TextEdit
     {
         public MemoEdit() { Box.Multiline = true; Box.ScrollBars = ScrollBars.Vertical; }
+        // Mono 的文本框改成多行后停靠不再铺满高度，这里直接给它整个客户区。
+        protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); Box.Bounds = ClientRectangle; }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemMemoEdit(); }
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
         public string[] Lines { get { return Box.Lines; } set { Box.Lines = value; } }

@@ -128,11 +128,6 @@ namespace DevExpress.XtraGrid
                 dlg.ShowDialog(FindForm());
         }
 
-        public void Print()
-        {
-            using (var doc = CreatePrintDocument()) doc.Print();
-        }
-
         System.Drawing.Printing.PrintDocument CreatePrintDocument()
         {
             var doc = new System.Drawing.Printing.PrintDocument { DocumentName = Name };
@@ -162,13 +157,12 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    /// <summary>列页脚的合计项：SummaryType 与显示格式（如 "{0:N2}"），算出的值记在 SummaryValue。</summary>
+    /// <summary>列页脚的合计项：SummaryType 与显示格式（如 "{0:N2}"）。</summary>
     public class GridSummaryItem
     {
         public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
         public string DisplayFormat { get; set; } = "";
         public string FieldName { get; set; } = "";
-        internal object SummaryValue { get; set; }
     }
 }
 

@@ -59,7 +59,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNodes Nodes { get; } = new TreeListNodes();
         public object Tag { get; set; }
         public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
-        public int Id { get; internal set; }
         public bool Checked { get { return View.Checked; } set { View.Checked = value; } }
 
         public object GetValue(object column)
@@ -121,7 +120,6 @@ namespace DevExpress.XtraTreeList
         IBindingList boundList;
         TreeListNode focused;
         bool rebuilding;
-        int nextId;
 
         public TreeList()
         {
@@ -161,7 +159,7 @@ namespace DevExpress.XtraTreeList
         public TreeListNode FocusedNode
         {
             get { return focused; }
-            set { if (value != null) view.SelectedNode = value.View; else SetFocus(null); }
+            set { if (value != null) view.SelectedNode = value.View; SetFocus(value); }
         }
 
         void SetFocus(TreeListNode node)
@@ -213,12 +211,11 @@ namespace DevExpress.XtraTreeList
                     l.Add(row);
                 }
                 foreach (object row in roots) Build(row, null, children, 0);
+                // 焦点留在同键的行上（不触发事件）；找不到时移到第一个节点。
                 TreeListNode target = null;
-                if (focusedKey != null) byKeyFind(Nodes, Convert.ToString(focusedKey), ref target);
-                focused = null;
-                rebuilding = false;
-                target = target ?? Nodes.FirstNode;
-                if (target != null) view.SelectedNode = target.View; else SetFocus(null);
+                if (focusedKey != null) FindByKey(Nodes, Convert.ToString(focusedKey), ref target);
+                if (target != null) { focused = target; view.SelectedNode = target.View; }
+                else { focused = null; rebuilding = false; FocusedNode = Nodes.FirstNode; }
             }
             finally { rebuilding = false; view.EndUpdate(); }
         }
@@ -227,7 +224,7 @@ namespace DevExpress.XtraTreeList
 
         void Build(object row, TreeListNode parent, Dictionary<string, List<object>> children, int depth)
         {
-            var n = new TreeListNode(this, parent, row) { Id = nextId++ };
+            var n = new TreeListNode(this, parent, row);
             n.View.Text = NodeText(n);
             if (parent == null) { Nodes.Add(n); view.Nodes.Add(n.View); }
             else { parent.Nodes.Add(n); parent.View.Nodes.Add(n.View); }
@@ -236,20 +233,20 @@ namespace DevExpress.XtraTreeList
                 foreach (object c in l) Build(c, n, children, depth + 1);
         }
 
-        void byKeyFind(TreeListNodes nodes, string key, ref TreeListNode found)
+        void FindByKey(TreeListNodes nodes, string key, ref TreeListNode found)
         {
             foreach (var n in nodes)
             {
                 if (found != null) return;
                 if (Convert.ToString(n.GetValue(KeyFieldName)) == key) { found = n; return; }
-                byKeyFind(n.Nodes, key, ref found);
+                FindByKey(n.Nodes, key, ref found);
             }
         }
 
         /// <summary>不绑定时追加一个节点，nodeData 是按列排的值。</summary>
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
         {
-            var n = new TreeListNode(this, parentNode, null) { Values = nodeData as object[] ?? new[] { nodeData }, Id = nextId++ };
+            var n = new TreeListNode(this, parentNode, null) { Values = nodeData as object[] ?? new[] { nodeData } };
             n.View.Text = NodeText(n);
             if (parentNode == null) { Nodes.Add(n); view.Nodes.Add(n.View); }
             else { parentNode.Nodes.Add(n); parentNode.View.Nodes.Add(n.View); }

@@ -131,10 +131,10 @@ namespace valvaLin.Basic
             {
                 return false;
             }
-            // A false result from IsExistToEdit is what blocks the save, and the trimmed name is
-            // what gets checked. Untrimmed text could slip past the uniqueness rule with only
-            // extra spaces as the difference.
-            if(!DataCRUDSql.IsExistToEdit ("SYS_Customer", Conv.ToInt32 (this.txtID.Text)
+            // A true result from IsExistToEdit (another customer has the name) blocks the save,
+            // and the trimmed name is what gets checked. Untrimmed text could slip past the
+            // uniqueness rule with only extra spaces as the difference.
+            if(DataCRUDSql.IsExistToEdit ("SYS_Customer", Conv.ToInt32 (this.txtID.Text)
                 , "cName", this.txtName.Text.Trim ()))
             {
                 ShowTextEditError (this.txtName, "客户名称已存在，不能重复！");

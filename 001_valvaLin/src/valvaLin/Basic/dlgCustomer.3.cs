@@ -40,6 +40,9 @@ namespace valvaLin.Basic
             btnDelete.Click += delegate { bbtDelete_ItemClick(null, null); };
             pnl.Controls.AddRange(new Control[] { btnSave, btnModify, btnDelete });
             Controls.Add(pnl);
+            // 设计器的明细框（别的产品的字段）不用，只留其中的查找、新增按钮
+            grpDetail.Visible = false;
+            Controls.Add(pnlBottom);
             string[][] columns = { new[] { "iID", "编号" }, new[] { "cQQNum", "QQ" }, new[] { "cCompany", "单位" }, new[] { "cMobile", "手机" }, new[] { "cHomePhone", "电话" }, new[] { "dBirthDate", "生日" },
                 new[] { "简拼", "简拼" }, new[] { "cAddress", "地址" }, new[] { "cPostCode", "邮编" }, new[] { "cEMail", "Email" }, new[] { "cIMNum", "即时通讯" }, new[] { "cMemo", "备注" } };
             GridColumn[] cols = new GridColumn[columns.Length];

@@ -23,8 +23,8 @@ namespace valvaLin.Basic
             this.gridControl1.MainView = this.gridView1;
             this.gridControl1.Dock = DockStyle.Fill;
             this.Controls.Add(this.gridControl1);
-            dlgBasicInfo.AddEditBar(this, this.gridView1, delegate { dlgBasicInfo.SaveRows(this.gridView1, "姓名", "员工姓名不能为空！", SaveRow); RefreshTheData(null, EventArgs.Empty); },
-                delegate { dlgBasicInfo.DeleteFocusedRow(this.gridView1, "经手人", "姓名", "员工已有单据，不能删除。", DeleteEmployeeRecord); RefreshTheData(null, EventArgs.Empty); });
+            dlgBasicInfo.AddEditBar(this, this.gridView1, delegate { if (dlgBasicInfo.SaveRows(this.gridView1, "姓名", "员工姓名不能为空！", SaveRow)) RefreshTheData(null, EventArgs.Empty); },
+                delegate { if (dlgBasicInfo.DeleteFocusedRow(this.gridView1, "经手人", "姓名", "员工已有单据，不能删除。", DeleteEmployeeRecord)) RefreshTheData(null, EventArgs.Empty); });
             this.Text = this.TabText = "员工设置";
             this.Load += delegate { RefreshTheData(null, EventArgs.Empty); };
         }

@@ -18,7 +18,7 @@ namespace valvaLin.Report
             get
             {
                 return Bill + " b.收支金额 as 收入, 0.0 as 支出" + Join + Period + OtherIn
-                    + " union all " + Bill + " 0.0, b.收支金额" + Join + Period + OtherOut + " order by 1";
+                    + " union all " + Bill + " 0.0, b.收支金额 + 0.0" + Join + Period + OtherOut + " order by 1";
             }
         }
     }

@@ -27,29 +27,31 @@ namespace valvaLin.Report
             + " union all select 日期, 科目ID, 经手人ID, 0.0, 支出 from 支出 where" + Period
             + " union all select 日期, 科目ID, 经手人ID, 收支金额, 0.0 from 其他收支 where" + Period + OtherIn
             + " union all select 日期, 科目ID, 经手人ID, 0.0, 收支金额 from 其他收支 where" + Period + OtherOut;
-        // 收支单据 b 的合计（加 0.0 使合计总是小数：SQLite 的整数和不会成为整数列）
+        // 收支单据 b 的合计。没有字段类型的金额（合计、首句为常数的列）都加 0.0：SQLite 按首行的值定列的类型，整数值会成整数列
         protected const string Sums = " sum(b.收入) + 0.0 as 收入, sum(b.支出) + 0.0 as 支出, sum(b.收入 - b.支出) + 0.0 as 收支差额";
 
-        protected Panel panelTop = new Panel();
         protected DateEdit dateEditFrom = new DateEdit();
         protected DateEdit dateEditTo = new DateEdit();
         protected GridControl gridControl = new GridControl();
-        protected GridView gridView = new GridView();
 
         protected dlgReportBase(string strTitle)
         {
             Text = TabText = strTitle;
+            Panel panelTop = new Panel { Dock = DockStyle.Top, Height = 38 };
+            GridView gridView = new GridView();
             SimpleButton btnQuery = new SimpleButton { Text = "查询", Left = 400, Top = 8, Width = 70 };
+            SimpleButton btnPrint = new SimpleButton { Text = "打印", Left = 480, Top = 8, Width = 70 };
+            SimpleButton btnExport = new SimpleButton { Text = "导出", Left = 560, Top = 8, Width = 70 };
             dateEditFrom.SetBounds(70, 8, 120, 22);
             dateEditTo.SetBounds(270, 8, 120, 22);
             // 默认本月
             dateEditFrom.DateTime = DateTime.Today.AddDays(1 - DateTime.Today.Day);
             dateEditTo.DateTime = DateTime.Today;
             btnQuery.Click += RefreshTheData;
+            btnPrint.Click += delegate { Print(true); };
+            btnExport.Click += delegate { Export(); };
             panelTop.Controls.AddRange(new Control[] { new LabelControl { Text = "起始日期", Left = 8, Top = 12 }, dateEditFrom,
-                new LabelControl { Text = "终止日期", Left = 208, Top = 12 }, dateEditTo, btnQuery });
-            panelTop.Dock = DockStyle.Top;
-            panelTop.Height = 38;
+                new LabelControl { Text = "终止日期", Left = 208, Top = 12 }, dateEditTo, btnQuery, btnPrint, btnExport });
             gridControl.MainView = gridView;
             gridControl.Dock = DockStyle.Fill;
             gridView.OptionsBehavior.Editable = false;

@@ -4,9 +4,9 @@ using System.Collections.ObjectModel;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Close, Right, Combo, Left, Up, Down, Ellipsis, Delete, OK, Plus, Minus, Redo, Undo, SpinUp, SpinDown, DropDown, Search, Clear }
+    public enum ButtonPredefines { Glyph, Ellipsis, Combo, Down, Right }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum BorderStyles { Default, NoBorder }
 
     public class EditorButton
     {

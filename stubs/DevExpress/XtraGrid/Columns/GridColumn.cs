@@ -29,11 +29,7 @@ namespace DevExpress.XtraGrid.Columns
         int visibleIndex = -1, width = 75;
         RepositoryItem columnEdit;
 
-        public GridColumn()
-        {
-            SummaryItem = new GridSummaryItem();
-            OptionsColumn.Changed = Changed;
-        }
+        public GridColumn() { OptionsColumn.Changed = Changed; }
 
         internal ColumnView View { get; set; }
         public string Name { get; set; } = "";
@@ -48,7 +44,7 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObjectEx AppearanceCell { get; } = new AppearanceObjectEx();
         public AppearanceObjectEx AppearanceHeader { get; } = new AppearanceObjectEx();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
-        public GridSummaryItem SummaryItem { get; }
+        public GridSummaryItem SummaryItem { get; } = new GridSummaryItem();
 
         /// <summary>新列不显示（VisibleIndex -1）；显示一列时排到末尾。</summary>
         public bool Visible
@@ -71,7 +67,7 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         /// <summary>单元格的显示文字：先用列的 DisplayFormat，再用编辑器。</summary>
-        public string GetDisplayText(object value)
+        internal string GetDisplayText(object value)
         {
             if (DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(DisplayFormat.FormatString))
                 return DisplayFormat.GetDisplayText(value);

@@ -196,10 +196,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var s = c.SummaryItem;
                 if (!c.Visible || s.SummaryType == SummaryItemType.None || s.SummaryType == SummaryItemType.Custom) continue;
-                s.SummaryValue = Summarize(string.IsNullOrEmpty(s.FieldName) ? c.FieldName : s.FieldName, s.SummaryType);
+                object value = Summarize(string.IsNullOrEmpty(s.FieldName) ? c.FieldName : s.FieldName, s.SummaryType);
                 string text;
-                try { text = string.Format(string.IsNullOrEmpty(s.DisplayFormat) ? "{0}" : s.DisplayFormat, s.SummaryValue); }
-                catch (FormatException) { text = Convert.ToString(s.SummaryValue); }
+                try { text = string.Format(string.IsNullOrEmpty(s.DisplayFormat) ? "{0}" : s.DisplayFormat, value); }
+                catch (FormatException) { text = Convert.ToString(value); }
                 parts.Add((c.Caption != "" ? c.Caption : c.FieldName) + ": " + text);
             }
             return parts.Count == 0 ? null : string.Join("    ", parts);
@@ -236,7 +236,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public RowClickEventArgs(MouseEventArgs me, int rowHandle) : base(me.Button, me.Clicks, me.X, me.Y, me.Delta) { RowHandle = rowHandle; }
         public int RowHandle { get; }
-        public bool Handled { get; set; }
     }
 }
 
