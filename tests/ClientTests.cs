@@ -88,6 +88,7 @@ namespace valvaLin.Tests
                 client.SendConnectClose();
                 client.Exit();
             }
+            Assert.True(m_fx.HasEvent("cetDisconnected:系统管理员"));
         }
 
         [Fact]
@@ -132,6 +133,7 @@ namespace valvaLin.Tests
             Assert.True(client.Connect());
             m_fx.Server.SendConnectClose();                        // 服务器退出前通知客户端
             Assert.True(WaitFor(() => bLost && !client.IsConnected));
+            Assert.True(WaitFor(() => m_fx.Server.m_listClient.Count == 0));
 
             NetClient again = new NetClient("127.0.0.1", m_fx.Port);
             try
@@ -143,6 +145,7 @@ namespace valvaLin.Tests
                 again.SendConnectClose();
                 again.Exit();
             }
+            Assert.True(WaitFor(() => m_fx.Server.m_listClient.Count == 0));
         }
 
         [Fact]
@@ -161,14 +164,18 @@ namespace valvaLin.Tests
         [Fact]
         public void DesignerItemsReachMainHandlers()
         {
-            ZalneNex.Utility.Ini ini = new ZalneNex.Utility.Ini();
-            string strOldPort = ini.IniReadValue("ServerCfg", "ServerPort");
+            // 本地设置文件（以运行程序命名）写上测试服务器的地址
+            string strIni = ZalneNex.Utility.Ini.IniAppPath() + System.IO.Path.GetFileNameWithoutExtension(Application.ExecutablePath) + ".ini";
+            bool bHadIni = System.IO.File.Exists(strIni);
+            ZalneNex.Utility.Ini ini = new ZalneNex.Utility.Ini(strIni);
+            ini.IniWriteValue("ServerCfg", "ServerIP", "127.0.0.1");
             ini.IniWriteInt("ServerCfg", "ServerPort", m_fx.Port);
             Main main = null;
             try
             {
                 main = new Main();
-                FieldInfo fiClick = typeof(ToolStripItem).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic);
+                FieldInfo fiClick = typeof(ToolStripItem).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic)
+                    ?? typeof(ToolStripItem).GetField("ClickEvent", BindingFlags.Static | BindingFlags.NonPublic);   // Mono 的字段名
                 PropertyInfo piEvents = typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic);
                 Dictionary<string, string> handlerOf = new Dictionary<string, string>();
                 foreach (FieldInfo fi in typeof(Main).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
@@ -178,7 +185,7 @@ namespace valvaLin.Tests
                         continue;
                     Delegate d = ((System.ComponentModel.EventHandlerList)piEvents.GetValue(item, null))[fiClick.GetValue(null)];
                     if (d != null)
-                        handlerOf[item.Text] = d.Method.Name;
+                        handlerOf[item.Text] = handlerOf[fi.Name] = d.Method.Name;
                 }
                 Assert.Equal("OnSubjectSettingsClick", handlerOf["科目设置"]);
                 Assert.Equal("OnStaffLoanClick", handlerOf["员工借款"]);
@@ -191,7 +198,7 @@ namespace valvaLin.Tests
                 Assert.Equal("OnConfigurationClick", handlerOf["参数设置"]);
                 Assert.Equal("OnPermissionSettingsClick", handlerOf["用户管理"]);
                 Assert.Equal("OnImportStandaloneDatabaseClick", handlerOf["数据导入"]);
-                Assert.Equal("ValidateAndReconnect", handlerOf["当前状态"]);
+                Assert.Equal("ValidateAndReconnect", handlerOf["currentStateStatusLabel"]);   // 文字随连接状态改变
                 // 每个功能处理函数都有菜单项（托盘双击的 OnLockMouseClick 接在托盘图标上）
                 foreach (MethodInfo mi in typeof(Main).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
@@ -201,7 +208,8 @@ namespace valvaLin.Tests
             }
             finally
             {
-                ini.IniWriteValue("ServerCfg", "ServerPort", strOldPort);
+                if (!bHadIni)
+                    System.IO.File.Delete(strIni);
                 if (Main.NetClient != null)
                 {
                     Main.NetClient.SendConnectClose();

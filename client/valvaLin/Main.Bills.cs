@@ -8,6 +8,9 @@ namespace valvaLin
     /// </summary>
     public partial class Main
     {
+        // 打印预览的文字（DevExpress 预览的本地化）
+        static Main() { SetPreviewLocalizer(new SlcCnPrint()); }
+
         void OnIncomeClick(object e, EventArgs f) { Common.BillOperation.AddBill(OperType.收入, this); }
         void OnExpenseClick(object e, EventArgs f) { Common.BillOperation.AddBill(OperType.支出, this); }
         void OnReceivableClick(object e, EventArgs f) { Common.BillOperation.AddBill(OperType.应收款项, this); }

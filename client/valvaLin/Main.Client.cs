@@ -55,10 +55,12 @@ namespace valvaLin
                     ((DataMgrSql)GetDataMgr()).OpenDb();
                 DataCRUDSql.Instance = (SqlConn)GetDataMgr();
                 bConnect = IsDbOpened(GetDataMgr());
-                if (bConnect)
-                    LoadSysConfig();
-                if (bConnect && DataUser.CurrentUser != null)
-                    NetClient.SendLogin(DataUser.CurrentUser.用户名称);
+            }
+            if (bConnect)
+            {
+                LoadSysConfig();
+                if (DataUser.CurrentUser != null)
+                    NetClient.SendLogin(DataUser.CurrentUser.用户名称);     // 重新连接：再次登记当前用户
             }
             if (limitText != null)
                 ShowError(string.Format("服务器的连接数已满（{0}个），不能再连接。", limitText));
@@ -182,10 +184,10 @@ namespace valvaLin
 
         #region 界面
 
-        /// <summary>试用版单据上限（与服务器 DataCRUDSql.DoCheckTrial 相同：300 张）</summary>
+        /// <summary>试用版单据上限（数据层的 DoCheckTrial：300 张）</summary>
         public bool DoCheckTrial()
         {
-            if (!IsFreeVersion() || Convert.ToInt32(ExecuteQueryWithParams(GetDataMgr(), "select count(*) from Bill", new System.Data.SqlClient.SqlParameter[0])) < 300)
+            if (!IsFreeVersion() || DataCRUDSql.CheckInstance.DoCheckTrial())
                 return true;
             ShowError(GetCaptionTrial() + "：最多只能保存300张单据。");
             return false;
@@ -201,8 +203,15 @@ namespace valvaLin
             }
         }
 
-        /// <summary>在 dockPanel 中显示 type 的界面，已打开的只激活</summary>
-        void ShowDock(Type type)
+        /// <summary>打印预览：当前界面的 IPrint</summary>
+        void T6Q9pAq32E(object sender, EventArgs e)
+        {
+            if (dockPanel.ActiveDocument is ZalneNex.Interface.IPrint)
+                InvokePrint(dockPanel.ActiveDocument, true);
+        }
+
+        /// <summary>在 dockPanel 中显示 type 的界面（dc 为已建好的界面），已打开的只激活</summary>
+        void ShowDock(Type type, DockContent dc = null)
         {
             foreach (IDockContent content in dockPanel.Contents)
             {
@@ -212,7 +221,7 @@ namespace valvaLin
                     return;
                 }
             }
-            DockContent dc = (DockContent)CreateInstanceOf(type);
+            dc = dc ?? (DockContent)CreateInstanceOf(type);
             AddCloseMenu(dc);
             ShowDockContent(dc, dockPanel);
         }
@@ -221,7 +230,7 @@ namespace valvaLin
         void ShowControl(Form form)
         {
             if (form is DockContent)
-                ShowDock(form.GetType());
+                ShowDock(form.GetType(), (DockContent)form);
             else
                 ShowDialogForm(form);
         }

@@ -1074,6 +1074,7 @@ namespace valvaLin
             this.printPreviewMenuItem.Name = "printPreviewMenuItem";
             this.printPreviewMenuItem.Size = new System.Drawing.Size(190, 22);
             this.printPreviewMenuItem.Text = "打印预览";
+            this.printPreviewMenuItem.Click += new System.EventHandler(this.T6Q9pAq32E);
             // 
             // tempCompensationStatsMenuItem
             // 

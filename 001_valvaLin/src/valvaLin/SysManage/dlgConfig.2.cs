@@ -83,8 +83,8 @@ namespace valvaLin.SysManage
         // 自定义栏目
         private static void DpHdcD9tBmhILowMenpb(CustomFieldConfig config)
         {
-            CustomFieldConfig result = dlgCustomField.Show(config);
-            if (result != null)
+            CustomFieldConfig result = dlgCustomField.Show(config ?? CustomFieldConfig.Parse(ZalneNex.Db.Ini.IniDbReadString("CustomField", "")));
+            if (result != null && ZalneNex.Db.Ini.IniDbWriteString("CustomField", result.ToString()))
             {
                 CustomFieldConfig.m_sysConfig = result;
             }

@@ -179,8 +179,8 @@ namespace valvaLin.Data
 				strSql = CanDeleteRecord_报账借款事由(nID);
 			}
 
-			// The cast expects an int scalar: the first row's ID, so a matching ID of 0 also reads
-			// as deletable.
+			// The scalar is the first referencing row's ID, or null when no row refers (read as 0),
+			// so a matching ID of 0 also reads as deletable.
 			nSum = Convert.ToInt32(ExecuteScale(strSql, new SqlParameter[0]));
 
 			// Deletion is allowed only when the query found no referencing row.
