@@ -43,7 +43,7 @@ namespace valvaLin.Tests
         }
 
         // 序号取当天同前缀最大的序号；其他日期、其他前缀的单据不算
-        [Fact(Skip = "SQL Server 替身：DATEDIFF(day, 日期, @strCurDate) 的 @strCurDate 是 yyMMdd 文本（'260305'），替身的 julianday(date('260305')) 为 NULL，当天的单据一张也不匹配")]
+        [Fact]
         public void BillNoTakesLargestNumberOfThatDayAndPrefix()
         {
             AddBills(NewDb());

@@ -193,7 +193,7 @@ namespace Stubs.SqlServer
             sql = Regex.Replace(sql, @"'\s*\+|\+\s*'", m => m.Value.Replace("+", "||"));
             sql = Function(sql, "right", a => string.Format("substr({0}, -({1}))", a[0], a[1]));
             sql = Function(sql, "convert", a => string.Format("cast({1} as {0})", a[0], a[1]));
-            sql = Function(sql, "datediff", a => string.Format("cast(julianday(date({2})) - julianday(date({1})) as integer)", a[0], a[1], a[2]));
+            sql = Function(sql, "datediff", a => string.Format("cast(julianday({2}) - julianday({1}) as integer)", a[0], Day(a[1]), Day(a[2])));
             // select 列表中的 [别名] = 表达式 → 表达式 as [别名]
             Match list = Regex.Match(sql, @"^\s*select\s+(.*?)\s+from\b", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (list.Success)
@@ -204,6 +204,12 @@ namespace Stubs.SqlServer
             if (top.Success)
                 sql = top.Groups[1].Value + sql.Substring(top.Length).TrimEnd().TrimEnd(';') + " limit " + top.Groups[2].Value;
             return sql;
+        }
+
+        /// <summary>日期表达式取日；SQL Server 也把 yyMMdd 文字读作日期</summary>
+        static string Day(string x)
+        {
+            return string.Format("date(case when {0} glob '[0-9][0-9][0-9][0-9][0-9][0-9]' then '20' || substr({0}, 1, 2) || '-' || substr({0}, 3, 2) || '-' || substr({0}, 5, 2) else {0} end)", x);
         }
 
         /// <summary>把 name(a, b, ...) 换成 build(参数)</summary>
