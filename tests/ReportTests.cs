@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using valvaLin.Data;
 using valvaLin.Report;
 using Xunit;
@@ -54,6 +55,109 @@ namespace valvaLin.Tests
                 Assert.Equal(50m, dt.Rows[0]["支出"]);
                 Assert.Equal(7.5m, dt.Rows[1]["支出"]);
                 Assert.Equal(0m, dt.Rows[1]["收入"]);
+            }
+        }
+
+        [Fact]
+        public void C28_SubjectStatisticsSumsEachSubjectOverInOutAndOther()
+        {
+            SqlConn conn = NewDb();
+            conn.ExecuteNonQuery("insert into 科目 (ID, Name) values (1, '办公费'), (2, '差旅费')");
+            conn.ExecuteNonQuery("insert into 收入 (ID, 日期, 科目ID, 收入) values (1, '2026-03-02', 1, 100)");
+            conn.ExecuteNonQuery("insert into 支出 (ID, 日期, 科目ID, 支出) values (2, '2026-03-03', 1, 30)");
+            conn.ExecuteNonQuery("insert into 其他收支 (ID, 日期, 科目ID, 收支金额, 操作类型) values (3, '2026-03-04', 2, 20, 14)");
+            using (dlgSubjectStatistics dlg = new dlgSubjectStatistics())
+            {
+                DataTable dt = dlg.Query(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+                Assert.Equal(3, dt.Rows.Count);
+                Assert.Equal("办公费", dt.Rows[0]["科目"]);
+                Assert.Equal(70m, dt.Rows[0]["收支差额"]);
+                Assert.Equal(20m, dt.Rows[1]["支出"]);
+                Assert.Equal(50m, dt.Rows[2]["收支差额"]);
+            }
+        }
+
+        [Fact]
+        public void C29_PersonStatisticsSumsEachHandler()
+        {
+            SqlConn conn = NewDb();
+            conn.ExecuteNonQuery("insert into 员工 (ID, 姓名) values (1, '张三'), (2, '李四')");
+            conn.ExecuteNonQuery("insert into 收入 (ID, 日期, 经手人ID, 收入) values (1, '2026-03-02', 1, 100), (2, '2026-04-02', 1, 9)");
+            conn.ExecuteNonQuery("insert into 其他收支 (ID, 日期, 经手人ID, 收支金额, 类型ID) values (3, '2026-03-04', 2, 50, 13)");
+            using (dlgPersonStatistics dlg = new dlgPersonStatistics())
+            {
+                DataTable dt = dlg.Query(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+                Assert.Equal(3, dt.Rows.Count);
+                Assert.Equal("张三", dt.Rows[0]["经手人"]);
+                Assert.Equal(100m, dt.Rows[0]["收入"]);
+                Assert.Equal(50m, dt.Rows[1]["收入"]);
+                Assert.Equal(150m, dt.Rows[2]["收入"]);
+            }
+        }
+
+        [Fact]
+        public void C30_BorrowDetailListsEachBorrowAndRepayBill()
+        {
+            SqlConn conn = NewDb();
+            conn.ExecuteNonQuery("insert into 员工 (ID, 姓名) values (1, '张三')");
+            conn.ExecuteNonQuery("insert into 借款报账还款 (ID, 单据编号, 日期, 员工ID, 借款金额, 报账金额, 还款金额) values "
+                + "(1, 'J1', '2026-03-01', 1, 500, 0, 0), (2, 'B1', '2026-03-05', 1, 0, 120, 0), (3, 'H1', '2026-03-09', 1, 0, 0, 80)");
+            using (dlgBorrowDetail dlg = new dlgBorrowDetail())
+            {
+                DataTable dt = dlg.Query(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+                Assert.Equal(new object[] { "J1", "B1", "H1", "合计" }, dt.Rows.Cast<DataRow>().Select(r => r["单据编号"]));
+                Assert.Equal("张三", dt.Rows[1]["员工"]);
+                Assert.Equal(120m, dt.Rows[3]["报账"]);
+                Assert.Equal(80m, dt.Rows[3]["还款"]);
+            }
+        }
+
+        [Fact]
+        public void C31_EmployeeBorrowDetailListsOnlyBorrowBills()
+        {
+            SqlConn conn = NewDb();
+            conn.ExecuteNonQuery("insert into 员工 (ID, 姓名) values (1, '张三')");
+            conn.ExecuteNonQuery("insert into 借款报账还款 (ID, 单据编号, 日期, 员工ID, 借款金额, 还款金额) values (1, 'J1', '2026-03-01', 1, 500, 0), (2, 'H1', '2026-03-09', 1, 0, 80)");
+            using (dlgEmployeeBorrowDetail dlg = new dlgEmployeeBorrowDetail())
+            {
+                DataTable dt = dlg.Query(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+                Assert.Equal(2, dt.Rows.Count);
+                Assert.Equal("J1", dt.Rows[0]["单据编号"]);
+                Assert.Equal("合计", dt.Rows[1]["员工"]);
+                Assert.Equal(500m, dt.Rows[1]["借款"]);
+            }
+        }
+
+        [Fact]
+        public void C33_InnerDetailNamesTheKindOfEachBill()
+        {
+            SqlConn conn = NewDb();
+            conn.ExecuteNonQuery("insert into 借款报账还款 (ID, 单据编号, 日期, 借款金额, 还款金额) values (1, 'J1', '2026-03-01', 500, 0), (2, 'H1', '2026-03-02', 0, 80)");
+            conn.ExecuteNonQuery("insert into 其他收支 (ID, 单据编号, 日期, 收支金额, 操作类型) values (3, 'Q1', '2026-03-03', 60, 13), (4, 'Q2', '2026-03-04', 25, 14)");
+            using (dlgInnerDetail dlg = new dlgInnerDetail())
+            {
+                DataTable dt = dlg.Query(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+                Assert.Equal(new object[] { "员工借款", "报账还款", "其他收入", "其他支出" }, dt.Rows.Cast<DataRow>().Take(4).Select(r => r["种类"]));
+                Assert.Equal(60m, dt.Rows[4]["其他收入"]);
+                Assert.Equal(25m, dt.Rows[4]["其他支出"]);
+            }
+        }
+
+        [Fact]
+        public void C34_OtherInOutDetailShowsSubjectAndAccount()
+        {
+            SqlConn conn = NewDb();
+            conn.ExecuteNonQuery("insert into 科目 (ID, Name) values (1, '利息')");
+            conn.ExecuteNonQuery("insert into 账户 (ID, 账户名称) values (1, '工行')");
+            conn.ExecuteNonQuery("insert into 其他收支 (ID, 单据编号, 日期, 科目ID, 账户ID, 收支金额, 类型ID) values (1, 'Q1', '2026-03-03', 1, 1, 60, 13), (2, 'Q2', '2026-03-04', 1, 1, 25, 14), (3, 'Q3', '2026-04-01', 1, 1, 7, 13)");
+            using (dlgOtherInOutDetail dlg = new dlgOtherInOutDetail())
+            {
+                DataTable dt = dlg.Query(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+                Assert.Equal(3, dt.Rows.Count);
+                Assert.Equal("利息", dt.Rows[0]["科目"]);
+                Assert.Equal("工行", dt.Rows[1]["账户"]);
+                Assert.Equal(25m, dt.Rows[1]["支出"]);
+                Assert.Equal(60m, dt.Rows[2]["收入"]);
             }
         }
     }

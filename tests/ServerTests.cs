@@ -4,10 +4,17 @@ using System.Collections.Generic;
 using System.Data;
 using System.Net;
 using System.Net.Sockets;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 using SNet = server::NetConnect.Net;
 using SReg = server::valvaLin.Reg;
+using SCfg = server::valvaLin.Data.SystemConfig;
+using SMain = server::valvaLin.Main;
 
 namespace valvaLin.Tests
 {
@@ -70,10 +77,7 @@ namespace valvaLin.Tests
             probe.Stop();
 
             // 连接数按本机所有服务器进程合计（共享内存）；测试换用自己的一块，不受本机其他服务器影响
-            server::ZalneNex.Utility.ShareMem mem = new server::ZalneNex.Utility.ShareMem();
-            mem.Init("valvaLinNetCounterTest" + System.Diagnostics.Process.GetCurrentProcess().Id, 10240);
-            typeof(SNet.NetCounter).GetField("m_mapFile", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(SNet.NetCounter.Instance, mem);
-            typeof(SNet.NetCounter).GetField("m_nWritePos", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(SNet.NetCounter.Instance, -1);
+            UsePrivateCounter();
 
             // 未注册时 CheckRegistration 把连接数限制设为 2
             SNet.NetServer.m_nLimitedCount = 2;
@@ -162,6 +166,365 @@ namespace valvaLin.Tests
             {
                 main.Dispose();
             }
+        }
+            /// <summary>S1 启动：试用状态下经 SqlConn 打开数据库，NetServer 在设置的端口上接受客户端</summary>
+        [Fact]
+        public void S1_StartOpensDatabaseAndListensOnConfiguredPortInTrial()
+        {
+            SMain main = StartServerForm();
+            try
+            {
+                Assert.True(server::valvaLin.Data.DataMgrSql.Instance.IsConnected);
+                Assert.Same(server::valvaLin.Data.DataMgrSql.Instance, server::valvaLin.Data.DataCRUDSql.Instance);
+                Assert.False(SCfg.m_bReg);
+                Assert.Equal(2, SNet.NetServer.m_nLimitedCount);
+                Assert.InRange(SCfg.m_nCanUseDays, 1, 30);
+                Assert.Equal(m_nPort, Field<SNet.NetServer>(main, "netServer").Port);
+                using (TcpClient c = new TcpClient("127.0.0.1", m_nPort))
+                    Assert.Equal(SNet.CmdType.ctConnectPermit, ReadFrames(c, 1)[0].m_cmdType);
+                Assert.Empty(m_boxes);
+            }
+            finally
+            {
+                StopServerForm(main);
+            }
+        }
+
+        /// <summary>S3 远程命令：客户端的 cetSaveBill 帧到达服务器的处理函数，300 张单据时在试用检查处停下，不保存也不回答</summary>
+        [Fact]
+        public void S3_SaveBillFrameReachesHandlerAndStopsAtBillLimit()
+        {
+            SMain main = StartServerForm();
+            TextWriter oldOut = Console.Out;
+            StringWriter sw = new StringWriter();
+            try
+            {
+                server::ZalneNex.Db.SqlConn db = server::valvaLin.Data.DataMgrSql.Instance;
+                db.BeginTrans();
+                for (int i = 1; i <= 300; i++)
+                    db.ExecuteNonQuery("insert into 收入 (ID) values (@ID)", new System.Data.SqlClient.SqlParameter("@ID", i));
+                db.Commit();
+                Console.SetOut(TextWriter.Synchronized(sw));
+
+                // 客户端的单据（客户端程序集的类型，同 SaveBillRemote），后跟一个登录帧以确认接收线程处理完后仍在运行
+                MemoryStream ms = new MemoryStream();
+                new BinaryFormatter().Serialize(ms, new valvaLin.Data.Model.InOutInfo { 操作类型 = 1, 制单人ID = 1, 收入 = 10 });
+                SNet.ExecuteFrame x = new SNet.ExecuteFrame(SNet.CmdExecuteType.cetSaveBill, SNet.ExecuteReturnType.ReturnData, ms.ToArray());
+                byte[] a = SNet.FrameHandler.GetConnectFrame(SNet.CmdType.ctExecuteRemote, new object[] { x.GetByteData() }).GetByteData();
+                byte[] b = SNet.FrameHandler.GetConnectFrame(SNet.CmdType.ctConnectLogin, "收款员").GetByteData();
+                using (TcpClient c = new TcpClient("127.0.0.1", m_nPort))
+                {
+                    Assert.Equal(SNet.CmdType.ctConnectPermit, ReadFrames(c, 1)[0].m_cmdType);
+                    c.GetStream().Write(a.Concat(b).ToArray(), 0, a.Length + b.Length);
+                    System.Data.DataTable table = Field<System.Data.DataTable>(main, "connectionTable");
+                    Assert.True(WaitFor(() => table.Rows.Count == 1 && "收款员".Equals(table.Rows[0]["登录帐号"])));
+                    Thread.Sleep(300);
+                    Assert.Equal(0, c.Available);                   // 没有 cetSaveBill 的回答
+                }
+                // 处理函数解开了单据（第一个计时输出），保存前停下（没有第二个）
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(sw.ToString(), "Time1:"));
+                Assert.Equal(300, (int)db.ExecuteScale("select count(*) from Bill"));
+            }
+            finally
+            {
+                Console.SetOut(oldOut);
+                StopServerForm(main);
+            }
+        }
+
+        /// <summary>S4 连接设置：测试数据库连接（端口为本服务所用），保存到 INI，下次启动读回</summary>
+        [Fact]
+        public void S4_ConnectionSettingsAreTestedSavedAndReadBack()
+        {
+            SMain main = StartServerForm();
+            try
+            {
+                Raise(Field<object>(main, "connectButton"), "OnClick");
+                Assert.Equal(new[] { "数据库连接成功" }, m_boxes);
+                Field<DevExpress.XtraEditors.CalcEdit>(main, "serverPortEdit").Value = 6123;
+                Field<DevExpress.XtraEditors.TextEdit>(main, "dbUserEdit").Text = "cashier";
+                Raise(Field<object>(main, "disconnectButton"), "OnClick");
+                Assert.Equal(2, m_boxes.Count);
+                SCfg.m_nServerPort = 0;
+                SCfg.m_nServerRooterPort = 0;
+                SCfg.m_DbUser = "";
+                SCfg.LoadLocalConfig();
+                Assert.Equal(6123, SCfg.m_nServerPort);
+                Assert.Equal(6123, SCfg.m_nServerRooterPort);    // 路由端口随服务端口
+                Assert.Equal("cashier", SCfg.m_DbUser);
+            }
+            finally
+            {
+                StopServerForm(main);
+            }
+        }
+
+        /// <summary>S5 系统设置：自动隐藏、自动备份及其时间与文件夹保存到 INI 与数据库，再读回</summary>
+        [Fact]
+        public void S5_SystemSettingsAreSavedAndReadBack()
+        {
+            SMain main = StartServerForm();
+            try
+            {
+                string strDir = NewTempDir();
+                Field<DevExpress.XtraEditors.CheckEdit>(main, "autoHideCheck").Checked = true;
+                Field<DevExpress.XtraEditors.CheckEdit>(main, "autoBackupCheck").Checked = true;
+                Field<DevExpress.XtraEditors.CheckEdit>(main, "autorunCheck").Checked = false;
+                Field<DevExpress.XtraEditors.TimeEdit>(main, "autoBackupTimeEdit").EditValue = DateTime.Today.AddHours(23.5);
+                Field<DevExpress.XtraEditors.TextEdit>(main, "autoBackupPathEdit").Text = strDir;
+                Raise(Field<object>(main, "browseButton"), "OnClick");
+                Assert.Single(m_boxes);
+                SCfg.m_bAutoHide = SCfg.m_bAutoBackup = false;
+                SCfg.LoadLocalConfig();
+                Assert.True(SCfg.m_bAutoHide);
+                Assert.True(SCfg.m_bAutoBackup);
+                Assert.Equal(new TimeSpan(23, 30, 0), SCfg.m_dtAutoBackupTime.TimeOfDay);
+                Assert.Equal(strDir + "\\", server::valvaLin.Data.DataCRUDSql.GetAutoBackupPath());
+            }
+            finally
+            {
+                StopServerForm(main);
+            }
+        }
+
+        /// <summary>S6 立即备份写出备份文件；从它还原（先做安全备份）后数据回到备份时，程序退出并重启</summary>
+        [Fact]
+        public void S6_BackupNowWritesFileAndRestoreBringsItBack()
+        {
+            SMain main = StartServerForm();
+            try
+            {
+                server::ZalneNex.Db.SqlConn db = server::valvaLin.Data.DataMgrSql.Instance;
+                string strDir = NewTempDir();
+                string strBak = Path.Combine(strDir, "now.BAK");
+                db.ExecuteNonQuery("insert into 日志 (ID, 说明) values (1, '备份前')");
+                Field<DevExpress.XtraEditors.TextEdit>(main, "backupFileEdit").Text = strBak;
+                Raise(Field<object>(main, "helpButton"), "OnClick");
+                Assert.True(File.Exists(strBak));
+
+                db.ExecuteNonQuery("insert into 日志 (ID, 说明) values (2, '备份后')");
+                SCfg.m_strAutoBackupPath = strDir + "/";
+                Field<DevExpress.XtraEditors.TextEdit>(main, "licenseEdit").Text = strBak;
+                Raise(Field<object>(main, "activateButton"), "OnClick");
+                Assert.True(main.IsDisposed);                      // 还原成功后退出（并重启本程序）
+                Assert.Single(Directory.GetFiles(strDir, "EAP_*.BAK"));   // 安全备份
+                Assert.Equal(1, (int)db.ExecuteScale("select count(*) from 日志"));
+            }
+            finally
+            {
+                StopServerForm(main);
+            }
+        }
+
+        /// <summary>S7 刷新本机 IP 列表（非回环 IPv4），检查外网 IP 只加一次设置的手工地址</summary>
+        [Fact]
+        public void S7_RefreshListsLocalAddressesAndManualIpOnce()
+        {
+            SMain main = StartServerForm();
+            try
+            {
+                ListBox list = Field<ListBox>(main, "ipListBox");
+                list.Items.Add("旧项");
+                Raise(Field<object>(main, "labelControl刷新"), "OnClick");
+                string[] expected = Dns.GetHostAddresses(Dns.GetHostName())
+                    .Where(ip => !IPAddress.IsLoopback(ip) && ip.AddressFamily == AddressFamily.InterNetwork).Select(ip => ip.ToString()).ToArray();
+                Assert.Equal(expected, list.Items.Cast<string>().ToArray());
+                new server::ZalneNex.Utility.Ini().IniWriteValue("ServerCfg", "ManualIP", "203.0.113.7");
+                Raise(Field<object>(main, "labelControl检查外网IP"), "OnClick");
+                Raise(Field<object>(main, "labelControl检查外网IP"), "OnClick");
+                Assert.Single(list.Items.Cast<string>(), "203.0.113.7");
+            }
+            finally
+            {
+                StopServerForm(main);
+            }
+        }
+
+        /// <summary>S8 注册：输入的注册码经解析被拒，注册表中没有可通过检查的注册信息</summary>
+        [Fact]
+        public void S8_TypedCodeIsRefusedAndNothingPassingIsSaved()
+        {
+            SMain main = StartServerForm();
+            try
+            {
+                string strName = server::valvaLin.Reg.Verify.VerifyHandler.ReadName(true);
+                using (server::valvaLin.dlgReg dlg = new server::valvaLin.dlgReg())
+                {
+                    ((Form)dlg).Show();                             // Load 显示状态与连接数
+                    Assert.Equal("2", Field<Label>(dlg, "lblLimit").Text);
+                    Field<DevExpress.XtraEditors.TextEdit>(dlg, "memoRegCode").Text = "注册码：ABCD-1234-EFGH\t用户：某公司";
+                    Raise(Field<object>(dlg, "btnRegister"), "OnClick");
+                }
+                Assert.Single(m_boxes);                             // 解析后的提示（之后重启本程序再检查）
+                Assert.True(main.IsDisposed);
+                Assert.Equal(strName, server::valvaLin.Reg.Verify.VerifyHandler.ReadName(true));
+                string strUser = "";
+                int nCount = 0;
+                Assert.False(server::valvaLin.Reg.Verify.VerifyHandler.IsReg_ServerWithoutDog(ref strUser, ref nCount));
+            }
+            finally
+            {
+                StopServerForm(main);
+            }
+        }
+
+        /// <summary>S9 退出（托盘菜单，确认后）：通知已连接的客户端关闭，服务停止</summary>
+        [Fact]
+        public void S9_ExitAfterConfirmTellsClientsToClose()
+        {
+            SMain main = StartServerForm();
+            try
+            {
+                using (TcpClient c = new TcpClient("127.0.0.1", m_nPort))
+                {
+                    Assert.Equal(SNet.CmdType.ctConnectPermit, ReadFrames(c, 1)[0].m_cmdType);
+                    Raise(Field<object>(main, "exitMenuItem"), "OnClick");
+                    Assert.Single(m_boxes);                         // 退出确认
+                    Assert.Equal(SNet.CmdType.ctConnectClose, ReadFrames(c, 1)[0].m_cmdType);
+                }
+                Assert.False(Field<SNet.NetServer>(main, "netServer").IsListening);
+            }
+            finally
+            {
+                StopServerForm(main);
+            }
+        }
+
+        /// <summary>S10 主定时器：走时钟，到设定的自动备份时间启动备份定时器，它写出备份文件</summary>
+        [Fact]
+        public void S10_TimerTickShowsClockAndRunsAutoBackupAtItsTime()
+        {
+            SMain main = StartServerForm();
+            try
+            {
+                string strDir = NewTempDir();
+                SCfg.m_strAutoBackupPath = strDir + "/";
+                if (DateTime.Now.Second >= 58)
+                    Thread.Sleep(3000);
+                SCfg.m_dtAutoBackupTime = DateTime.Now;
+                DevExpress.XtraBars.BarStaticItem time = Field<DevExpress.XtraBars.BarStaticItem>(main, "timeItem");
+                time.Caption = "";
+                System.Windows.Forms.Timer backupTimer = Field<System.Windows.Forms.Timer>(main, "autoHideTimer");
+                Raise(Field<object>(main, "heartbeatTimer"), "OnTick");
+                Assert.NotEqual("", time.Caption);
+                Assert.True(backupTimer.Enabled);
+                Raise(backupTimer, "OnTick");
+                Assert.False(backupTimer.Enabled);
+                Assert.Single(Directory.GetFiles(strDir, "EAP_*.BAK"));
+            }
+            finally
+            {
+                StopServerForm(main);
+            }
+        }
+
+        // ---- 共用：以窗体自己的启动（Load）开服务器控制台 ----
+
+        static server::ZalneNex.Utility.ShareMem m_mem;
+        int m_nPort;
+        string m_strIniSaved;
+        readonly List<string> m_boxes = new List<string>();
+        System.Windows.Forms.Timer m_boxTimer;
+
+        // 连接数按本机所有服务器进程合计（共享内存）；测试换用自己的一块，并恢复本进程的计数位（NetServer 退出时清掉）
+        static void UsePrivateCounter()
+        {
+            if (m_mem == null)
+            {
+                m_mem = new server::ZalneNex.Utility.ShareMem();
+                m_mem.Init("valvaLinNetCounterTest" + System.Diagnostics.Process.GetCurrentProcess().Id, 10240);
+            }
+            BindingFlags bf = BindingFlags.Instance | BindingFlags.NonPublic;
+            typeof(SNet.NetCounter).GetField("m_mapFile", bf).SetValue(SNet.NetCounter.Instance, m_mem);
+            typeof(SNet.NetCounter).GetField("m_nWritePos", bf).SetValue(SNet.NetCounter.Instance, -1);
+            typeof(SNet.NetCounter).GetField("m_nSeverPW", bf).SetValue(SNet.NetCounter.Instance, System.Diagnostics.Process.GetCurrentProcess().Id);
+        }
+
+        // 程序的 INI（程序目录下以运行程序命名）写上空闲端口与本地数据库，新数据文件夹，显示主窗体（Load = 启动）
+        SMain StartServerForm()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            m_nPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string strIni = IniPath();
+            m_strIniSaved = File.Exists(strIni) ? File.ReadAllText(strIni) : null;
+            File.WriteAllText(strIni, "[ServerCfg]\nServerPort=" + m_nPort + "\n[LocalCfg]\nDBLocation=0\nServerPort=1433\nDBName=valvaLin\nDBUser=sa\nDBPswd=\n[OptionSetup]\nAutoHide=0\nAutoBackup=0\n");
+            server::Stubs.SqlServer.Server.DataFolder = NewTempDir();
+            Assert.True(server::valvaLin.Data.DataMgrSql.Instance.OpenDb());
+            UsePrivateCounter();
+
+            // 程序的提示框（Mono 中是一个窗体）：记下文字，回答“是”
+            m_boxTimer = new System.Windows.Forms.Timer { Interval = 100 };
+            m_boxTimer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (fi != null && f.Visible && f.DialogResult == DialogResult.None)
+                    {
+                        m_boxes.Add((string)fi.GetValue(f));
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                }
+            };
+            m_boxTimer.Start();
+            SMain main = new SMain();
+            main.Show();
+            Assert.True(Field<bool>(main, "isInitialized"));
+            return main;
+        }
+
+        void StopServerForm(SMain main)
+        {
+            if (!main.IsDisposed)
+                main.PrepairToExit();
+            server::valvaLin.Data.DataMgrSql.Instance.UnsetStateChangeHandler(main.Connection_StateChange);
+            main.Dispose();
+            m_boxTimer.Dispose();
+            if (m_strIniSaved == null)
+                File.Delete(IniPath());
+            else
+                File.WriteAllText(IniPath(), m_strIniSaved);
+        }
+
+        static string IniPath()
+        {
+            return server::ZalneNex.Utility.Ini.IniAppPath() + Path.GetFileNameWithoutExtension(Application.ExecutablePath) + ".ini";
+        }
+
+        static string NewTempDir()
+        {
+            string strDir = Path.Combine(Path.GetTempPath(), "vl_srv_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strDir);
+            return strDir;
+        }
+
+        static T Field<T>(object o, string strName)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (fi != null)
+                    return (T)fi.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, strName);
+        }
+
+        // 触发控件（或定时器）的事件，经设计器接上的处理函数
+        static void Raise(object o, string strOnEvent)
+        {
+            o.GetType().GetMethod(strOnEvent, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null).Invoke(o, new object[] { EventArgs.Empty });
+        }
+
+        static bool WaitFor(Func<bool> f)
+        {
+            for (int i = 0; i < 100 && !f(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return f();
         }
     }
 }
