@@ -1,19 +1,33 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraPrinting.Localization;
 using valvaLin.CashManager;
 using valvaLin.Data;
 using valvaLin.Data.Model;
+using valvaLin.InnorManager;
 using Xunit;
 using ZalneNex.Db;
+using ZalneNex.Dev.DevForm;
 
 namespace valvaLin.Tests
 {
-    /// <summary>单据（C12–C23）：单号规则、审核状态规则、收入记账界面；单据表名与新ID的语句是隐藏文本，保存停在那里</summary>
-    public class BillTests
+    /// <summary>
+    /// 单据（C12–C23）：单号规则、审核状态规则，及各单据界面保存前的计算与检查；单据表名（#808 等）与新ID（#528）的语句是隐藏文本，
+    /// 保存停在那里。当日/历史明细（C19）、我的帐单（C20）打开后只有隐藏语句的列表，不测
+    /// </summary>
+    public class BillTests : IDisposable
     {
+        // 单据表名是隐藏文本，自动单号的语句因之失败：界面测试中不自动生成单号
+        public BillTests() { SystemConfig.m_bGenerateBillNo = false; }
+
+        public void Dispose() { SystemConfig.m_bGenerateBillNo = true; }
+
         static SqlConn NewDb()
         {
             Stubs.SqlServer.Server.DataFolder = Path.Combine(Path.GetTempPath(), "vl_bill_" + Guid.NewGuid().ToString("N"));
@@ -36,10 +50,8 @@ namespace valvaLin.Tests
             AddBills(NewDb());
             Assert.Equal("SR26030600000", DataCRUDSql.CreateBillNo("SR", "收入", new DateTime(2026, 3, 6)));
             Assert.Equal("FK26030500000", DataCRUDSql.CreateBillNo("FK", "收入", new DateTime(2026, 3, 5)));
-            // 不自动生成单号时为空
-            SystemConfig.m_bGenerateBillNo = false;
-            try { Assert.Equal("", DataCRUDSql.CreateBillNo(OperType.收入, DateTime.Now)); }
-            finally { SystemConfig.m_bGenerateBillNo = true; }
+            // 不自动生成单号时为空（本类各测试均不自动生成，见构造）
+            Assert.Equal("", DataCRUDSql.CreateBillNo(OperType.收入, DateTime.Now));
         }
 
         // 序号取当天同前缀最大的序号；其他日期、其他前缀的单据不算
@@ -73,11 +85,6 @@ namespace valvaLin.Tests
             Assert.True(!save.Enabled && !unverify.Enabled);
         }
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)typeof(dlgInOutBase).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         // 收入记账：选账户、输金额后账户余额 = 原余额 + 金额；保存停在取新单据ID（隐藏的语句 #528）
         [Fact]
         public void IncomeBillShowsBalanceAndStopsAtHiddenNewId()
@@ -85,21 +92,226 @@ namespace valvaLin.Tests
             SqlConn conn = NewDb();
             conn.ExecuteNonQuery("insert into 账户 (ID, 账户名称, 初始金额, 账户余额) values (1, '现金', 1000, 1000)");
             DataUser.SetCurrentUser(new UserInfo { ID = 1, 权限 = "" });
-            SystemConfig.m_bGenerateBillNo = false;
-            try
+            using (dlgInOutIn dlg = new dlgInOutIn())
             {
-                using (dlgInOutIn dlg = new dlgInOutIn())
-                {
-                    dlg.Show();
-                    Field<GridLookUpEdit>(dlg, "gridLookUpEdit交易账户").EditValue = 1;
-                    Field<CalcEdit>(dlg, "textBox收支金额").Value = 100;
-                    Assert.Equal(1100m, Field<CalcEdit>(dlg, "textBox账户余额").Value);
-                }
+                dlg.Show();
+                Field<GridLookUpEdit>(dlg, "gridLookUpEdit交易账户").EditValue = 1;
+                Field<CalcEdit>(dlg, "textBox收支金额").Value = 100;
+                Assert.Equal(1100m, Field<CalcEdit>(dlg, "textBox账户余额").Value);
             }
-            finally { SystemConfig.m_bGenerateBillNo = true; }
             InOutInfo info = new InOutInfo { 操作类型 = (int)OperType.收入, 账户ID = 1, 收入 = 100, 日期 = DateTime.Now };
             Assert.Throws<NullReferenceException>(() => DataCRUDSql.SaveBill(info));
             Assert.Equal(0L, Convert.ToInt64(conn.ExecuteScalar("select count(*) from Bill")));
+        }
+
+        // 应收款项：不动账户；本次欠额 = 应收应付，累计欠额 = 客户原欠额 + 本次欠额；金额为0时拒存（不要求账户）
+        [Fact]
+        public void C13_ReceivableShowsDebtsAndRefusesZeroAmount()
+        {
+            SqlConn conn = NewDb();
+            conn.ExecuteNonQuery("insert into SYS_Customer (ID, 客户名称, 应收应付) values (1, 'A公司', 300)");
+            using (dlgRecPayRec dlg = new dlgRecPayRec())
+            {
+                dlg.Show();
+                Assert.False(Field<GridLookUpEdit>(dlg, "gridLookUpEdit交易账户").Enabled);
+                Field<GridLookUpEdit>(dlg, "gridLookUpEdit客户名称").EditValue = 1;
+                Field<CalcEdit>(dlg, "textBox应收应付").Value = 200;
+                Assert.Equal(200m, Field<CalcEdit>(dlg, "textBox本次欠额").Value);
+                Assert.Equal(500m, Field<CalcEdit>(dlg, "textBox累计欠额").Value);
+                Field<CalcEdit>(dlg, "textBox应收应付").Value = 0;
+                Assert.Equal(new[] { "金额不能为0" }, Answer(dlg.ProcessExit));
+                Assert.Equal(DialogResult.None, dlg.DialogResult);
+            }
+        }
+
+        // 转账：转出、转入为同一账户时拒存
+        [Fact]
+        public void C14_TransferToSameAccountIsRefused()
+        {
+            SqlConn conn = NewDb();
+            conn.ExecuteNonQuery("insert into 账户 (ID, 账户名称, 账户余额) values (1, '现金', 1000), (2, '工行', 0)");
+            using (dlgTrans dlg = new dlgTrans())
+            {
+                dlg.Show();
+                Field<GridLookUpEdit>(dlg, "glueOut").EditValue = Field<GridLookUpEdit>(dlg, "glueIn").EditValue = 1;
+                Field<CalcEdit>(dlg, "calcMoney").Value = 100;
+                Assert.Equal(new[] { "请选择不同的转出账户和转入账户" }, Answer(dlg.ProcessExit));
+                Assert.Equal(DialogResult.None, dlg.DialogResult);
+            }
+        }
+
+        // 员工借款：未选员工时在员工框提示，不保存
+        [Fact]
+        public void C15_BorrowWithoutEmployeeIsRefused()
+        {
+            SqlConn conn = NewDb();
+            conn.ExecuteNonQuery("insert into 账户 (ID, 账户名称, 账户余额) values (1, '现金', 1000)");
+            using (dlgBorrow dlg = new dlgBorrow())
+            {
+                dlg.Show();
+                Field<GridLookUpEdit>(dlg, "glueAccount").EditValue = 1;
+                Field<CalcEdit>(dlg, "calcMoney").Value = 100;
+                Assert.Empty(Answer(dlg.ProcessExit));
+                Assert.Equal("请选择员工", Field<GridLookUpEdit>(dlg, "glueEmployee").ErrorText);
+                Assert.Equal(DialogResult.None, dlg.DialogResult);
+            }
+        }
+
+        // 报账还款：尚欠金额 = 支现 - 报账 - 还款；未选报账人员时拒存
+        [Fact]
+        public void C16_BorrowPayWithoutPersonIsRefused()
+        {
+            NewDb();
+            using (dlgBorrowPay dlg = new dlgBorrowPay())
+            {
+                dlg.Show();
+                Field<CalcEdit>(dlg, "calcEdit报账金额").Value = 100;
+                Field<CalcEdit>(dlg, "calcEdit还款金额").Value = 30;
+                Assert.Equal(-130m, Field<CalcEdit>(dlg, "calcEdit尚欠金额").Value);
+                Assert.Equal(new[] { "请选择报账人员" }, Answer(dlg.ProcessExit));
+                Assert.Equal(DialogResult.None, dlg.DialogResult);
+            }
+        }
+
+        // 其他支出：账户余额 = 原余额 - 金额；未选账户时拒存
+        [Fact]
+        public void C17_OtherExpenseLowersBalanceAndNeedsAccount()
+        {
+            SqlConn conn = NewDb();
+            conn.ExecuteNonQuery("insert into 账户 (ID, 账户名称, 账户余额) values (1, '现金', 1000)");
+            using (dlgIncomeExpenseExpense dlg = new dlgIncomeExpenseExpense())
+            {
+                dlg.Show();
+                GridLookUpEdit account = Field<GridLookUpEdit>(dlg, "gridLookUpEdit交易账户");
+                account.EditValue = 1;
+                Field<CalcEdit>(dlg, "textBox收支金额").Value = 100;
+                Assert.Equal(900m, Field<CalcEdit>(dlg, "textBox账户余额").Value);
+                account.EditValue = null;
+                Assert.Equal(new[] { "请选择交易账户" }, Answer(dlg.ProcessExit));
+                Assert.Equal(DialogResult.None, dlg.DialogResult);
+            }
+        }
+
+        // 审核：单据列表的语句是隐藏文本（#808），装入时报查询出错；种类选项生成的过滤条件（全选时不过滤）
+        [Fact]
+        public void C18_VerifyScreenFiltersByTickedKinds()
+        {
+            NewDb();
+            using (dlgVerifyEx dlg = new dlgVerifyEx())
+            {
+                Assert.Equal(new[] { "查询数据出错。" }, Answer(() => dlg.RefreshTheData(null, EventArgs.Empty)));
+                MethodInfo filter = typeof(dlgVerifyEx).GetMethod("GetCheckFilter", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Equal("", filter.Invoke(dlg, null));
+                foreach (string name in new[] { "sF9ZIyYOUe", "stEZRuI3bo", "Au9ZbYH2DH", "x0YZN7xIG3", "UhhZBY6Ff5", "SBDZ9t3sxp", "jd1ZxKq8Lo", "oZOZ5r1Z7x", "M4nZYlm21F", "o9BZG9Om8h" })
+                    Field<CheckEdit>(dlg, name).Checked = false;
+                Assert.Equal(" and kind in (1,7)", filter.Invoke(dlg, null));
+            }
+        }
+
+        // 单据打印：先选打印机；此环境未装打印机，Mono 的打印对话框确定后打印机名为空，打印到此为止（不取打印类、不预览）。
+        // 预览的文字由主窗口装上的 SlcCnPrint 给出（隐藏文本），未列出的项用组件原有的文字
+        [Fact]
+        public void C21_PrintAsksForPrinterAndPreviewTextsAreLocalized()
+        {
+            SqlConn conn = NewDb();
+            conn.ExecuteNonQuery("insert into 账户 (ID, 账户名称, 账户余额) values (1, '现金', 1000), (2, '工行', 0)");
+            List<Form> shown = new List<Form>();
+            using (dlgTrans dlg = new dlgTrans())
+            {
+                dlg.Show();
+                Field<GridLookUpEdit>(dlg, "glueOut").EditValue = 1;
+                Field<GridLookUpEdit>(dlg, "glueIn").EditValue = 2;
+                Answer(() => dlg.Print(), form =>
+                {
+                    if (!form.Modal || shown.Contains(form))
+                        return;
+                    shown.Add(form);
+                    form.DialogResult = DialogResult.OK;
+                });
+            }
+            Assert.Equal("DialogForm", Assert.Single(shown).GetType().Name);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Main).TypeHandle);
+            PreviewLocalizer texts = PreviewLocalizer.Active;
+            Assert.IsType<SlcCnPrint>(texts);
+            Assert.Equal(texts.GetLocalizedString((PreviewStringId)179), texts.GetLocalizedString((PreviewStringId)108));
+            Assert.Equal(new PreviewLocalizer().GetLocalizedString((PreviewStringId)5), texts.GetLocalizedString((PreviewStringId)5));
+        }
+
+        // 自定义栏目（设置窗口的按钮）：名字为空的字段拒收；确定后配置存入库并成为系统配置。
+        // 类型名是隐藏文本（#14355），含分隔符 '#'，故存入的配置读回时 CustomFieldConfig 解析不出字段：只查存入的文字
+        [Fact]
+        public void C23_CustomFieldsNeedNamesAndAreSaved()
+        {
+            SqlConn conn = NewDb();
+            ZalneNex.Db.Ini.Conn = conn.Connection;
+            CustomFieldConfig old = CustomFieldConfig.m_sysConfig;
+            CustomFieldConfig.m_sysConfig = null;
+            string refused = null;
+            try
+            {
+                using (valvaLin.SysManage.dlgConfig dlg = new valvaLin.SysManage.dlgConfig())
+                {
+                    Answer(() => Click(dlg, "L55PDdF7hG"), form =>
+                    {
+                        if (!(form is dlgCustomField) || refused != null)
+                            return;
+                        Field<SpinEdit>(form, "spinEdit").Value = 2;
+                        List<Control> edits = Field<List<Control>>(form, "myControls");
+                        edits[1].Text = "金额";
+                        Click(form, "btnReset_Click");
+                        refused = ((TextEdit)edits[5]).ErrorText;
+                        edits[5].Text = "备注";
+                        Click(form, "btnReset_Click");
+                    });
+                }
+                Assert.Equal("名字不允许为空", refused);
+                Assert.Equal(new[] { "金额", "备注" }, CustomFieldConfig.m_sysConfig.m_list.ConvertAll(i => i.Name));
+                Assert.Equal(CustomFieldConfig.m_sysConfig.ToString(), ZalneNex.Db.Ini.IniDbReadString("CustomField", ""));
+            }
+            finally { CustomFieldConfig.m_sysConfig = old; }
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (fi != null)
+                    return (T)fi.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static void Click(object o, string strMethod)
+        {
+            o.GetType().GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>运行 action；其间弹出的提示框答“是”并记下文字，其他显示出的窗口交给 other</summary>
+        static string[] Answer(Action action, Action<Form> other = null)
+        {
+            List<string> texts = new List<string>();
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!form.Visible)
+                            continue;
+                        if (form.GetType().Name == "MessageBoxForm")
+                        {
+                            texts.Add(Field<string>(form, "msgbox_text"));
+                            form.DialogResult = DialogResult.Yes;
+                        }
+                        else if (other != null)
+                            other(form);
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts.ToArray();
         }
     }
 }

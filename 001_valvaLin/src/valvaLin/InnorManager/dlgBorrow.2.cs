@@ -76,7 +76,7 @@ namespace valvaLin.InnorManager
         // 账户余额随账户、金额变化
         internal void CalcAccountBalance()
         {
-            calcBalance.Value = -calcMoney.Value;
+            calcBalance.Value = new AutoCalcAccountBalance().Calc(DevGridLookUpEditListInstance.AccountQuery(glueAccount).ID, -calcMoney.Value);
         }
 
         private BorrowInfo GetFormInfo()

@@ -51,7 +51,7 @@ namespace valvaLin.InnorManager
         {
             this.DataModified = true;
             calcEdit尚欠金额.Value = calcEdit支现金额.Value - calcEdit报账金额.Value - calcEdit还款金额.Value;
-            calcEdit账户余额.Value = calcEdit还款金额.Value - calcEdit支现金额.Value;
+            calcEdit账户余额.Value = new AutoCalcAccountBalance().Calc(DevGridLookUpEditListInstance.AccountQuery(gridLookUpEdit交易账户).ID, calcEdit还款金额.Value - calcEdit支现金额.Value);
         }
 
         private void calcEdit报账金额_EditValueChanged(object sender, EventArgs e) { CalcMoney(); }
