@@ -117,16 +117,7 @@ namespace ZalneNex.Db
 
         public object ExecuteScale(string strSql, params SqlParameter[] parameters)
         {
-            try
-            {
-                Open();
-                return Server.ExecuteScalar(m_conn, m_trans, strSql, parameters);
-            }
-            catch (Exception e)
-            {
-                Console.Error.WriteLine(e.Message + ": " + strSql);
-                return null;
-            }
+            return Run(() => Server.ExecuteScalar(m_conn, m_trans, strSql, parameters), null, strSql);
         }
 
         public object ExecuteScalar(string strSql, params SqlParameter[] parameters)
@@ -136,29 +127,26 @@ namespace ZalneNex.Db
 
         public int ExecuteNonQuery(string strSql, params SqlParameter[] parameters)
         {
-            try
-            {
-                Open();
-                return Server.ExecuteNonQuery(m_conn, m_trans, strSql, parameters);
-            }
-            catch (Exception e)
-            {
-                Console.Error.WriteLine(e.Message + ": " + strSql);
-                return -1;
-            }
+            return Run(() => Server.ExecuteNonQuery(m_conn, m_trans, strSql, parameters), -1, strSql);
         }
 
         public DataTable ExecuteForTable(string strSql, params SqlParameter[] parameters)
         {
+            return Run(() => Server.ExecuteTable(m_conn, m_trans, strSql, parameters), null, strSql);
+        }
+
+        /// <summary>打开连接后执行；出错写到标准错误并返回 failed</summary>
+        T Run<T>(Func<T> execute, T failed, string strSql)
+        {
             try
             {
                 Open();
-                return Server.ExecuteTable(m_conn, m_trans, strSql, parameters);
+                return execute();
             }
             catch (Exception e)
             {
                 Console.Error.WriteLine(e.Message + ": " + strSql);
-                return null;
+                return failed;
             }
         }
 
