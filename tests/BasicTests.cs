@@ -8,6 +8,7 @@ using valvaLin.Data;
 using valvaLin.Data.Model;
 using valvaLin.SysManage;
 using Xunit;
+using static valvaLin.Tests.Reflect;
 
 namespace valvaLin.Tests
 {
@@ -25,22 +26,6 @@ namespace valvaLin.Tests
             if (strSql != "")
                 Assert.True(DataMgrSql.Instance.ExecuteNonQuery(strSql) > 0);
             return DataMgrSql.Instance;
-        }
-
-        static object Field(object o, string strName)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (fi != null)
-                    return fi.GetValue(o);
-            }
-            return null;
-        }
-
-        static void Click(object o, string strMethod)
-        {
-            o.GetType().GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
         [Fact]

@@ -14,6 +14,7 @@ using valvaLin.InnorManager;
 using Xunit;
 using ZalneNex.Db;
 using ZalneNex.Dev.DevForm;
+using static valvaLin.Tests.Reflect;
 
 namespace valvaLin.Tests
 {
@@ -269,22 +270,6 @@ namespace valvaLin.Tests
                 Assert.Equal(CustomFieldConfig.m_sysConfig.ToString(), ZalneNex.Db.Ini.IniDbReadString("CustomField", ""));
             }
             finally { CustomFieldConfig.m_sysConfig = old; }
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
-                if (fi != null)
-                    return (T)fi.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        static void Click(object o, string strMethod)
-        {
-            o.GetType().GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
         /// <summary>运行 action；其间弹出的提示框答“是”并记下文字，其他显示出的窗口交给 other</summary>

@@ -15,6 +15,7 @@ using SNet = server::NetConnect.Net;
 using SReg = server::valvaLin.Reg;
 using SCfg = server::valvaLin.Data.SystemConfig;
 using SMain = server::valvaLin.Main;
+using static valvaLin.Tests.Reflect;
 
 namespace valvaLin.Tests
 {
@@ -498,17 +499,6 @@ namespace valvaLin.Tests
             string strDir = Path.Combine(Path.GetTempPath(), "vl_srv_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(strDir);
             return strDir;
-        }
-
-        static T Field<T>(object o, string strName)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic);
-                if (fi != null)
-                    return (T)fi.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, strName);
         }
 
         // 触发控件（或定时器）的事件，经设计器接上的处理函数

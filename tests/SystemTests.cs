@@ -14,6 +14,7 @@ using valvaLin.SysManage;
 using valvaLin.SysManage.Upgrade;
 using Xunit;
 using ZalneNex.Db;
+using static valvaLin.Tests.Reflect;
 
 namespace valvaLin.Tests
 {
@@ -227,22 +228,6 @@ namespace valvaLin.Tests
             DataCRUDSql.Instance = DataMgrSql.Instance;
             if (strSql != "")
                 Assert.True(DataMgrSql.Instance.ExecuteNonQuery(strSql) > 0);
-        }
-
-        static object Field(object o, string strName)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (fi != null)
-                    return fi.GetValue(o);
-            }
-            return null;
-        }
-
-        static void Click(object o, string strMethod)
-        {
-            o.GetType().GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
         // 按下 bar 上文字为 strText 的按钮（窗口未显示，PerformClick 不动作）
