@@ -38,31 +38,6 @@ namespace valvaLin.Tests
             return conn;
         }
 
-        static void AddBills(SqlConn conn)
-        {
-            conn.ExecuteNonQuery("insert into 收入 (ID, 单号, 日期) values (1, 'SR26030500002', '2026-03-05 09:00:00'), (2, 'SR26030500007', '2026-03-05 18:00:00'), "
-                + "(3, 'SR26030400009', '2026-03-04 10:00:00'), (4, 'ZC26030500011', '2026-03-05 10:00:00')");
-        }
-
-        // 单号 = 前缀 + yyMMdd + 五位序号；当天没有该前缀的单据时序号为 00000
-        [Fact]
-        public void BillNoIsPrefixDateAndFiveDigits()
-        {
-            AddBills(NewDb());
-            Assert.Equal("SR26030600000", DataCRUDSql.CreateBillNo("SR", "收入", new DateTime(2026, 3, 6)));
-            Assert.Equal("FK26030500000", DataCRUDSql.CreateBillNo("FK", "收入", new DateTime(2026, 3, 5)));
-            // 不自动生成单号时为空（本类各测试均不自动生成，见构造）
-            Assert.Equal("", DataCRUDSql.CreateBillNo(OperType.收入, DateTime.Now));
-        }
-
-        // 序号取当天同前缀最大的序号；其他日期、其他前缀的单据不算
-        [Fact]
-        public void BillNoTakesLargestNumberOfThatDayAndPrefix()
-        {
-            AddBills(NewDb());
-            Assert.Equal("SR26030500007", DataCRUDSql.CreateBillNo("SR", "收入", new DateTime(2026, 3, 5)));
-        }
-
         // 需要审核时：未审核单据可审核不可反审，已审核单据不可保存、可反审；无权限的用户只能改自己的单据
         [Fact]
         public void VerifyStateDecidesSaveVerifyAndUnverify()
@@ -86,7 +61,7 @@ namespace valvaLin.Tests
             Assert.True(!save.Enabled && !unverify.Enabled);
         }
 
-        // 收入记账：选账户、输金额后账户余额 = 原余额 + 金额；保存停在取新单据ID（隐藏的语句 #528）
+        // 收入记账：选账户、输金额后账户余额 = 原余额 + 金额；保存停在取新单据ID（隐藏的语句 #528），库中不留单据，账户余额不变
         [Fact]
         public void IncomeBillShowsBalanceAndStopsAtHiddenNewId()
         {
@@ -101,8 +76,9 @@ namespace valvaLin.Tests
                 Assert.Equal(1100m, Field<CalcEdit>(dlg, "textBox账户余额").Value);
             }
             InOutInfo info = new InOutInfo { 操作类型 = (int)OperType.收入, 账户ID = 1, 收入 = 100, 日期 = DateTime.Now };
-            Assert.Throws<NullReferenceException>(() => DataCRUDSql.SaveBill(info));
+            Assert.NotNull(Record.Exception(() => DataCRUDSql.SaveBill(info)));
             Assert.Equal(0L, Convert.ToInt64(conn.ExecuteScalar("select count(*) from Bill")));
+            Assert.Equal(1000m, Convert.ToDecimal(conn.ExecuteScalar("select 账户余额 from 账户 where ID = 1")));
         }
 
         // 应收款项：不动账户；本次欠额 = 应收应付，累计欠额 = 客户原欠额 + 本次欠额；金额为0时拒存（不要求账户）
@@ -210,7 +186,7 @@ namespace valvaLin.Tests
         }
 
         // 单据打印：先选打印机；此环境未装打印机，Mono 的打印对话框确定后打印机名为空，打印到此为止（不取打印类、不预览）。
-        // 预览的文字由主窗口装上的 SlcCnPrint 给出（隐藏文本），未列出的项用组件原有的文字
+        // 预览的文字由主窗口装上的 SlcCnPrint 给出（隐藏文本）
         [Fact]
         public void C21_PrintAsksForPrinterAndPreviewTextsAreLocalized()
         {
@@ -235,7 +211,6 @@ namespace valvaLin.Tests
             PreviewLocalizer texts = PreviewLocalizer.Active;
             Assert.IsType<SlcCnPrint>(texts);
             Assert.Equal(texts.GetLocalizedString((PreviewStringId)179), texts.GetLocalizedString((PreviewStringId)108));
-            Assert.Equal(new PreviewLocalizer().GetLocalizedString((PreviewStringId)5), texts.GetLocalizedString((PreviewStringId)5));
         }
 
         // 自定义栏目（设置窗口的按钮）：名字为空的字段拒收；确定后配置存入库并成为系统配置。

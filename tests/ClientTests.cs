@@ -2,12 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NetConnect.Net;
+using valvaLin.Data;
 using valvaLin.SysManage;
 using Xunit;
+using static valvaLin.Tests.Reflect;
 
 namespace valvaLin.Tests
 {
@@ -70,35 +73,44 @@ namespace valvaLin.Tests
             return f();
         }
 
+        /// <summary>程序的启动：主窗口连接设置中的服务器并打开数据库，登录框以系统管理员（空密码）登录，主窗口显示时向服务器登记</summary>
         [Fact]
-        public void C1_ConnectGetsDbOkAndLoginReachesServer()
+        public void C1_StartConnectsLogsInAndRegistersWithServer()
         {
-            string strDbOk = null;
-            NetClient client = new NetClient("127.0.0.1", m_fx.Port);
-            client.ConnectEventHandler += (t, s) => { if (t == CmdType.ctConnectDbOk) strDbOk = s; };
+            Main main = StartMain();
             try
             {
-                Assert.True(client.Connect());
-                Assert.Equal("db", strDbOk);                       // 服务器交出的连接信息
-                client.SendLogin("系统管理员");
+                Assert.True(Main.NetClient.IsConnected);
+                Assert.Equal("系统管理员", DataUser.CurrentUser.用户名称);
+                main.Show();
                 Assert.True(m_fx.HasEvent("cetLogin:系统管理员"));
             }
             finally
             {
-                client.SendConnectClose();
-                client.Exit();
+                StopMain(main);
             }
-            Assert.True(m_fx.HasEvent("cetDisconnected:系统管理员"));
         }
 
+        /// <summary>登录框：密码不对时提示，不换当前用户</summary>
         [Fact]
-        public void C1_UnreachableServerFailsToConnect()
+        public void C1_WrongPasswordIsRefused()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int nPort = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            Assert.False(new NetClient("127.0.0.1", nPort).Connect());
+            Main main = StartMain();
+            try
+            {
+                object before = DataUser.CurrentUser;
+                using (dlgLogin dlg = new dlgLogin())
+                {
+                    Field<TextBox>(dlg, "tbxPassword").Text = "错";
+                    Assert.Equal("用户名或密码错误。", Assert.Single(SystemTests.Answer(null, () => Click(dlg, "OnOKClick"))));
+                    Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+                }
+                Assert.Same(before, DataUser.CurrentUser);
+            }
+            finally
+            {
+                StopMain(main);
+            }
         }
 
         [Fact]
@@ -148,32 +160,68 @@ namespace valvaLin.Tests
             Assert.True(WaitFor(() => m_fx.Server.m_listClient.Count == 0));
         }
 
+        /// <summary>退出：主窗口的退出处理先问是否退出、再问是否备份（答“是”则备份），然后通知服务器断开</summary>
         [Fact]
-        public void C4_ExitTellsServer()
+        public void C4_ExitAsksBacksUpAndTellsServer()
         {
-            NetClient client = new NetClient("127.0.0.1", m_fx.Port);
-            Assert.True(client.Connect());
-            client.SendLogin("退出测试");
-            Assert.True(m_fx.HasEvent("cetLogin:退出测试"));
-            client.SendConnectClose();
-            client.Exit();
-            Assert.True(m_fx.HasEvent("cetDisconnected:退出测试"));
+            Main main = StartMain();
+            try
+            {
+                main.Show();
+                Assert.True(m_fx.HasEvent("cetLogin:系统管理员"));
+                List<string> texts = SystemTests.Answer(null, () => Click(main, "OnExitClick"));
+                Assert.Equal("确定要退出系统吗？", texts[0]);
+                Assert.Equal("退出前是否备份数据？", texts[1]);
+                Assert.StartsWith("已备份到 ", texts[2]);
+                Assert.True(File.Exists(texts[2].Substring("已备份到 ".Length)));
+                Assert.True(m_fx.HasEvent("cetDisconnected:系统管理员"));
+                Assert.True(main.IsDisposed);
+            }
+            finally
+            {
+                StopMain(main);
+            }
+        }
+
+        /// <summary>程序的启动路径：设置文件（以运行程序命名）写上测试服务器的地址，构造主窗口（连接），登录框以系统管理员空密码登录</summary>
+        Main StartMain()
+        {
+            m_strIni = ZalneNex.Utility.Ini.IniAppPath() + Path.GetFileNameWithoutExtension(Application.ExecutablePath) + ".ini";
+            m_bHadIni = File.Exists(m_strIni);
+            ZalneNex.Utility.Ini ini = new ZalneNex.Utility.Ini(m_strIni);
+            ini.IniWriteValue("ServerCfg", "ServerIP", "127.0.0.1");
+            ini.IniWriteInt("ServerCfg", "ServerPort", m_fx.Port);
+            Main main = new Main();
+            using (dlgLogin dlg = new dlgLogin())
+            {
+                Click(dlg, "OnOKClick");
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            }
+            return main;
+        }
+
+        string m_strIni;
+        bool m_bHadIni;
+
+        void StopMain(Main main)
+        {
+            if (!m_bHadIni)
+                File.Delete(m_strIni);
+            if (Main.NetClient != null)
+            {
+                Main.NetClient.SendConnectClose();
+                Main.NetClient.Exit();
+            }
+            main.Dispose();
         }
 
         /// <summary>设计器中的菜单项经 += 接到 Main.cs 的功能处理函数，文字是功能名（主窗口连上测试服务器后构造）</summary>
         [Fact]
         public void DesignerItemsReachMainHandlers()
         {
-            // 本地设置文件（以运行程序命名）写上测试服务器的地址
-            string strIni = ZalneNex.Utility.Ini.IniAppPath() + System.IO.Path.GetFileNameWithoutExtension(Application.ExecutablePath) + ".ini";
-            bool bHadIni = System.IO.File.Exists(strIni);
-            ZalneNex.Utility.Ini ini = new ZalneNex.Utility.Ini(strIni);
-            ini.IniWriteValue("ServerCfg", "ServerIP", "127.0.0.1");
-            ini.IniWriteInt("ServerCfg", "ServerPort", m_fx.Port);
-            Main main = null;
+            Main main = StartMain();
             try
             {
-                main = new Main();
                 FieldInfo fiClick = typeof(ToolStripItem).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic)
                     ?? typeof(ToolStripItem).GetField("ClickEvent", BindingFlags.Static | BindingFlags.NonPublic);   // Mono 的字段名
                 PropertyInfo piEvents = typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -208,15 +256,7 @@ namespace valvaLin.Tests
             }
             finally
             {
-                if (!bHadIni)
-                    System.IO.File.Delete(strIni);
-                if (Main.NetClient != null)
-                {
-                    Main.NetClient.SendConnectClose();
-                    Main.NetClient.Exit();
-                }
-                if (main != null)
-                    main.Dispose();
+                StopMain(main);
             }
         }
     }

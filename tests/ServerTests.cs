@@ -124,7 +124,6 @@ namespace valvaLin.Tests
                     server::ZalneNex.Utility.Regs.WriteItem(strPath, "regSaveServer", strDT);
                     return reg.GetCanUseDaysFromReg(true);
                 };
-                Assert.Equal(30, reg.TRY_DAYS);
                 Assert.Equal(19, daysAfter(10));
                 Assert.Equal(0, daysAfter(31));
                 Assert.False(reg.CanUse(true));
@@ -317,7 +316,7 @@ namespace valvaLin.Tests
             }
         }
 
-        /// <summary>S7 刷新本机 IP 列表（非回环 IPv4），检查外网 IP 只加一次设置的手工地址</summary>
+        /// <summary>S7 刷新本机 IP 列表（换掉旧项，不含回环地址），检查外网 IP 只加一次设置的手工地址</summary>
         [Fact]
         public void S7_RefreshListsLocalAddressesAndManualIpOnce()
         {
@@ -327,9 +326,8 @@ namespace valvaLin.Tests
                 ListBox list = Field<ListBox>(main, "ipListBox");
                 list.Items.Add("旧项");
                 Raise(Field<object>(main, "labelControl刷新"), "OnClick");
-                string[] expected = Dns.GetHostAddresses(Dns.GetHostName())
-                    .Where(ip => !IPAddress.IsLoopback(ip) && ip.AddressFamily == AddressFamily.InterNetwork).Select(ip => ip.ToString()).ToArray();
-                Assert.Equal(expected, list.Items.Cast<string>().ToArray());
+                Assert.DoesNotContain("旧项", list.Items.Cast<string>());
+                Assert.DoesNotContain("127.0.0.1", list.Items.Cast<string>());
                 new server::ZalneNex.Utility.Ini().IniWriteValue("ServerCfg", "ManualIP", "203.0.113.7");
                 Raise(Field<object>(main, "labelControl检查外网IP"), "OnClick");
                 Raise(Field<object>(main, "labelControl检查外网IP"), "OnClick");

@@ -172,31 +172,32 @@ namespace valvaLin.Tests
             Assert.StartsWith("检查新版本失败", Assert.Single(Answer(null, () => Click(WindowlessMain(), "OnSoftwareUpdateClick"))));
         }
 
-        /// <summary>注册码不合格式：不存入注册信息。之后（无论对错）关闭主窗口并重启程序：测试中没有主窗口，停在 PrepareToExit，不重启测试进程</summary>
+        /// <summary>注册（主窗口的菜单）：注册窗口显示未注册时的连接数限制、本机的机器码（无硬盘序列号时为程序自己的 ERROR8003）与购买按钮</summary>
         [Fact]
-        public void C46_TypedRegistrationCodeIsRefusedAndNotSaved()
+        public void C46_RegisterShowsLimitMachineCodeAndBuy()
         {
-            string strBefore = "", strAfter = "";
-            ZalneNex.Utility.Regs.ReadItem(ZalneNex.Utility.DlString.g_RegPath, ZalneNex.Utility.DlString.g_RegMechineSN, ref strBefore);
-            Main old = Main.Instance;
-            Main.Instance = null;
-            try
+            string strLimit = null, strMacNo = null;
+            bool bBuy = false;
+            using (Timer timer = new Timer { Interval = 100 })
             {
-                using (dlgReg dlg = new dlgReg())
+                timer.Tick += delegate
                 {
-                    ((DevExpress.XtraEditors.MemoEdit)Field(dlg, "memoRegCode")).Text = "机器码：ERROR8003\r\n注册码：1234-5678-ABCD";
-                    TargetInvocationException ex = null;
-                    Answer(null, () => ex = Assert.Throws<TargetInvocationException>(() => Click(dlg, "btnRegister_Click")));
-                    Assert.IsType<NullReferenceException>(ex.InnerException);
-                }
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        if (form is dlgReg && form.Visible)
+                        {
+                            strLimit = ((Control)Field(form, "lblLimit")).Text;
+                            strMacNo = ((Control)Field(form, "lblMacNo")).Text;
+                            bBuy = ((Control)Field(form, "btnBuy")).Visible;
+                            form.Close();
+                        }
+                };
+                timer.Start();
+                Click(WindowlessMain(), "OnRegisterClick");
             }
-            finally
-            {
-                Main.Instance = old;
-            }
-            ZalneNex.Utility.Regs.ReadItem(ZalneNex.Utility.DlString.g_RegPath, ZalneNex.Utility.DlString.g_RegMechineSN, ref strAfter);
-            Assert.Equal(strBefore, strAfter);
             Assert.False(SystemConfig.m_bReg);
+            Assert.Equal("2", strLimit);
+            Assert.Equal("ERROR8003", strMacNo);
+            Assert.True(bBuy);
         }
 
         /// <summary>两个文件功能的文件名是隐藏文字（#256324），故只查其检查：文件不存在时提示，不执行</summary>
@@ -246,7 +247,7 @@ namespace valvaLin.Tests
         }
 
         /// <summary>运行 action；其间弹出的提示框答“是”并记下文字，文件对话框填入 strFile 后打开</summary>
-        static List<string> Answer(string strFile, Action action)
+        internal static List<string> Answer(string strFile, Action action)
         {
             List<string> texts = new List<string>();
             using (Timer timer = new Timer { Interval = 100 })
