@@ -174,6 +174,38 @@ namespace valvaLin.Tests
             }
         }
 
+        // 报账还款：键入的金额留在编辑器里，显示的是数值（显示格式是隐藏文本 #3904，以掩码作显示格式时不用）；尚欠、账户余额随之变，
+        // 报账、还款、支现进单据
+        [Fact]
+        public void C16_BorrowPayKeepsTypedAmountsInBalanceAndBill()
+        {
+            NewDb().ExecuteNonQuery("insert into 账户 (ID, 账户名称, 账户余额) values (1, '现金', 1000)");
+            using (dlgBorrowPay dlg = new dlgBorrowPay())
+            {
+                dlg.Show();
+                Field<GridLookUpEdit>(dlg, "gridLookUpEdit交易账户").EditValue = 1;
+                Field<CalcEdit>(dlg, "calcEdit报账金额").Controls.OfType<TextBox>().Single().Text = "100";
+                Field<CalcEdit>(dlg, "calcEdit还款金额").Controls.OfType<TextBox>().Single().Text = "30";
+                Field<CalcEdit>(dlg, "calcEdit支现金额").Controls.OfType<TextBox>().Single().Text = "50";
+                Assert.Equal("-80", Field<CalcEdit>(dlg, "calcEdit尚欠金额").Text);
+                Assert.Equal(980m, Field<CalcEdit>(dlg, "calcEdit账户余额").Value);
+                BorrowInfo info = (BorrowInfo)typeof(dlgBorrowPay).GetMethod("GetFormInfo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, null);
+                Assert.Equal(new[] { 100m, 30m, 50m }, new[] { info.报账, info.还款, info.支现 });
+            }
+        }
+
+        // 报账还款的审核按钮走单据审核（DataCRUDSql.VerifyBill）；审核人取自以隐藏文本（#36288）为键的登录信息，停在那里
+        [Fact]
+        public void C16_BorrowPayVerifyButtonVerifiesTheBill()
+        {
+            NewDb();
+            using (dlgBorrowPay dlg = new dlgBorrowPay())
+            {
+                dlg.Show();
+                Assert.Throws<KeyNotFoundException>(() => Field<SimpleButton>(dlg, "buttonVerify").PerformClick());
+            }
+        }
+
         // 其他支出：账户余额 = 原余额 - 金额；未选账户时拒存
         [Fact]
         public void C17_OtherExpenseLowersBalanceAndNeedsAccount()
@@ -239,7 +271,7 @@ namespace valvaLin.Tests
         }
 
         // 自定义栏目（设置窗口的按钮）：名字为空的字段拒收；确定后配置存入库并成为系统配置。
-        // 类型名是隐藏文本（#14355），含分隔符 '#'，故存入的配置读回时 CustomFieldConfig 解析不出字段：只查存入的文字
+        // 类型名是隐藏文本（#14355）；其占位文字不含配置的分隔符，故客户端重启后（系统配置为空）重开，字段从库里读回
         [Fact]
         public void C23_CustomFieldsNeedNamesAndAreSaved()
         {
@@ -268,6 +300,20 @@ namespace valvaLin.Tests
                 Assert.Equal("名字不允许为空", refused);
                 Assert.Equal(new[] { "金额", "备注" }, CustomFieldConfig.m_sysConfig.m_list.ConvertAll(i => i.Name));
                 Assert.Equal(CustomFieldConfig.m_sysConfig.ToString(), ZalneNex.Db.Ini.IniDbReadString("CustomField", ""));
+                CustomFieldConfig.m_sysConfig = null;
+                string[] shown = null;
+                using (valvaLin.SysManage.dlgConfig dlg = new valvaLin.SysManage.dlgConfig())
+                {
+                    Answer(() => Click(dlg, "L55PDdF7hG"), form =>
+                    {
+                        if (!(form is dlgCustomField) || shown != null)
+                            return;
+                        List<Control> edits = Field<List<Control>>(form, "myControls");
+                        shown = new[] { edits[1].Text, edits[5].Text };
+                        form.DialogResult = DialogResult.Cancel;
+                    });
+                }
+                Assert.Equal(new[] { "金额", "备注" }, shown);
             }
             finally { CustomFieldConfig.m_sysConfig = old; }
         }

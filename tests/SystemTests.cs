@@ -7,6 +7,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 using Mono.Data.Sqlite;
 using valvaLin.Data;
 using valvaLin.Data.Model;
@@ -96,7 +98,7 @@ namespace valvaLin.Tests
             }
         }
 
-        /// <summary>数据校正的单据列表是隐藏 SQL（DataMgr.SQL_InOut_Base），故只查其上表：当前用户可审核的单据类型</summary>
+        /// <summary>数据校正的单据列表是隐藏 SQL（DataMgr.SQL_InOut_Base），故只查其上表：当前用户可审核的单据类型，按名显示</summary>
         [Fact]
         public void C39_VerifyScreenListsOnlyTypesTheUserMayVerify()
         {
@@ -112,6 +114,7 @@ namespace valvaLin.Tests
                     dlg.RefreshTheData(null, EventArgs.Empty);
                     DataTable dt = (DataTable)((GridControl)Field(dlg, "gridControlSummary")).DataSource;
                     Assert.Equal((int)OperType.收入, Assert.Single(dt.Rows.Cast<DataRow>())[0]);
+                    Assert.Equal("收入", ((GridView)Field(dlg, "gridViewSummary")).GetRowCellValue(0, (GridColumn)Field(dlg, "colSummary2")));
                 }
             }
             finally
@@ -204,7 +207,7 @@ namespace valvaLin.Tests
         public void C49_FileActionRefusesMissingFile()
         {
             string strMsg = Assert.Single(Answer(null, () => Click(WindowlessMain(), "OnLegacyActionOneClick")));
-            Assert.Equal("文件不存在：" + ZalneNex.PublicFunc.GetAppPath() + "#256324", strMsg);
+            Assert.Equal("文件不存在：" + ZalneNex.PublicFunc.GetAppPath() + "<256324>", strMsg);
         }
 
         [Fact]

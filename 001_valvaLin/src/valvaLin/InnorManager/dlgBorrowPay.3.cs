@@ -67,7 +67,7 @@ namespace valvaLin.InnorManager
                 单据编号 = textEdit单据编号.Text, 日期 = dateEdit日期.DateTime, 摘要 = textEdit备注.Text, 操作类型 = (int)m_opType,
                 员工ID = DevGridLookUpEditListInstance.EmployeeQuery(gridLookUpEdit报账人员).ID, 账户ID = DevGridLookUpEditListInstance.AccountQuery(gridLookUpEdit交易账户).ID,
                 科目ID = controlGoodsType.EditID, 经手人ID = DevGridLookUpEditListInstance.EmployeeQuery(gridLookUpEdit经手人员).ID,
-                报账 = calcEdit报账金额.Value, 还款 = calcEdit还款金额.Value
+                报账 = calcEdit报账金额.Value, 还款 = calcEdit还款金额.Value, 支现 = calcEdit支现金额.Value
             };
         }
 
@@ -100,6 +100,15 @@ namespace valvaLin.InnorManager
 
         private void buttonSave_Click(object sender, EventArgs e) { ProcessExit(); }
         private void buttonPrint_Click(object sender, EventArgs e) { Print(); }
+
+        // 审核：同收支单据（dlgInOutBase）把本单据设为已审核；本窗口只录新单据（ID为0），审核的保存对无ID的单据也给出ID
+        private void buttonVerify_Click(object sender, EventArgs e)
+        {
+            if (DataCRUDSql.VerifyBill(m_opType, GetFormInfo().ID, true))
+            {
+                buttonVerify.Enabled = false;
+            }
+        }
 
         protected override bool Print()
         {

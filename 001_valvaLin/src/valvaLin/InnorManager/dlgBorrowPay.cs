@@ -568,6 +568,7 @@ namespace valvaLin.InnorManager
             this.buttonVerify.SuperTip = superToolTip10;
             this.buttonVerify.TabIndex = 5;
             this.buttonVerify.Text = DecryptString(35644);
+            this.buttonVerify.Click += new EventHandler(this.buttonVerify_Click);
 
             this.AutoScaleDimensions = new SizeF(7F, 14F);
             this.AutoScaleMode = AutoScaleMode.Font;

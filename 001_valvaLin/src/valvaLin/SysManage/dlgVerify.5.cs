@@ -44,7 +44,7 @@ namespace valvaLin.SysManage
         {
             DataTable dt = new DataTable();
             dt.Columns.Add(Resource.FIELD_NAME_TYPE, typeof(int));
-            dt.Columns.Add(GetString(17548), typeof(string));
+            dt.Columns.Add("FieldB", typeof(string));   // 设计器的上表列（colSummary2）绑定 FieldB：单据类型名
             foreach (var item in DataUser.GetAllPowerVerifyEx())
             {
                 if (item.Value == 1)

@@ -97,6 +97,12 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCalcEdit : RepositoryItemPopupBase
     {
         public int Precision { get; set; } = 6;
+
+        /// <summary>计算器的掩码默认为数值掩码：以掩码作显示格式时（空掩码）显示的就是键入的数值，不用 DisplayFormat。</summary>
+        public override string GetDisplayText(object editValue)
+        {
+            return Mask.UseMaskAsDisplayFormat && string.IsNullOrEmpty(Mask.EditMask) && editValue is IFormattable ? Convert.ToString(editValue) : base.GetDisplayText(editValue);
+        }
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
