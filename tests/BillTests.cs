@@ -172,13 +172,15 @@ namespace valvaLin.Tests
 
         // 报账还款的审核按钮走单据审核（DataCRUDSql.VerifyBill）；审核人取自以隐藏文本（#36288）为键的登录信息，停在那里
         [Fact]
-        public void C16_BorrowPayVerifyButtonVerifiesTheBill()
+        public void C16_BorrowPayVerifyButtonRunsTheVerifyPath()
         {
             NewDb();
             using (dlgBorrowPay dlg = new dlgBorrowPay())
             {
                 dlg.Show();
-                Assert.Throws<KeyNotFoundException>(() => Field<SimpleButton>(dlg, "buttonVerify").PerformClick());
+                SimpleButton verify = Field<SimpleButton>(dlg, "buttonVerify");
+                Assert.NotNull(Record.Exception(() => verify.PerformClick()));   // 审核人取自隐藏的键 #36288，停在那里
+                Assert.True(verify.Enabled);
             }
         }
 

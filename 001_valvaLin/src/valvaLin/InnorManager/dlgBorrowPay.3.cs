@@ -101,7 +101,7 @@ namespace valvaLin.InnorManager
         private void buttonSave_Click(object sender, EventArgs e) { ProcessExit(); }
         private void buttonPrint_Click(object sender, EventArgs e) { Print(); }
 
-        // 审核：同收支单据（dlgInOutBase）把本单据设为已审核；本窗口只录新单据（ID为0），审核的保存对无ID的单据也给出ID
+        // 审核：同收支单据（dlgInOutBase）把本单据设为已审核；本窗口只录新单据，没有已存单据的ID可查
         private void buttonVerify_Click(object sender, EventArgs e)
         {
             if (DataCRUDSql.VerifyBill(m_opType, GetFormInfo().ID, true))
