@@ -391,7 +391,7 @@ namespace valvaLin.Tests
             }
         }
 
-        /// <summary>S10 主定时器：走时钟，到设定的自动备份时间启动备份定时器，它写出备份文件</summary>
+        /// <summary>S10 主定时器：走时钟；勾选自动备份时，到设定的时刻（到秒，不论日期）启动备份定时器一次，写出一个备份文件；不勾选、或时刻已过，都不备份</summary>
         [Fact]
         public void S10_TimerTickShowsClockAndRunsAutoBackupAtItsTime()
         {
@@ -400,21 +400,27 @@ namespace valvaLin.Tests
             {
                 string strDir = NewTempDir();
                 SCfg.m_strAutoBackupPath = strDir + "/";
-                if (DateTime.Now.Second >= 58)
-                    Thread.Sleep(3000);
-                SCfg.m_dtAutoBackupTime = DateTime.Now;
+                Thread.Sleep(1000 - DateTime.Now.Millisecond);      // 下面两次走时在同一秒内
+                SCfg.m_dtAutoBackupTime = DateTime.Now.AddDays(-1);  // 设定的时刻带着读入那天的日期
                 DevExpress.XtraBars.BarStaticItem time = Field<DevExpress.XtraBars.BarStaticItem>(main, "timeItem");
                 time.Caption = "";
                 System.Windows.Forms.Timer backupTimer = Field<System.Windows.Forms.Timer>(main, "autoHideTimer");
                 Raise(Field<object>(main, "heartbeatTimer"), "OnTick");
                 Assert.NotEqual("", time.Caption);
+                Assert.False(backupTimer.Enabled);                  // 没勾选自动备份
+                SCfg.m_bAutoBackup = true;
+                Raise(Field<object>(main, "heartbeatTimer"), "OnTick");
                 Assert.True(backupTimer.Enabled);
                 Raise(backupTimer, "OnTick");
                 Assert.False(backupTimer.Enabled);
                 Assert.Single(Directory.GetFiles(strDir, "EAP_*.BAK"));
+                SCfg.m_dtAutoBackupTime = DateTime.Now.AddSeconds(-1);  // 同一分钟里过了那一秒：不再启动
+                Raise(Field<object>(main, "heartbeatTimer"), "OnTick");
+                Assert.False(backupTimer.Enabled);
             }
             finally
             {
+                SCfg.m_bAutoBackup = false;
                 StopServerForm(main);
             }
         }

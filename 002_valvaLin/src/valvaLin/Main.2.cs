@@ -31,8 +31,8 @@ namespace valvaLin
             }
             DateTime oNow = DateTime.Now;
             //定时备份
-            if (oNow.ToString("g").EndsWith(
-                SystemConfig.m_dtAutoBackupTime.ToString("g")))
+            if (SystemConfig.m_bAutoBackup && oNow.ToString("HH:mm:ss").EndsWith(
+                SystemConfig.m_dtAutoBackupTime.ToString("HH:mm:ss")))
             {
                 autoHideTimer.Start();
             }
