@@ -209,7 +209,7 @@ namespace valvaLin.Tests
             }
         }
 
-        // 单据打印：先选打印机；此环境未装打印机，Mono 的打印对话框确定后打印机名为空，打印到此为止（不取打印类、不预览）。
+        // 单据打印：先选打印机（CUPS 的 PDF 打印机，README），确定后按设置预览单据。
         // 预览的文字由主窗口装上的 SlcCnPrint 给出（隐藏文本），未列出的项用组件原有的文字
         [Fact]
         public void C21_PrintAsksForPrinterAndPreviewTextsAreLocalized()
@@ -230,7 +230,7 @@ namespace valvaLin.Tests
                     form.DialogResult = DialogResult.OK;
                 });
             }
-            Assert.Equal("DialogForm", Assert.Single(shown).GetType().Name);
+            Assert.Equal(new[] { "DialogForm", "PrintPreviewDialog" }, shown.Select(f => f.GetType().Name));
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Main).TypeHandle);
             PreviewLocalizer texts = PreviewLocalizer.Active;
             Assert.IsType<SlcCnPrint>(texts);

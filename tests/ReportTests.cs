@@ -59,6 +59,24 @@ namespace valvaLin.Tests
         }
 
         [Fact]
+        public void C25_AccountSummaryCarriesEarlierBillsIntoTheOpeningBalance()
+        {
+            SqlConn conn = NewDb();
+            conn.ExecuteNonQuery("insert into 账户 (ID, 账户名称, 初始金额) values (1, '现金', 1000), (2, '工行', 500)");
+            // 现金：2月收入 300 记入期初；3月收入 200、支出 50、其他支出 20；4月收入 9 在期间外。工行：3月其他收入 80
+            conn.ExecuteNonQuery("insert into 收入 (ID, 日期, 账户ID, 收入) values (1, '2026-02-20', 1, 300), (2, '2026-03-03', 1, 200), (3, '2026-04-01', 1, 9)");
+            conn.ExecuteNonQuery("insert into 支出 (ID, 日期, 账户ID, 支出) values (4, '2026-03-31 18:00:00', 1, 50)");
+            conn.ExecuteNonQuery("insert into 其他收支 (ID, 日期, 账户ID, 收支金额, 类型ID) values (5, '2026-03-08', 1, 20, 14), (6, '2026-03-09', 2, 80, 13)");
+            using (dlgAccountSummary dlg = new dlgAccountSummary())
+            {
+                DataTable dt = dlg.Query(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+                Assert.Equal(new object[] { "现金", 1300m, 200m, 70m, 1430m }, dt.Rows[0].ItemArray);
+                Assert.Equal(new object[] { "工行", 500m, 80m, 0m, 580m }, dt.Rows[1].ItemArray);
+                Assert.Equal(new object[] { "合计", 1800m, 280m, 70m, 2010m }, dt.Rows[2].ItemArray);
+            }
+        }
+
+        [Fact]
         public void C28_SubjectStatisticsSumsEachSubjectOverInOutAndOther()
         {
             SqlConn conn = NewDb();

@@ -211,7 +211,7 @@ namespace valvaLin
         }
 
         /// <summary>在 dockPanel 中显示 type 的界面（dc 为已建好的界面），已打开的只激活</summary>
-        void ShowDock(Type type, DockContent dc = null)
+        internal void ShowDock(Type type, DockContent dc = null)
         {
             foreach (IDockContent content in dockPanel.Contents)
             {
@@ -254,7 +254,7 @@ namespace valvaLin
         void 客户设置() { ShowDock(typeof(valvaLin.Basic.dlgCustomer)); }
         void 员工设置() { ShowDock(typeof(valvaLin.Basic.dlgEmployee)); }
         void 账户余额统计() { ShowDock(typeof(valvaLin.Report.dlgAccountStatistics)); }
-        void 账户综合统计() { ShowDock(typeof(valvaLin.Report.dlgAccountStatistics)); }
+        void 账户综合统计() { ShowDock(typeof(valvaLin.Report.dlgAccountSummary)); }
         void 客户往来明细统计() { ShowDock(typeof(valvaLin.Report.dlgRecPayAnalyse)); }
         void 数据检查() { ShowDock(typeof(dlgVerify)); }
         void 员工借款() { Common.BillOperation.AddBill(OperType.借款, this); }

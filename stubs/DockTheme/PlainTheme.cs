@@ -79,6 +79,8 @@ namespace Stubs.DockTheme
             }
             protected override int MeasureHeight() { return Font.Height + 8; }
             protected override void EnsureTabVisible(IDockContent content) { }
+            // 加入、切换标签后重画
+            protected override void OnRefreshChanges() { Invalidate(); }
             public override GraphicsPath GetOutline(int index)
             {
                 GraphicsPath path = new GraphicsPath();

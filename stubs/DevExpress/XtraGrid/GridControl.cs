@@ -124,8 +124,7 @@ namespace DevExpress.XtraGrid
         public void ShowPrintPreview()
         {
             using (var doc = CreatePrintDocument())
-            using (var dlg = new PrintPreviewDialog { Document = doc, Width = 800, Height = 600 })
-                dlg.ShowDialog(FindForm());
+                DevExpress.XtraPrinting.PrintPreview.Show(doc, FindForm());
         }
 
         System.Drawing.Printing.PrintDocument CreatePrintDocument()

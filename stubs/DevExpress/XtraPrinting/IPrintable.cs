@@ -1,6 +1,23 @@
 // Stand-in for DevExpress DevExpress.XtraPrinting (not served): IPrintable marks a control that can be printed (the grid,
-// the chart: each has ShowPrintPreview / Print over a plain System.Drawing.Printing document).
+// the chart: each has ShowPrintPreview / Print over a plain System.Drawing.Printing document); PrintPreview is their
+// preview window, whose print button sends the document to the printer.
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
 namespace DevExpress.XtraPrinting
 {
     public interface IPrintable { }
+
+    static class PrintPreview
+    {
+        /// <summary>预览 doc。Mono 的预览窗口的打印按钮（首个控件工具条上 Tag 为 0 的按钮）什么也不做，这里让它打印 doc</summary>
+        internal static void Show(PrintDocument doc, IWin32Window owner)
+        {
+            using (var dlg = new PrintPreviewDialog { Document = doc, Width = 800, Height = 600 })
+            {
+                ((ToolBar)dlg.Controls[0]).ButtonClick += (s, e) => { if (Equals(e.Button.Tag, 0)) doc.Print(); };
+                dlg.ShowDialog(owner);
+            }
+        }
+    }
 }

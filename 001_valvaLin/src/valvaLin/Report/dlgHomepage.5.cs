@@ -101,7 +101,7 @@ namespace valvaLin.Report
         // 更多：打开历史明细
         private void lblMore_Click(object sender, EventArgs e)
         {
-            new CashManager.dlgDetailHistory().Show(this.DockPanel);
+            Main.Instance.ShowDock(typeof(CashManager.dlgDetailHistory));
         }
 
         public void Print(bool bPreview)
