@@ -145,7 +145,8 @@ namespace DevExpress.XtraGrid
                     foreach (DataGridViewColumn c in Grid.Columns)
                     {
                         string text = row < 0 ? c.HeaderText : Convert.ToString(Grid.Rows[row].Cells[c.Index].FormattedValue);
-                        e.Graphics.DrawString(text, font, Brushes.Black, new RectangleF(x, y, c.Width * scale, lh));
+                        // 不按格子裁剪：Mono 往打印机画时按格子裁剪掉了整段文字（预览不受影响）
+                        e.Graphics.DrawString(text, font, Brushes.Black, new RectangleF(x, y, c.Width * scale, lh), new StringFormat(StringFormatFlags.NoClip));
                         x += c.Width * scale;
                     }
                 }

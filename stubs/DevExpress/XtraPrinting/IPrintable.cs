@@ -10,12 +10,21 @@ namespace DevExpress.XtraPrinting
 
     static class PrintPreview
     {
-        /// <summary>预览 doc。Mono 的预览窗口的打印按钮（首个控件工具条上 Tag 为 0 的按钮）什么也不做，这里让它打印 doc</summary>
+        /// <summary>
+        /// 预览 doc。Mono 的预览窗口的打印按钮（首个控件工具条上 Tag 为 0 的按钮）什么也不做，这里让它打印 doc；
+        /// 预览把 doc 的 PrintController 换成了预览用的，打印前换回送往打印机的
+        /// </summary>
         internal static void Show(PrintDocument doc, IWin32Window owner)
         {
             using (var dlg = new PrintPreviewDialog { Document = doc, Width = 800, Height = 600 })
             {
-                ((ToolBar)dlg.Controls[0]).ButtonClick += (s, e) => { if (Equals(e.Button.Tag, 0)) doc.Print(); };
+                ((ToolBar)dlg.Controls[0]).ButtonClick += (s, e) =>
+                {
+                    if (!Equals(e.Button.Tag, 0))
+                        return;
+                    doc.PrintController = new StandardPrintController();
+                    doc.Print();
+                };
                 dlg.ShowDialog(owner);
             }
         }
