@@ -22,6 +22,7 @@ namespace valvaLin.CashManager
         public dlgDetailHistory()
         {
             InitializeComponent();
+            Text = TabText = "历史明细";   // 设计器的标题为空；作为明细窗口时 ShowDetail 另给标题
         }
 
         private CheckEdit[] Options
