@@ -120,7 +120,7 @@ namespace valvaLin
             SetTrayText(trayNotifyIcon, SysCfg.AppCaption);
             SetToolItemText(onlineUsersStatusLabel, "当前用户:" + DataUser.CurrentUser.用户名称);
             NetClient.SendLogin(DataUser.CurrentUser.用户名称);
-            RegisterHotKey(GetControlHandle(this), new ZalneNex.DlForm.Shortcut.RegisterHotKeyClass.HotKeyPass(delegate { Lock(true); }));
+            RegisterHotKey(GetControlHandle(this), new ZalneNex.DlForm.Shortcut.RegisterHotKeyClass.HotKeyPass(delegate { BeginInvoke(new MethodInvoker(delegate { Lock(true); })); }));
             jL2kCYrPgi(null, null);
             SetTimerEnabled(clockTimer, true);
         }
@@ -250,9 +250,9 @@ namespace valvaLin
                 ShowError("文件不存在：" + strFile);
         }
 
-        void 科目设置() { ShowDock(typeof(xyPosNetClient.Basic.dlgSubjectType)); }
-        void 客户设置() { ShowDock(typeof(valvaLin.Basic.dlgCustomer)); }
-        void 员工设置() { ShowDock(typeof(valvaLin.Basic.dlgEmployee)); }
+        void 科目设置() { if (HasPowerWithMessage(PowerType.科目设置)) ShowDock(typeof(xyPosNetClient.Basic.dlgSubjectType)); }
+        void 客户设置() { if (HasPowerWithMessage(PowerType.客户设置)) ShowDock(typeof(valvaLin.Basic.dlgCustomer)); }
+        void 员工设置() { if (HasPowerWithMessage(PowerType.员工设置)) ShowDock(typeof(valvaLin.Basic.dlgEmployee)); }
         void 账户余额统计() { ShowDock(typeof(valvaLin.Report.dlgAccountStatistics)); }
         void 账户综合统计() { ShowDock(typeof(valvaLin.Report.dlgAccountStatistics)); }
         void 客户往来明细统计() { ShowDock(typeof(valvaLin.Report.dlgRecPayAnalyse)); }

@@ -12,7 +12,7 @@ create table 类型 (ID int primary key, Name nvarchar(100), JP nvarchar(50), Me
 create table 支付方式 (ID int primary key, Name nvarchar(100), JP nvarchar(50), Memo nvarchar(200), Visible int default 1);
 create table 凭证 (ID int primary key, Name nvarchar(100), JP nvarchar(50), Memo nvarchar(200), Visible int default 1);
 create table 报账借款事由 (ID int primary key, Name nvarchar(100), JP nvarchar(50), Memo nvarchar(200), Visible int default 1);
-create table 科目 (ID int primary key, ParentID int default 0, Name nvarchar(100), JP nvarchar(50), ParentName nvarchar(100), FullName nvarchar(200), OrderNo int default 0, Memo nvarchar(200), Type int default 0, Visible int default 1, 科目ID int, 名称 nvarchar(100), 类别ID int);
+create table 科目 (ID int primary key, 科目名称 nvarchar(100), 科目类别 int default 0, 上级科目ID int default 0, ParentID int default 0, Name nvarchar(100), JP nvarchar(50), ParentName nvarchar(100), FullName nvarchar(200), OrderNo int default 0, Memo nvarchar(200), Type int default 0, Visible int default 1, 科目ID int, 名称 nvarchar(100), 类别ID int);
 
 -- 单据
 create table 收入 (ID int primary key, 单据编号 nvarchar(50), 单号 nvarchar(50), 日期 datetime, 会计日期 datetime, 摘要 nvarchar(200), 账户ID int default 0, 科目ID int default 0, 经手人ID int default 0, 客户ID int default 0, 类型ID int default 0, 支付方式ID int default 0, 凭证ID int default 0, 应收应付 decimal(18,2) default 0, 收入 decimal(18,2) default 0, 支出 decimal(18,2) default 0, 相关账户ID int default 0, 相关单据ID int default 0, 转账金额 decimal(18,2) default 0, 制单人ID int default 0, 审核人ID int default 0, 审核日期 datetime, 审核标志 int default 0, 单据状态ID int default 0, 操作类型 int default 0, 标记 int default 0, 标记颜色 int default 0, 附件 image);
@@ -24,7 +24,7 @@ create table 收付款项 (ID int primary key, 交易完成 int default 0, 交�
 create table CashManage_单据 (ID int primary key, 单据标识 nvarchar(10), 客户ID int default 0, 经手人ID int default 0, 支付方式ID int default 0, 报账借款事由ID int default 0);
 create table CashManage_单据附属 (ID int primary key, 凭证ID int default 0);
 create table CashManage_流水 (ID int primary key, 账户ID int default 0);
-create table CashManage_科目 (ID int primary key, 上级科目ID int default 0);
+create view CashManage_科目 as select ID, 科目ID as 上级科目ID from 收入 union all select ID, 科目ID from 支出 union all select ID, 科目ID from 应收应付管理 union all select ID, 科目ID from 借款报账还款 union all select ID, 科目ID from 其他收支;
 create table InOutBase (OperNo nvarchar(50), DateTime datetime, Comment nvarchar(200), Commentary nvarchar(200), Sender nvarchar(50), Creator nvarchar(50), Flows decimal(18,2) default 0, OperType nvarchar(20), OutInType nvarchar(50), Reconciliation nvarchar(50), CommentSup nvarchar(200));
 create table InOutDetail (OperNo nvarchar(50), DateTime datetime, Flows decimal(18,2) default 0, Assort nvarchar(50), CashAssort nvarchar(50));
 create table AssortName (ClassName nvarchar(50), Assort nvarchar(50), DependSql nvarchar(1000));

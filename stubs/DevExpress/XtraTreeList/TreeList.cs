@@ -191,7 +191,8 @@ namespace DevExpress.XtraTreeList
         {
             object list = dataSource is IListSource ls ? ls.GetList() : dataSource;
             if (!(list is IList rows)) return;
-            object focusedKey = focused?.GetValue(KeyFieldName);
+            DataRow focusedRow = (focused?.Data as DataRowView)?.Row;   // 删去或脱离的行没有键
+            object focusedKey = focusedRow != null && (focusedRow.RowState & (DataRowState.Deleted | DataRowState.Detached)) != 0 ? null : focused?.GetValue(KeyFieldName);
             rebuilding = true;
             view.BeginUpdate();
             try

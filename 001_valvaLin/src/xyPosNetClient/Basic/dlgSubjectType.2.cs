@@ -112,9 +112,9 @@ namespace xyPosNetClient.Basic
             {
                 foreach (DataRow row in dt.Rows)
                 {
-                    int nID = Convert.ToInt32(row["ID"]), nType = dt.Columns.Contains("科目类型") ? Convert.ToInt32(row["科目类型"]) : 0;
-                    string strName = dt.Columns.Contains("科目名称") ? Convert.ToString(row["科目名称"]) : "";
-                    table.Rows.Add(nID, -1 - nType, nType, 0, strName, "", "", strName, "", "", ((SubjectType)nType).ToString());
+                    int nID = Convert.ToInt32(row["ID"]), nType = Convert.ToInt32(row["科目类别"]), nParent = Convert.ToInt32(row["上级科目ID"]);
+                    string strName = Convert.ToString(row["科目名称"]);
+                    table.Rows.Add(nID, nParent > 0 ? nParent : -1 - nType, nType, 0, strName, "", "", strName, "", "", ((SubjectType)nType).ToString());
                     nXAubfRryc = Math.Max(nXAubfRryc, nID + 1);
                 }
             }
