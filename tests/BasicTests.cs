@@ -64,6 +64,37 @@ namespace valvaLin.Tests
             }
         }
 
+        // 科目树：第一层是四种科目类别，科目按名称列在其类别、上级科目之下
+        [Fact]
+        public void C7_SubjectTreeShowsNamesUnderKindsAndParents()
+        {
+            NewDb("insert into 科目 (ID, 科目名称, 科目类别, 上级科目ID) values (1, '销售收入', 0, 0), (2, '门市销售', 0, 1), (3, '房租', 1, 0)");
+            using (xyPosNetClient.Basic.dlgSubjectType dlg = new xyPosNetClient.Basic.dlgSubjectType())
+            {
+                dlg.RefreshTheData(null, EventArgs.Empty);
+                DevExpress.XtraTreeList.Nodes.TreeListNodes kinds = Field<DevExpress.XtraTreeList.TreeList>(dlg, "C7FuOvMTso").Nodes;
+                Assert.Equal(new[] { "收入科目", "支出科目", "收支科目", "全部科目" }, System.Linq.Enumerable.Select(kinds, n => n.GetDisplayText("item")));
+                Assert.Equal("门市销售", kinds[0].Nodes[0].Nodes[0].GetDisplayText("item"));
+                Assert.Equal("房租", kinds[1].Nodes[0].GetDisplayText("item"));
+            }
+        }
+
+        // 删除科目：单据用着的拒删并提示；未用的经确认删去，不抛异常（删除语句的表名是隐藏文本 #3734，库中的行留下）
+        [Fact]
+        public void C7_SubjectUsedByABillIsKept()
+        {
+            NewDb("insert into 科目 (ID, 科目名称) values (1, '销售收入'), (2, '杂费'); insert into 支出 (ID, 科目ID) values (1, 1)");
+            using (xyPosNetClient.Basic.dlgSubjectType dlg = new xyPosNetClient.Basic.dlgSubjectType())
+            {
+                dlg.RefreshTheData(null, EventArgs.Empty);
+                DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(dlg, "C7FuOvMTso");
+                tree.FocusedNode = tree.Nodes[0].Nodes[0];
+                Assert.Equal(new[] { "科目销售收入被引用,请先解除引用!" }, BillTests.Answer(() => Click(dlg, "DeleteSubject")));
+                tree.FocusedNode = tree.Nodes[0].Nodes[1];
+                Assert.Equal(new[] { "您确定要删除科目杂费" }, BillTests.Answer(() => Click(dlg, "DeleteSubject")));
+            }
+        }
+
         [Fact]
         public void C8_CustomerWithoutNameIsRefusedAndUsedOneKept()
         {
@@ -107,6 +138,19 @@ namespace valvaLin.Tests
             Assert.False(DataUser.HasPowerAddBill(OperType.借款));
             DataUser.SetCurrentUser(DataUser.GetUser("系统管理员"));
             Assert.True(DataUser.HasPowerAddBill(OperType.借款));
+        }
+
+        // 只有“基本信息”权限的用户打不开科目、客户、员工设置（主窗口的菜单处理函数，不构造窗口）
+        [Fact]
+        public void C10_BasicScreensNeedTheirRights()
+        {
+            NewDb("insert into 用户表 (ID, 用户名称, 密码, 权限) values (2, 'Clerk', '1', '401')");
+            DataUser.SetCurrentUser(DataUser.GetUser("clerk"));
+            Main main = (Main)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Main));
+            GC.SuppressFinalize(main);
+            foreach (string strHandler in new[] { "OnSubjectSettingsClick", "OnCustomerSettingsClick", "OnStaffSettingsClick" })
+                Assert.Equal(new[] { DataConst.MSG_NOT_HAS_POWER }, BillTests.Answer(() => Click(main, strHandler)));
+            DataUser.SetCurrentUser(DataUser.GetUser("系统管理员"));
         }
 
         [Fact]

@@ -105,6 +105,21 @@ namespace valvaLin.Tests
             Assert.Equal(0L, Convert.ToInt64(conn.ExecuteScalar("select count(*) from Bill")));
         }
 
+        // 收入单的科目框只列收入类、收支类科目（科目类别 0、2），显示科目名称
+        [Fact]
+        public void IncomeBillListsIncomeSubjectsByName()
+        {
+            NewDb().ExecuteNonQuery("insert into 科目 (ID, 科目名称, 科目类别) values (1, '房租', 1), (2, '利息', 2)");
+            using (dlgInOutIn dlg = new dlgInOutIn())
+            {
+                dlg.Show();
+                ZalneNex.Dev.Temp.ControlGoodsType subject = Field<ZalneNex.Dev.Temp.ControlGoodsType>(dlg, "controlGoodsType1");
+                subject.EditID = 2;
+                subject.EditID = 1;
+                Assert.Equal("利息", subject.EditValue);
+            }
+        }
+
         // 应收款项：不动账户；本次欠额 = 应收应付，累计欠额 = 客户原欠额 + 本次欠额；金额为0时拒存（不要求账户）
         [Fact]
         public void C13_ReceivableShowsDebtsAndRefusesZeroAmount()
@@ -273,7 +288,7 @@ namespace valvaLin.Tests
         }
 
         /// <summary>运行 action；其间弹出的提示框答“是”并记下文字，其他显示出的窗口交给 other</summary>
-        static string[] Answer(Action action, Action<Form> other = null)
+        internal static string[] Answer(Action action, Action<Form> other = null)
         {
             List<string> texts = new List<string>();
             using (Timer timer = new Timer { Interval = 100 })

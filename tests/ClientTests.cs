@@ -124,6 +124,59 @@ namespace valvaLin.Tests
             }
         }
 
+        /// <summary>主窗口登记的锁定快捷键：按键消息处理完后才打开锁定窗口（在消息过滤中打开的锁定窗口收不到键盘输入）</summary>
+        [Fact]
+        public void C2_ShortcutLockOpensAfterTheKeyMessage()
+        {
+            string strIni = ZalneNex.Utility.Ini.IniAppPath() + System.IO.Path.GetFileNameWithoutExtension(Application.ExecutablePath) + ".ini";
+            bool bHadIni = System.IO.File.Exists(strIni), bFiltered = false, bLockedInFilter = false, bLocked = false;
+            ZalneNex.Utility.Ini ini = new ZalneNex.Utility.Ini(strIni);
+            string strOld = ini.IniReadValue("Shortcut", "LockKey");
+            ini.IniWriteValue("ServerCfg", "ServerIP", "127.0.0.1");
+            ini.IniWriteInt("ServerCfg", "ServerPort", m_fx.Port);
+            ini.IniWriteInt("Shortcut", "LockKey", (int)Keys.F12);
+            Main main = null;
+            try
+            {
+                main = new Main();
+                valvaLin.Data.DataUser.SetCurrentUser(valvaLin.Data.DataUser.GetUser("系统管理员"));
+                main.Show();                                            // Load 时登记快捷键
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += delegate
+                    {
+                        foreach (Form form in Application.OpenForms)
+                            if (form is dlgLock && form.Visible)
+                            {
+                                bLocked = true;
+                                bLockedInFilter = !bFiltered;
+                                form.DialogResult = DialogResult.OK;
+                            }
+                    };
+                    timer.Start();
+                    Message m = Message.Create(IntPtr.Zero, 0x100, (IntPtr)(int)Keys.F12, IntPtr.Zero);
+                    Assert.True(Application.FilterMessage(ref m));
+                    bFiltered = true;
+                    Assert.True(WaitFor(() => { Application.DoEvents(); return bLocked; }));
+                }
+                Assert.False(bLockedInFilter);
+            }
+            finally
+            {
+                dlgSetupShortcutLock.StopKey();
+                ini.IniWriteValue("Shortcut", "LockKey", strOld);
+                if (!bHadIni)
+                    System.IO.File.Delete(strIni);
+                if (Main.NetClient != null)
+                {
+                    Main.NetClient.SendConnectClose();
+                    Main.NetClient.Exit();
+                }
+                if (main != null)
+                    main.Dispose();
+            }
+        }
+
         [Fact]
         public void C3_ClientSeesServerCloseAndReconnects()
         {
