@@ -24,6 +24,7 @@ create table 收付款项 (ID int primary key, 交易完成 int default 0, 交�
 create table CashManage_单据 (ID int primary key, 单据标识 nvarchar(10), 客户ID int default 0, 经手人ID int default 0, 支付方式ID int default 0, 报账借款事由ID int default 0);
 create table CashManage_单据附属 (ID int primary key, 凭证ID int default 0);
 create table CashManage_流水 (ID int primary key, 账户ID int default 0);
+-- 单据所用的科目（DataMgrSql.CanDeleteRecord_科目：被单据用着的科目不能删）
 create view CashManage_科目 as select ID, 科目ID as 上级科目ID from 收入 union all select ID, 科目ID from 支出 union all select ID, 科目ID from 应收应付管理 union all select ID, 科目ID from 借款报账还款 union all select ID, 科目ID from 其他收支;
 create table InOutBase (OperNo nvarchar(50), DateTime datetime, Comment nvarchar(200), Commentary nvarchar(200), Sender nvarchar(50), Creator nvarchar(50), Flows decimal(18,2) default 0, OperType nvarchar(20), OutInType nvarchar(50), Reconciliation nvarchar(50), CommentSup nvarchar(200));
 create table InOutDetail (OperNo nvarchar(50), DateTime datetime, Flows decimal(18,2) default 0, Assort nvarchar(50), CashAssort nvarchar(50));
