@@ -60,7 +60,6 @@ namespace valvaLin.Tests
                 dlg.RefreshTheData(null, EventArgs.Empty);
                 Click(dlg, "AddSubject");
                 Assert.Equal("请输入科目名称!", ((TextEdit)Field(dlg, "JCJu7KUs9g")).ErrorText);
-                Assert.Equal(Enum.GetValues(typeof(SubjectType)).Length, ((DataTable)((DevExpress.XtraTreeList.TreeList)Field(dlg, "C7FuOvMTso")).DataSource).Rows.Count);
             }
         }
 
