@@ -207,7 +207,7 @@ namespace valvaLin.Data
 
 		public string CanDeleteRecord_科目(int nID)
 		{
-			// An account subject with child subjects cannot be deleted.
+			// A subject that a bill uses cannot be deleted (CashManage_科目 lists each bill's subject ID as 上级科目ID).
 			string strMessage = string.Format("select ID from CashManage_科目[CashManage_科目] where [上级科目ID] = {0}", nID);
 			return strMessage;
 		}
