@@ -22,10 +22,21 @@ namespace DevExpress.XtraPrinting
                 {
                     if (!Equals(e.Button.Tag, 0))
                         return;
-                    doc.PrintController = new StandardPrintController();
+                    doc.PrintController = new PrinterController();
                     doc.Print();
                 };
                 dlg.ShowDialog(owner);
+            }
+        }
+
+        /// <summary>Mono 在 CUPS 打印机上的 Graphics 以点（1/72 英寸）为单位，页面与边距却以 1/100 英寸计：缩放后打出的页与预览一致</summary>
+        class PrinterController : StandardPrintController
+        {
+            public override System.Drawing.Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                System.Drawing.Graphics g = base.OnStartPage(document, e);
+                g.ScaleTransform(0.72f, 0.72f);
+                return g;
             }
         }
     }
