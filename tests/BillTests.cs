@@ -241,6 +241,7 @@ namespace valvaLin.Tests
         {
             SqlConn conn = NewDb();
             conn.ExecuteNonQuery("insert into 账户 (ID, 账户名称, 账户余额) values (1, '现金', 1000), (2, '工行', 0)");
+            SysCfg.Config_BillPrintPreview = true;                 // 设置：打印前预览（其他测试载入的库可能不同）
             List<Form> shown = new List<Form>();
             using (dlgTrans dlg = new dlgTrans())
             {

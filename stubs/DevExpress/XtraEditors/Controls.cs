@@ -43,10 +43,26 @@ namespace DevExpress.XtraEditors
 
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyAppearance(); }
 
+        // 没有文字、要显示的图片又没能取到（缺失的图片）：保持设计器给的大小，画一块空白占位，图标仍可见可点；有了文字后照常按文字定大小
+        bool MissingImage { get { return Appearance.Options.UseImage && Appearance.Image == null && Text.Length == 0; } }
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (MissingImage && (specified & BoundsSpecified.Size) != 0) AutoSize = false;
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (Text.Length > 0) AutoSizeMode = autoSizeMode;
+            base.OnTextChanged(e);
+        }
+
         // 图片在文字左边：先画图，再在其右画文字。
         protected override void OnPaint(PaintEventArgs e)
         {
             var img = Appearance.Image;
+            if (MissingImage) { e.Graphics.FillRectangle(Brushes.White, ClientRectangle); return; }
             if (img == null || ImageAlignToText == ImageAlignToText.None) { base.OnPaint(e); return; }
             e.Graphics.DrawImage(img, 0, (Height - img.Height) / 2, img.Width, img.Height);
             TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(img.Width + 3, 0, Width - img.Width - 3, Height), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
