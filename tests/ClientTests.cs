@@ -189,28 +189,26 @@ namespace valvaLin.Tests
             }
         }
 
+        /// <summary>断线：服务器通知关闭后状态栏显示断开；点状态栏（当前状态）答“是”后重新连接，状态栏显示已连接</summary>
         [Fact]
-        public void C3_ClientSeesServerCloseAndReconnects()
+        public void C3_LostLinkShowsOnStatusBarAndReconnects()
         {
-            bool bLost = false;
-            NetClient client = new NetClient("127.0.0.1", m_fx.Port);
-            client.ConnectEventHandler += (t, s) => { if (t == CmdType.ctConnectClose) bLost = true; };
-            Assert.True(client.Connect());
-            m_fx.Server.SendConnectClose();                        // 服务器退出前通知客户端
-            Assert.True(WaitFor(() => bLost && !client.IsConnected));
-            Assert.True(WaitFor(() => m_fx.Server.m_listClient.Count == 0));
-
-            NetClient again = new NetClient("127.0.0.1", m_fx.Port);
+            Main main = StartMain();
             try
             {
-                Assert.True(again.Connect());
+                main.Show();
+                ToolStripItem state = Field<ToolStripItem>(main, "currentStateStatusLabel");
+                Assert.Equal("已连接服务器", state.Text);
+                m_fx.Server.SendConnectClose();                    // 服务器退出前通知客户端
+                Assert.True(WaitFor(() => { Application.DoEvents(); return state.Text == "与服务器的连接已断开"; }));
+                Assert.Equal(new[] { "与服务器的连接已断开，是否重新连接？" }, SystemTests.Answer(null, () => Click(main, "ValidateAndReconnect")));
+                Assert.Equal("已连接服务器", state.Text);
+                Assert.True(Main.NetClient.IsConnected);
             }
             finally
             {
-                again.SendConnectClose();
-                again.Exit();
+                StopMain(main);
             }
-            Assert.True(WaitFor(() => m_fx.Server.m_listClient.Count == 0));
         }
 
         /// <summary>退出：主窗口的退出处理先问是否退出、再问是否备份（答“是”则备份），然后通知服务器断开</summary>
