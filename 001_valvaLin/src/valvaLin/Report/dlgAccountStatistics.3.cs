@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using valvaLin.Data;
@@ -21,13 +20,7 @@ namespace valvaLin.Report
             this.gridControl1.Dock = DockStyle.Fill;
             // 查询、打印、导出（同 dlgReportBase 的报表）
             Panel panelTop = new Panel { Dock = DockStyle.Top, Height = 38 };
-            SimpleButton btnQuery = new SimpleButton { Text = "查询", Left = 8, Top = 8, Width = 70 };
-            SimpleButton btnPrint = new SimpleButton { Text = "打印", Left = 88, Top = 8, Width = 70 };
-            SimpleButton btnExport = new SimpleButton { Text = "导出", Left = 168, Top = 8, Width = 70 };
-            btnQuery.Click += RefreshTheData;
-            btnPrint.Click += delegate { Print(true); };
-            btnExport.Click += delegate { Export(); };
-            panelTop.Controls.AddRange(new Control[] { btnQuery, btnPrint, btnExport });
+            dlgReportBase.AddButtons(panelTop, 8, this);
             this.Controls.Add(this.gridControl1);
             this.Controls.Add(panelTop);
             this.Text = this.TabText = "账户余额统计";

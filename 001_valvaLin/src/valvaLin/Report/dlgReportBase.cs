@@ -39,25 +39,32 @@ namespace valvaLin.Report
             Text = TabText = strTitle;
             Panel panelTop = new Panel { Dock = DockStyle.Top, Height = 38 };
             GridView gridView = new GridView();
-            SimpleButton btnQuery = new SimpleButton { Text = "查询", Left = 400, Top = 8, Width = 70 };
-            SimpleButton btnPrint = new SimpleButton { Text = "打印", Left = 480, Top = 8, Width = 70 };
-            SimpleButton btnExport = new SimpleButton { Text = "导出", Left = 560, Top = 8, Width = 70 };
             dateEditFrom.SetBounds(70, 8, 120, 22);
             dateEditTo.SetBounds(270, 8, 120, 22);
             // 默认本月
             dateEditFrom.DateTime = DateTime.Today.AddDays(1 - DateTime.Today.Day);
             dateEditTo.DateTime = DateTime.Today;
-            btnQuery.Click += RefreshTheData;
-            btnPrint.Click += delegate { Print(true); };
-            btnExport.Click += delegate { Export(); };
             panelTop.Controls.AddRange(new Control[] { new LabelControl { Text = "起始日期", Left = 8, Top = 12 }, dateEditFrom,
-                new LabelControl { Text = "终止日期", Left = 208, Top = 12 }, dateEditTo, btnQuery, btnPrint, btnExport });
+                new LabelControl { Text = "终止日期", Left = 208, Top = 12 }, dateEditTo });
+            AddButtons(panelTop, 400, this);
             gridControl.MainView = gridView;
             gridControl.Dock = DockStyle.Fill;
             gridView.OptionsBehavior.Editable = false;
             Controls.Add(gridControl);
             Controls.Add(panelTop);
             Load += RefreshTheData;
+        }
+
+        /// <summary>查询、打印（预览）、导出三个按钮，从 nLeft 起排在 panel 上，各调 screen 的 IRefresh / IPrint / IExport</summary>
+        internal static void AddButtons<T>(Panel panel, int nLeft, T screen) where T : IRefresh, IPrint, IExport
+        {
+            SimpleButton btnQuery = new SimpleButton { Text = "查询", Left = nLeft, Top = 8, Width = 70 };
+            SimpleButton btnPrint = new SimpleButton { Text = "打印", Left = nLeft + 80, Top = 8, Width = 70 };
+            SimpleButton btnExport = new SimpleButton { Text = "导出", Left = nLeft + 160, Top = 8, Width = 70 };
+            btnQuery.Click += screen.RefreshTheData;
+            btnPrint.Click += delegate { screen.Print(true); };
+            btnExport.Click += delegate { screen.Export(); };
+            panel.Controls.AddRange(new Control[] { btnQuery, btnPrint, btnExport });
         }
 
         /// <summary>报表的 SQL（值只从 @from、@to 取）</summary>
