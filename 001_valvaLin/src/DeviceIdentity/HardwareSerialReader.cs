@@ -115,7 +115,7 @@ namespace DeviceIdentity
                 moc = mc.GetInstances();
                 foreach (ManagementObject mo in moc)
                 {
-                    if ((Boolean)(mo["Status"]) == true)
+                    if (Convert.ToString(mo["Status"]) == "OK")
                     {
                         strHardDiskVolumeNumber = mo["SerialNumber"].ToString();
                         break;
