@@ -265,7 +265,7 @@ namespace ZalneNex.Dev.DevForm
             strValus[8] = "";
             strValus[9] = "";
             for (int i = 0;
-                i < m_listFeld.Count;
+                i < 10 && i < m_listFeld.Count;
                 i++)
             {
                 // Slot i holds the trimmed text of the i-th field in configured order.
