@@ -111,7 +111,7 @@ namespace ZalneNex.Import
                         data.账户名称 = this.GetStringDefault(strTmp);
                         break;
                     case DataBasicSql.str_FromAccountCode:
-                        data.转入账户 = this.GetStringDefault(strTmp);
+                        data.转入账户 = strTmp;
                         break;
                     case DataBasicSql.str_CustomerCode:
                         data.客户名称 = this.GetStringDefault(strTmp);
