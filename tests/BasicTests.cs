@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using DevExpress.XtraEditors;
 using valvaLin.Basic;
@@ -97,11 +98,17 @@ namespace valvaLin.Tests
         [Fact]
         public void C8_CustomerWithoutNameIsRefusedAndUsedOneKept()
         {
-            DataMgrSql db = NewDb("insert into SYS_Customer (ID, iID, cName, iStatus, iSendSms) values (1, 1, 'A公司', 1, 1), (2, 2, 'B公司', 1, 1); insert into CashManage_单据 (ID, 单据标识, 客户ID) values (1, '2', 2)");
+            DataMgrSql db = NewDb("insert into SYS_Customer (ID, iID, cName, iStatus, iSendSms, startDate) values (1, 1, 'A公司', 1, 1, '2026-12-01'), (2, 2, 'B公司', 1, 1, null); insert into CashManage_单据 (ID, 单据标识, 客户ID) values (1, '2', 2)");
             using (dlgCustomer dlg = new dlgCustomer())
             {
+                dlg.Show();
                 Click(dlg, "dlgCustomer_Load");
-                Assert.Equal(2, ((DataTable)((DevExpress.XtraGrid.GridControl)Field(dlg, "gridControl")).DataSource).Rows.Count);
+                DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)Field(dlg, "gridControl");
+                Assert.Equal(2, ((DataTable)grid.DataSource).Rows.Count);
+                // 开始日期一列按日期显示
+                System.Windows.Forms.DataGridView view = grid.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                System.Windows.Forms.DataGridViewColumn colStart = view.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => c.DataPropertyName == "startDate");
+                Assert.Equal(new DateTime(2026, 12, 1).ToString("d"), view.Rows[0].Cells[colStart.Index].FormattedValue);
                 Click(dlg, "btnAddRow_Click");
                 Assert.False(dlg.Save());
                 Assert.Equal("客户名称不能为空！", ((TextEdit)Field(dlg, "txtName")).ErrorText);

@@ -89,12 +89,12 @@ namespace valvaLin.Basic
             this.colStartDate.AppearanceHeader.Options.UseTextOptions = true;
             this.colStartDate.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colStartDate.Caption = "착수일";
-            this.colStartDate.DisplayFormat.FormatString = "c2";
-            this.colStartDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colStartDate.DisplayFormat.FormatString = "d";
+            this.colStartDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.colStartDate.Name = "착수일";
             this.colStartDate.FieldName = "startDate";
             this.colStartDate.SummaryItem.DisplayFormat = "{0}";
-            this.colStartDate.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+            this.colStartDate.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.None;
             this.colStartDate.Visible = true;
             this.colStartDate.VisibleIndex = 4;
             this.colStartDate.Width = 130;
