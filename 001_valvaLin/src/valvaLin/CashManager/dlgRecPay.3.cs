@@ -150,6 +150,8 @@ namespace valvaLin.CashManager
                 // paired if an exit is added in between.
                 DataMgrSql.关闭();
                 SqlConn conn = DataMgrSql.Instance.GetConn();
+                try
+                {
 
                 string stSql = DataMgr.SQL_InOut_Base;
                 stSql += string.Format(" where {0}='收入' and {1} like '%{2}%' and {3} between {4} and {5} order by {6} ",
@@ -164,7 +166,7 @@ namespace valvaLin.CashManager
                     string sumtemp = "";
                     string CommentaryTemp = "";
                     string StSql = string.Format("select DateTime ,COUNT(OperNo) as OperNo,SUM(Flows) as Flows from InOutDetail" +
-                                   " where (OperNo={0}) group by DateTime order by HostOperNo", DataUser.QuotedStr(dt.Rows[dwi][xyStr.OperNo].ToString()));
+                                   " where (OperNo={0}) group by DateTime order by DateTime", DataUser.QuotedStr(dt.Rows[dwi][xyStr.OperNo].ToString()));
                     DataTable dtTemp = conn.ExecuteForTable(StSql);
 
                     for (int i = 0; i < dtTemp.Rows.Count; i++)
@@ -217,7 +219,7 @@ namespace valvaLin.CashManager
                     string sumtemp = "";
                     string CommentaryTemp = "";
                     string StSql = string.Format("select DateTime ,COUNT(OperNo) as OperNo,SUM(Flows) as Flows from InOutDetail" +
-                                  " where (OperNo={0}) group by DateTime order by HostOperNo", DataUser.QuotedStr(dt.Rows[dwi][xyStr.OperNo].ToString()));
+                                  " where (OperNo={0}) group by DateTime order by DateTime", DataUser.QuotedStr(dt.Rows[dwi][xyStr.OperNo].ToString()));
                     DataTable dtTemp = conn.ExecuteForTable(StSql);
 
                     for (int i = 0; i < dtTemp.Rows.Count; i++)
@@ -250,8 +252,12 @@ namespace valvaLin.CashManager
                         commof[dt.Rows[dwi]["OperType"].ToString()] += CommentaryTemp + "\n";
                     }
                 }
-                DataMgrSql.Instance.ReturnConn(conn);
-                DataMgrSql.打开();
+                }
+                finally
+                {
+                    DataMgrSql.Instance.ReturnConn(conn);
+                    DataMgrSql.打开();
+                }
                 // The grid shows only the keys of setList, while the list box is bound to the
                 // whole collection.
                 gridControlRec[indexTab].DataSource = setList.Keys;
@@ -268,10 +274,10 @@ namespace valvaLin.CashManager
                 }
                 else
                 {
-                    // A child node filters the DefaultView of whatever is bound now, so the
-                    // DataSource must already be a DataTable, as set when its parent node was
-                    // selected.
-                    DataView dv = ((DataTable)gridControlRec[indexTab].DataSource).DefaultView;
+                    // A child node binds the cached table for the current tab and filters its
+                    // DefaultView.
+                    gridControlRec[indexTab].DataSource = dtsRec[indexTab];
+                    DataView dv = dtsRec[indexTab].DefaultView;
                     dv.RowFilter = string.Format("{0}='{1}'", xyStr.AssortName, treeListRecType.FocusedNode[xyStr.AssortName]);
                 }
             }
@@ -336,6 +342,7 @@ namespace valvaLin.CashManager
                     // Accepting the changes resets the row states, so the same edits do not prompt
                     // again on the next refresh.
                     dtsRec[indexTab].AcceptChanges();
+                    return true;
 
                 }
 
@@ -597,7 +604,7 @@ namespace valvaLin.CashManager
                     {
                         // Category filters are applied through the detail table: a base row is
                         // kept when any of its detail rows matches.
-                        strSql += string.Format(" and OperNo in (select distinct OperNo from {0}InOutDetail where OperNo in(select OperNo {1}))",
+                        strSql += string.Format(" and OperNo in (select distinct OperNo from {0}InOutDetail where OperNo in(select OperNo from {0}InOutDetail where 1=1{1}))",
                             DataUser.DatabaseName, strWhere);
                     }
                 }
@@ -605,7 +612,7 @@ namespace valvaLin.CashManager
                 {
                     if (strWhere != "")
                     {
-                        strSql += string.Format(string.Format(" and CashAssort in ('{0}') and OperNo in (select distinct OperNo from {1}InOutDetail where OperNo in(select OperNo {2}))",
+                        strSql += string.Format(string.Format(" and CashAssort in ('{0}') and OperNo in (select distinct OperNo from {1}InOutDetail where OperNo in(select OperNo from {1}InOutDetail where 1=1{2}))",
                             string.Join("', '", Array.ConvertAll(cmbOutInTypeDrs, s => (s ?? "").Replace("'", "''"))), DataUser.DatabaseName, strWhere));
                     }
                     else
