@@ -57,9 +57,8 @@ namespace valvaLin.CashManager
             }
             catch
             {
-                // Failures are swallowed here and the caller gets no signal that the update
-                // failed.
-                return;
+                // Failures are passed on so the caller knows the update did not happen.
+                throw;
             }
         }
         protected override void VerifyButtonClick()
