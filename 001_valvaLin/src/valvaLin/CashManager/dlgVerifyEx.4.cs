@@ -176,25 +176,24 @@ namespace valvaLin.CashManager
                 string sMsg = "已审核";
                 if (!isVerify)
                     sMsg = "未审核";
-                result += ThisPublic.GetGridText(dr, "编码") + sMsg;
+                string line = ThisPublic.GetGridText(dr, "编码") + sMsg;
                 // Success in this summary means failedMsg is still empty. When a bill is deleted
                 // after the prompt, verifyBill returns true but failedMsg keeps its text, so that
                 // row counts in succeedCnt yet shows as failed here.
                 if (failedMsg != "")
-                    result += "失败."+failedMsg;                
+                    line += "失败."+failedMsg;                
                 else {
                     cnt++;
-                    result += "成功.";
+                    line += "成功.";
                 }
-                result += "\n";
+                line += "\n";
 
-                // The loop stops after the 21st selected row (index 20), so later rows are neither
-                // processed nor listed, and the summary below counts each of them as a failure.
-                if (i >= 20)
-                {
-                    result += "...";
-                    break;
-                }
+                // Only the first 21 selected rows (index 0 to 20) are listed; later rows are still
+                // processed and counted in the summary below.
+                if (i <= 20)
+                    result += line;
+                else if (i == 21)
+                    result += "...\n";
 
                 
             }
@@ -206,8 +205,8 @@ namespace valvaLin.CashManager
             else
                 ZalneNex.PublicFunc.PlayErrorSound();
 
-            // Rows skipped by the break are counted here as failures, because the count uses the
-            // selection length rather than the rows processed.
+            // Every selected row is processed, so failures are the selection length minus the
+            // successes.
             result += "成功" + cnt + "条,失败" + (selRows.Length - cnt) + "条.";
             MsgResult(result);
 
