@@ -46,6 +46,10 @@ internal partial class BillOperation
 
       int focusedRowHandle = columnView.FocusedRowHandle;
       DataRow row = columnView.GetDataRow(columnView.FocusedRowHandle);
+      if (row == null)
+      {
+         return false;
+      }
       int id = (int)row[GetString(17328)];
       int operType = (int)row[GetString(25034)];
       if (!ThisPublic.EditByRow((OperType)operType, id))
