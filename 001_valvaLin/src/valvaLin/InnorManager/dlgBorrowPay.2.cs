@@ -381,10 +381,9 @@ namespace valvaLin.InnorManager
 
                 EmployeeID = info.员工ID;
 
-                // Starts from whatever YEMoney already holds, so the result depends on its prior
-                // value. With 0 in the box, 200 repaid and 500 lent this gives 0 + 200 - 500 =
-                // -300; reloading without clearing shifts it again.
-                YEMoney.Value = YEMoney.Value + payMoney.Value - JKMoney.Value;
+                // Lent minus repaid. With 500 lent and 200 repaid this gives 500 - 200 = 300,
+                // independent of any earlier value in the box.
+                YEMoney.Value = JKMoney.Value - payMoney.Value;
                 this.cgBillStatus.Text = TempInstance.DevGridLookUpEditListInstance.EmployeeQuery(employeeComboBox).名称.ToString() + "; 金额：" + JKMoney.Value.ToString();
 
             }
@@ -445,8 +444,8 @@ namespace valvaLin.InnorManager
         /// <param name="BillInfo">系统信息对象</param>
         public override void InitSystemCtrls(BillInfoBase BillInfo)
         {
-            // The date box receives only the long time pattern of the bill date.
-            dsDate.Text = DateTime.Parse(BillInfo.单据日期).ToString("T");
+            // The date box receives the date part of the bill date.
+            dsDate.EditValue = DateTime.Parse(BillInfo.单据日期).Date;
 
             dsNO.Text = BillInfo.DateIndex;
             TempInstance.DevGridLookUpEditListInstance.BillPersonQuery(cgOperator, BillInfo.制单人);
