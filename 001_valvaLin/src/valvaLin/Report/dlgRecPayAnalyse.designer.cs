@@ -258,12 +258,12 @@ namespace valvaLin.Report {
             this.colDate.AppearanceHeader.Options.UseTextOptions = true;
             this.colDate.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.colDate.Caption = "日期";
-            this.colDate.DisplayFormat.FormatString = "n2";
-            this.colDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colDate.DisplayFormat.FormatString = "d";
+            this.colDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.colDate.FieldName = "日期";
             this.colDate.Name = "colDate";
             this.colDate.SummaryItem.DisplayFormat = "合计{0:n2}";
-            this.colDate.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+            this.colDate.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.None;
             this.colDate.Visible = true;
             this.colDate.VisibleIndex = 1;
             this.colDate.Width = 120;
