@@ -49,7 +49,7 @@ namespace valvaLin.SysManage.Upgrade
         {
             get
             {
-                return this.GetType().Name.Remove(0, m_strBaseName.Length).Replace('_', '.');
+                return this.GetType().Name.Remove(0, typeof(VersionStatus).Name.Length + 1).Replace('_', '.');
             }
         }
     }

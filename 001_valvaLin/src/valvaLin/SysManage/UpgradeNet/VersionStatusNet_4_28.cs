@@ -39,10 +39,10 @@ namespace valvaLin.SysManage.UpgradeNet
 
         public override string Version
         {
-            // The version comes from the class name, minus the m_strBaseName prefix, with
+            // The version comes from the class name, minus the "VersionStatusNet_" prefix, with
             // underscores turned into dots, so renaming the class changes which version string it
             // matches.
-            get { return this.GetType().Name.Remove(0,m_strBaseName.Length).Replace('_','.'); }
+            get { return this.GetType().Name.Remove(0,typeof(VersionStatusNet).Name.Length + 1).Replace('_','.'); }
         }
 
         /// <summary>
