@@ -63,9 +63,10 @@ namespace valvaLin.SysManage
                 dtEnd = DateTime.Parse ( dtEnd.ToString ( "yyyy-MM-dd" ) + " 00:00:00" );
             }
 
-            // A row must be focused in the subject lookup, because its sSubjectNo value is read
-            // directly.
-            this.grid.DataSource = new BillData ( ).DataForSource ( dtBegin.ToString ( "yyyy-MM-dd HH:mm:ss" ), dtEnd.ToString ( "yyyy-MM-dd HH:mm:ss" ), this.cboBillType.Text, ( ( DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit ) this.glueSubject.Properties ).View.GetFocusedDataRow ( )[ "sSubjectNo" ].ToString ( ), this.chkBoxBegin.Checked, this.chkBoxEnd.Checked );
+            // The sSubjectNo value of the focused row in the subject lookup is read directly; with
+            // no focused row an empty value is passed.
+            DataRow subjectRow = ( ( DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit ) this.glueSubject.Properties ).View.GetFocusedDataRow ( );
+            this.grid.DataSource = new BillData ( ).DataForSource ( dtBegin.ToString ( "yyyy-MM-dd HH:mm:ss" ), dtEnd.ToString ( "yyyy-MM-dd HH:mm:ss" ), this.cboBillType.Text, subjectRow == null ? string.Empty : subjectRow[ "sSubjectNo" ].ToString ( ), this.chkBoxBegin.Checked, this.chkBoxEnd.Checked );
         }
 
         /// <summary>
