@@ -132,7 +132,10 @@ namespace valvaLin.SysManage
 
         private void m_gridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            m_txt凭证.Text = Func2.GetVourcherString((int)m_gridView.GetFocusedDataRow()["nID"], m_gridView.OptionsBehavior.Editable, true);
+            DataRow pFocusedRow = m_gridView.GetFocusedDataRow();
+            if (pFocusedRow == null)
+                return;
+            m_txt凭证.Text = Func2.GetVourcherString((int)pFocusedRow["nID"], m_gridView.OptionsBehavior.Editable, true);
         }
 
         private void m_gridView_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
