@@ -131,9 +131,13 @@ namespace NetConnect.Net
             try
             {
                 // 리스트에서 삭제
-                if (m_listClient.Contains(info))
+                bool bRemoved;
+                lock (m_listClient)
                 {
-                    m_listClient.Remove(info);
+                    bRemoved = m_listClient.Remove(info);
+                }
+                if (bRemoved)
+                {
 
                     // 연결 해제 이벤트 출력
                     if (ConnectEventHandler != null)
@@ -217,7 +221,10 @@ namespace NetConnect.Net
                     else
                     {
                         // 연결한 놈들 추가
-                        m_listClient.Add(clientInfo);
+                        lock (m_listClient)
+                        {
+                            m_listClient.Add(clientInfo);
+                        }
 
                         if (ConnectEventHandler != null)
                         {
@@ -251,9 +258,15 @@ namespace NetConnect.Net
         {
             DlLog.Log(MethodBase.GetCurrentMethod(), new string[] { MethodBase.GetCurrentMethod().Name + "()", "모든 클라이언트에 연결 종료를 전송합니다." });
 
-            for (int iIndex = 0; iIndex < this.m_listClient.Count; iIndex += 1)
+            List<TcpInfo> listClient;
+            lock (this.m_listClient)
             {
-                TcpInfo tcpInfo = this.m_listClient[iIndex];
+                listClient = new List<TcpInfo>(this.m_listClient);
+            }
+
+            for (int iIndex = 0; iIndex < listClient.Count; iIndex += 1)
+            {
+                TcpInfo tcpInfo = listClient[iIndex];
 
                 if (tcpInfo.m_TcpClient.Connected)
                 {
@@ -289,7 +302,10 @@ namespace NetConnect.Net
             info.m_tcpInfo = tcpInfo;
             info.m_frame = FrameHandler.GetConnectFrame(CmdType.ctExecuteRemote, new object[] { frame.GetByteData() });
 
-            this.m_listSend.Add(info);
+            lock (this.m_listSend)
+            {
+                this.m_listSend.Add(info);
+            }
 
             DlLog.Log(MethodBase.GetCurrentMethod(), new string[] { MethodBase.GetCurrentMethod().Name + "()", "ctExecuteRemote Fame Data =" + DateTime.Now.ToString() });
         }
@@ -317,7 +333,10 @@ namespace NetConnect.Net
 
             info.m_dtHeartbeatSend = DateTime.Now;
 
-            this.m_listSend.Add(sInfo);
+            lock (this.m_listSend)
+            {
+                this.m_listSend.Add(sInfo);
+            }
 
             DlLog.Log(MethodBase.GetCurrentMethod(), new string[] { MethodBase.GetCurrentMethod().Name + "()", "cmdType =" + cmdType.ToString() });
         }
@@ -352,12 +371,20 @@ namespace NetConnect.Net
 
             while (this.m_bExit == false)
             {
-                if (this.m_listSend.Count > 0)
+                SendInfo info = null;
+                lock (this.m_listSend)
                 {
-                    SendInfo info = this.m_listSend[0];
+                    if (this.m_listSend.Count > 0)
+                    {
+                        info = this.m_listSend[0];
 
-                    // 전송한 놈은 리스트에서 삭제
-                    this.m_listSend.RemoveAt(0);
+                        // 전송한 놈은 리스트에서 삭제
+                        this.m_listSend.RemoveAt(0);
+                    }
+                }
+
+                if (info != null)
+                {
 
                     // 처리 중 끊겼을 가능성을 생각해 체크
                     if (info.m_tcpInfo.m_TcpClient.Connected)
@@ -393,7 +420,11 @@ namespace NetConnect.Net
 
             while (this.m_bExit == false)
             {
-                List<TcpInfo> listClient = this.m_listClient;
+                List<TcpInfo> listClient;
+                lock (this.m_listClient)
+                {
+                    listClient = new List<TcpInfo>(this.m_listClient);
+                }
 
                 for (int iIndex = 0; iIndex < listClient.Count; iIndex += 1)
                 {
@@ -529,7 +560,11 @@ namespace NetConnect.Net
 
             while (this.m_bExit == false)
             {
-                List<TcpInfo> listClient = this.m_listClient;
+                List<TcpInfo> listClient;
+                lock (this.m_listClient)
+                {
+                    listClient = new List<TcpInfo>(this.m_listClient);
+                }
 
                 for (int iIndex = 0; iIndex < listClient.Count; iIndex += 1)
                 {
@@ -551,7 +586,10 @@ namespace NetConnect.Net
                         DlLog.Log(strArray);
                         // 연결 해제
                         this.Disconnect(info);
-                        m_listClient.Remove(info);
+                        lock (m_listClient)
+                        {
+                            m_listClient.Remove(info);
+                        }
                         iIndex -= 1;
                     }
 
