@@ -18,15 +18,15 @@ namespace ZalneNex.Dev.DevForm
             // an empty or unmatched text yields an empty list.
             foreach (string str in strConfig.Split(new char[] { '#' }))
             {
-                Match match = Regex.Match(str, @":([A-Z]{1,3}|NUMBER|INT),([01-9]+)");
+                Match match = Regex.Match(str, @"(.*):([A-Z]{1,3}|NUMBER|INT),\[?([01-9]+)\]?");
                 if (!match.Success)
                 {
                     continue;
                 }
                 CustomFieldItem item = new CustomFieldItem();
-                item.Name = match.Groups[0].Value;
-                item.Type = match.Groups["([A-z]{1,3}|NUMBER|INT)"].Value;
-                item.Decimals = int.Parse(match.Groups["([01-9]+)"].Value);
+                item.Name = match.Groups[1].Value;
+                item.Type = match.Groups[2].Value;
+                item.Decimals = int.Parse(match.Groups[3].Value);
                 this.m_list.Add(item);
             }
         }
