@@ -205,7 +205,7 @@ namespace normeRo.Data
             strSql = "";
             ExecuteNonQuery(strSql);
 
-            return tb.Rows.Count - 1;
+            return tb.Rows[0][0] == System.DBNull.Value ? 0 : System.Convert.ToInt32(tb.Rows[0][0]);
         }
 
         #region 删除关联记录函数
