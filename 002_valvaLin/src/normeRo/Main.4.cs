@@ -112,7 +112,11 @@ namespace normeRo
             string preBackupFile = string.Format("", dataDir, DateTime.Now.ToString(""));
             // The safety backup runs only after the operator confirms and before any restore or
             // attach touches the database.
-            DataProcess.Instance.BackupDatabase(preBackupFile);
+            if (!DataProcess.Instance.BackupDatabase(preBackupFile))
+            {
+                ShowError("");
+                return;
+            }
 
             int port = Convert.ToInt32(this.JpOHiTeUaI.Value);
             string server = "";
