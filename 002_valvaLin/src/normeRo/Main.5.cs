@@ -173,10 +173,12 @@ namespace normeRo
             SysCfg.CfgGlobal.FilterGoodsLocalExist = this.chkbxGoodsLocalExist.Checked;
             SysCfg.CfgGlobal.GoodsLocalFile = this.tbxGoodsLocalFile.Text.Trim();
            
-            // Convert.ToInt32 throws on empty or non-numeric text, so this method either returns
-            // true or throws.
-            SysCfg.CfgGlobal.Port = Convert.ToInt32(this.tbxEditPort.Text.Trim());
-            SysCfg.CfgGlobal.MaxServeNum = Convert.ToInt32(this.tbxEditMaxServeNum.Text.Trim());
+            // Empty or non-numeric text in the port or max-serve editors makes this method return
+            // false.
+            int port, maxServeNum;
+            if (!int.TryParse(this.tbxEditPort.Text.Trim(), out port) || !int.TryParse(this.tbxEditMaxServeNum.Text.Trim(), out maxServeNum)) return isOk;
+            SysCfg.CfgGlobal.Port = port;
+            SysCfg.CfgGlobal.MaxServeNum = maxServeNum;
             // With no selection 0 is stored. 0 is never a list item, because numbering starts at
             // 1.
             SysCfg.CfgGlobal.NetAdapterNo = this.cbxNetAdapterList.SelectedItem != null ? (int)this.cbxNetAdapterList.SelectedItem : 0;
@@ -222,7 +224,7 @@ namespace normeRo
             string appname = string.Format("{0}服务端", this.mCfg.ServerName);
             string msg = "";
             // Only a return of 1 is treated as success.
-            if (DlNetFwManger.NetFwAddPorts(appname, fwport, msg, DlNetFwManger.OperType.OP_REMOVE) != 1)
+            if (DlNetFwManger.NetFwAddPorts(appname, fwport, msg, DlNetFwManger.OperType.OP_ADD) != 1)
             {
                 PublicFunc.MsgError(msg);
             }
@@ -236,7 +238,7 @@ namespace normeRo
         {
             string appname = string.Format("{0}服务端", this.mCfg.ServerName);
             string msg="";
-            if (DlNetFwManger.NetFwAddPort(appname, ip,this.mCfg.Port, out msg, DlNetFwManger.OperType.OP_REMOVE) != 1)
+            if (DlNetFwManger.NetFwAddPort(appname, ip,this.mCfg.Port, out msg, DlNetFwManger.OperType.OP_ADD) != 1)
             {
                 PublicFunc.MsgError(msg);
             }
