@@ -74,7 +74,7 @@ namespace valvaLin.Data
                     } );
             // "0000#" pads the sequence to at least five digits: 12 becomes "00012". Values above
             // 99999 keep all their digits, and the number part then grows longer.
-            string strNewNo = strPrefix + dtNow.ToString( "yyMMdd" ) + nMaxNo.ToString( "0000#" );
+            string strNewNo = strPrefix + dtNow.ToString( "yyMMdd" ) + ( nMaxNo + 1 ).ToString( "0000#" );
             return strNewNo;
         }
 
