@@ -177,18 +177,18 @@ VALUES
         /// </summary>
         static public bool InsertFromExcel(valvaLin.SysManage.Import.ImportDataInfo infoOut, valvaLin.SysManage.Import.ImportDataInfo infoIn)
         {
-            int idFrom = CommonOper.GetAutoID((OperType)infoIn.类型ID);
+            int idFrom = CommonOper.GetAutoID((OperType)infoOut.类型ID);
 
             string sql11 = string.Format((string)GetResourceText(47762), new object[] {infoOut.单据编号, infoOut.日期.ToString("yyyy-MM-dd"), infoOut.账户ID, 
                 infoOut.经手人ID, infoOut.类型ID, infoOut.支出, EscapeSqlLiteralText(infoOut.摘要), infoOut.制单人ID, 
-                infoOut.审核人ID, infoOut.审核日期.ToString("yyyy-MM-dd"), infoOut.ID, infoOut.日期.ToString("yyyy-MM-dd 23:59:59") });
+                infoOut.审核人ID, infoOut.审核日期.ToString("yyyy-MM-dd"), idFrom, infoOut.日期.ToString("yyyy-MM-dd 23:59:59") });
             Instance.ExecuteNonQuery(sql11);
 
             int idTo = CommonOper.GetAutoID((OperType)infoIn.类型ID);
 
             string sql22 = string.Format((string)GetResourceText(48248), new object[] {infoIn.单据编号, infoIn.日期.ToString("yyyy-MM-dd"), infoIn.账户ID, 
                 infoIn.经手人ID, infoIn.类型ID, infoIn.收入, EscapeSqlLiteralText(infoIn.摘要), infoIn.制单人ID, 
-                infoIn.审核人ID, infoIn.审核日期.ToString("yyyy-MM-dd"), infoIn.ID, infoIn.日期.ToString("yyyy-MM-dd 23:59:59") });
+                infoIn.审核人ID, infoIn.审核日期.ToString("yyyy-MM-dd"), idTo, infoIn.日期.ToString("yyyy-MM-dd 23:59:59") });
             Instance.ExecuteNonQuery(sql22);
 
             string sqlLink = string.Format((string)GetResourceText(46976), new object[] { infoIn.账户ID, idTo, idFrom, infoOut.账户ID, idFrom, idTo });
