@@ -50,7 +50,7 @@ namespace valvaLin.Data
             // an ID of zero or less with a new ID; checking afterwards would always choose UPDATE.
             if (info.ID <= 0)
             {
-                strSQL = "INSERT INTO 用户表(的ID,用户名称,简拼,密码,员工ID,备注,计时器单价,积分,权限,Visible) Values(@ID,@用户名称,@简拼,@密码,@员工ID,@备注,@计时器单价,@积分,@权限,@Visible)";
+                strSQL = "INSERT INTO 用户表(ID,用户名称,简拼,密码,员工ID,备注,计时器单价,积分,权限,Visible) Values(@ID,@用户名称,@简拼,@密码,@员工ID,@备注,@计时器单价,@积分,@权限,@Visible)";
             }
             else
             {
