@@ -199,7 +199,7 @@ namespace valvaLin
                 // example, "D:\Bak" and "D:\Bak\\" both become "D:\Bak\". BuildBackupFileName
                 // relies on this, because it appends the file name with no separator. A folder
                 // that does not exist keeps the raw trimmed text.
-                SystemConfig.m_strAutoBackupPath = this.autoBackupPathEdit.Text.Trim('\\') + '\\';
+                SystemConfig.m_strAutoBackupPath = this.autoBackupPathEdit.Text.TrimEnd('\\') + '\\';
             }
 
             SystemConfig.m_strDbFilePath = this.adminEdit.Text.Trim();
@@ -207,7 +207,7 @@ namespace valvaLin
             {
                 // This uses the same trailing-backslash normalisation as the backup path, and it
                 // also applies only when the folder exists.
-                SystemConfig.m_strDbFilePath = this.adminEdit.Text.Trim('\\') + '\\';
+                SystemConfig.m_strDbFilePath = this.adminEdit.Text.TrimEnd('\\') + '\\';
             }
 
             SystemConfig.m_dtAutoBackupTime = this.autoBackupTimeEdit.Time;
