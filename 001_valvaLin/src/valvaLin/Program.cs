@@ -8,7 +8,7 @@ using valvaLin.SysManage;
 using ZalneNex.Utility;
 
 
-namespace Cl4s33DJNcJSUMjYrh
+namespace valvaLin
 {
     /// <summary>
     /// Entry point: optionally ends an earlier instance, blocks a second copy, then shows login
