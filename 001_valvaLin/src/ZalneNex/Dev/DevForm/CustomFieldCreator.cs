@@ -253,7 +253,7 @@ namespace ZalneNex.Dev.DevForm
         public string[] GetFieldValue()
         {
             // Unfilled slots hold "" rather than null, so callers always get 10 non-null strings.
-            string[] strValus = new string[10];
+            string[] strValus = new string[CustomFieldConfig.MAX_COUNT];
             strValus[0] = "";
             strValus[1] = "";
             strValus[2] = "";
@@ -265,7 +265,7 @@ namespace ZalneNex.Dev.DevForm
             strValus[8] = "";
             strValus[9] = "";
             for (int i = 0;
-                i < 10 && i < m_listFeld.Count;
+                i < CustomFieldConfig.MAX_COUNT && i < m_listFeld.Count;
                 i++)
             {
                 // Slot i holds the trimmed text of the i-th field in configured order.
@@ -280,7 +280,7 @@ namespace ZalneNex.Dev.DevForm
                 return;
             }
             // At most 10 values are written, and never more than the number of fields created.
-            for (int i = 0;i < 10 && i < m_listFeld.Count;i++)
+            for (int i = 0;i < CustomFieldConfig.MAX_COUNT && i < m_listFeld.Count;i++)
             {
                 m_listFeld[i].Text = values[i];
             }

@@ -81,7 +81,7 @@ namespace ZalneNex.Dev.DevForm
             Point thePoint = new Point(label1.Location.X + label1.Width - myButtonSize2.Width,
                 label1.Location.Y + label1.Height + 20);
 
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < CustomFieldConfig.MAX_COUNT; i++)
             {
                 drawItem(i + 1, thePoint);
                 thePoint = new Point(thePoint.X, thePoint.Y + myRowHeight);
