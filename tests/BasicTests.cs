@@ -60,7 +60,7 @@ namespace valvaLin.Tests
             {
                 dlg.RefreshTheData(null, EventArgs.Empty);
                 Click(dlg, "AddSubject");
-                Assert.Equal("请输入科目名称!", ((TextEdit)Field(dlg, "JCJu7KUs9g")).ErrorText);
+                Assert.Equal("请输入科目名称!", ((TextEdit)Field(dlg, "textName")).ErrorText);
             }
         }
 
@@ -72,7 +72,7 @@ namespace valvaLin.Tests
             using (xyPosNetClient.Basic.dlgSubjectType dlg = new xyPosNetClient.Basic.dlgSubjectType())
             {
                 dlg.RefreshTheData(null, EventArgs.Empty);
-                DevExpress.XtraTreeList.Nodes.TreeListNodes kinds = Field<DevExpress.XtraTreeList.TreeList>(dlg, "C7FuOvMTso").Nodes;
+                DevExpress.XtraTreeList.Nodes.TreeListNodes kinds = Field<DevExpress.XtraTreeList.TreeList>(dlg, "treeSubject").Nodes;
                 Assert.Equal(new[] { "收入科目", "支出科目", "收支科目", "全部科目" }, System.Linq.Enumerable.Select(kinds, n => n.GetDisplayText("item")));
                 Assert.Equal("门市销售", kinds[0].Nodes[0].Nodes[0].GetDisplayText("item"));
                 Assert.Equal("房租", kinds[1].Nodes[0].GetDisplayText("item"));
@@ -87,7 +87,7 @@ namespace valvaLin.Tests
             using (xyPosNetClient.Basic.dlgSubjectType dlg = new xyPosNetClient.Basic.dlgSubjectType())
             {
                 dlg.RefreshTheData(null, EventArgs.Empty);
-                DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(dlg, "C7FuOvMTso");
+                DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(dlg, "treeSubject");
                 tree.FocusedNode = tree.Nodes[0].Nodes[0];
                 Assert.Equal(new[] { "科目销售收入被引用,请先解除引用!" }, BillTests.Answer(() => Click(dlg, "DeleteSubject")));
                 tree.FocusedNode = tree.Nodes[0].Nodes[1];

@@ -15,72 +15,72 @@ namespace xyPosNetClient.Basic
     {
         private void AddSubject(object sender, EventArgs e)
         {
-            if (bYKkMmEHRlggrFU9Z43b(JCJu7KUs9g, "请输入科目名称!"))
+            if (IsTextEmpty(textName, "请输入科目名称!"))
                 return;
-            if (C7FuOvMTso.FocusedNode == null)
+            if (treeSubject.FocusedNode == null)
             {
                 MessageBox.Show("请选择父科目！");
                 return;
             }
             // Level counts from 0 at the roots, so a new child can go at most under level 2,
             // giving four levels in all.
-            if (C7FuOvMTso.FocusedNode.Level >= 3)
+            if (treeSubject.FocusedNode.Level >= 3)
             {
                 MessageBox.Show("不能超过3层");
                 return;
             }
 
-            string name = JCJu7KUs9g.Text.Trim();
-            foreach (TreeListNode child in C7FuOvMTso.FocusedNode.Nodes)
+            string name = textName.Text.Trim();
+            foreach (TreeListNode child in treeSubject.FocusedNode.Nodes)
             {
                 if (child.GetDisplayText("item") == name)
                 {
-                    MessageBox.Show(JCJu7KUs9g, "输入科目编码已存在，请使用其他编码！" + name);
+                    MessageBox.Show(textName, "输入科目编码已存在，请使用其他编码！" + name);
                     return;
                 }
             }
 
-            int parentId = Convert.ToInt32(C7FuOvMTso.FocusedNode.GetValue("treenode"));
+            int parentId = Convert.ToInt32(treeSubject.FocusedNode.GetValue("treenode"));
             string prefix = "";
             string fullName = name;
             // Root nodes contribute no prefix, so a child of a root has a full name equal to its
             // own name.
-            if (C7FuOvMTso.FocusedNode.Level > 0)
+            if (treeSubject.FocusedNode.Level > 0)
             {
-                prefix = C7FuOvMTso.FocusedNode.GetValue("ename") as string;
+                prefix = treeSubject.FocusedNode.GetValue("ename") as string;
                 fullName = string.Format("{0}{1}", prefix, name);
             }
 
-            DataTable table = C7FuOvMTso.DataSource as DataTable;
+            DataTable table = treeSubject.DataSource as DataTable;
             DataRow row = table.NewRow();
             // The id comes from a running counter that goes up only after the row has been added,
             // so each added subject gets a new id.
-            row["treenode"] = nXAubfRryc;
+            row["treenode"] = nextSubjectId;
             row["parent"] = parentId;
             row["item"] = name;
-            row["riqi"] = UMDFGfEH0a51Xmao8Fgb(JCJu7KUs9g.Text.Trim());
+            row["riqi"] = GetPinyinInitials(textName.Text.Trim());
             row["jch"] = prefix;
             row["ename"] = fullName;
-            row["bianhao"] = DcxuDUnml7.Text.Trim();
+            row["bianhao"] = textCode.Text.Trim();
             // The combo's selected index is stored as the type id and also cast to the enum for
             // the type name, so the combo order must match the enum.
-            row["stypeid"] = jYjuVL4DNk.SelectedIndex;
-            row["yewu"] = CVVuUbaL7i.Checked ? 1 : 0;
-            if (CVVuUbaL7i.Checked)
+            row["stypeid"] = comboType.SelectedIndex;
+            row["yewu"] = checkJournal.Checked ? 1 : 0;
+            if (checkJournal.Checked)
                 row["btree_readonly"] = "是";
-            row["stype"] = ((SubjectType)jYjuVL4DNk.SelectedIndex).ToString();
+            row["stype"] = ((SubjectType)comboType.SelectedIndex).ToString();
             table.Rows.Add(row);
 
-            C7FuOvMTso.FocusedNode.ExpandAll();
+            treeSubject.FocusedNode.ExpandAll();
             // The new row appears last under the focused parent, and focus moves to it.
-            C7FuOvMTso.FocusedNode = C7FuOvMTso.FocusedNode.Nodes.LastNode;
-            nXAubfRryc++;
-            x3ndpUEHCxw69oD4ZeyB();
+            treeSubject.FocusedNode = treeSubject.FocusedNode.Nodes.LastNode;
+            nextSubjectId++;
+            SaveChanges();
         }
 
         private void ModifySubject(object sender, EventArgs e)
         {
-            TreeListNode node = C7FuOvMTso.FocusedNode;
+            TreeListNode node = treeSubject.FocusedNode;
             if (node == null)
             {
                 MessageBox.Show("请选择科目节点!");
@@ -91,10 +91,10 @@ namespace xyPosNetClient.Basic
                 MessageBox.Show("系统科目不允许修改!");
                 return;
             }
-            if (bYKkMmEHRlggrFU9Z43b(JCJu7KUs9g, "请输入科目名称!"))
+            if (IsTextEmpty(textName, "请输入科目名称!"))
                 return;
 
-            string name = JCJu7KUs9g.Text.Trim();
+            string name = textName.Text.Trim();
             // The name must be unique among siblings; the node itself is skipped so keeping its
             // current name passes.
             foreach (TreeListNode sibling in node.ParentNode.Nodes)
@@ -103,21 +103,21 @@ namespace xyPosNetClient.Basic
                     continue;
                 if (sibling.GetDisplayText("item") == name)
                 {
-                    MessageBox.Show(JCJu7KUs9g, "输入科目编码已存在，请使用其他编码！" + name);
+                    MessageBox.Show(textName, "输入科目编码已存在，请使用其他编码！" + name);
                     return;
                 }
             }
 
             int oldType = Convert.ToInt32(node.GetValue("stypeid"));
-            DataTable table = C7FuOvMTso.DataSource as DataTable;
+            DataTable table = treeSubject.DataSource as DataTable;
             int id = Convert.ToInt32(node.GetValue("treenode"));
 
-            if (oldType != jYjuVL4DNk.SelectedIndex)
+            if (oldType != comboType.SelectedIndex)
             {
                 // A type change goes through the row-level recursion so every descendant gets the
                 // new type, and the name, code and date entered in the form are not written in
                 // this branch.
-                UpdateSubjectTree(table, id, 0, jYjuVL4DNk.SelectedIndex, CVVuUbaL7i.Checked ? 1 : 0, "");
+                UpdateSubjectTree(table, id, 0, comboType.SelectedIndex, checkJournal.Checked ? 1 : 0, "");
             }
             else
             {
@@ -131,19 +131,19 @@ namespace xyPosNetClient.Basic
                     fullName = string.Format("{0}{1}", prefix, name);
 
                 node.SetValue("item", name);
-                node.SetValue("riqi", UMDFGfEH0a51Xmao8Fgb(JCJu7KUs9g.Text.Trim()));
+                node.SetValue("riqi", GetPinyinInitials(textName.Text.Trim()));
                 node.SetValue("jch", prefix);
                 node.SetValue("ename", fullName);
-                node.SetValue("bianhao", DcxuDUnml7.Text.Trim());
-                node.SetValue("stypeid", jYjuVL4DNk.SelectedIndex);
-                node.SetValue("stype", ((SubjectType)jYjuVL4DNk.SelectedIndex).ToString());
-                node.SetValue("yewu", CVVuUbaL7i.Checked ? 1 : 0);
-                node.SetValue("btree_readonly", CVVuUbaL7i.Checked ? "是" : "");
-                tsQyuBKicg(node);
+                node.SetValue("bianhao", textCode.Text.Trim());
+                node.SetValue("stypeid", comboType.SelectedIndex);
+                node.SetValue("stype", ((SubjectType)comboType.SelectedIndex).ToString());
+                node.SetValue("yewu", checkJournal.Checked ? 1 : 0);
+                node.SetValue("btree_readonly", checkJournal.Checked ? "是" : "");
+                FocusNode(node);
             }
 
-            AvfZRVEHzUCviVThii1v(C7FuOvMTso);
-            x3ndpUEHCxw69oD4ZeyB();
+            RefreshTree(treeSubject);
+            SaveChanges();
         }
 
         private void UpdateSubjectTree(DataTable table, int id, int parentId, int typeIndex, int journal, string prefix)
@@ -190,7 +190,7 @@ namespace xyPosNetClient.Basic
 
         private void DeleteSubject(object sender, EventArgs e)
         {
-            TreeListNode node = C7FuOvMTso.FocusedNode;
+            TreeListNode node = treeSubject.FocusedNode;
             if (node == null)
             {
                 MessageBox.Show("请选择科目节点!");
@@ -208,7 +208,7 @@ namespace xyPosNetClient.Basic
             // referenced.
             foreach (KeyValuePairEx<int, object> child in children)
             {
-                if (!hp4Sv2E1HbsssCsrBh70(NUflxUEHV6HQO0kREOfF(), checkText, child.Key))
+                if (!CheckCanDelete(GetDataManager(), checkText, child.Key))
                 {
                     MessageBox.Show("科目" + child.Value + "被引用,请先解除引用!");
                     return;
@@ -222,11 +222,11 @@ namespace xyPosNetClient.Basic
             else
                 question = string.Format("您确定要删除科目【{0}】及其子科目【{1}】吗?", node.GetDisplayText("item"), node.ParentNode.GetDisplayText("item"));
 
-            if (!DAG2U5E11iIXkdGiGfxO(question))
+            if (!AskQuestion(question))
                 return;
 
-            iW5YR2E1qruiNc12ZCyV(C7FuOvMTso.Nodes, node);
-            x3ndpUEHCxw69oD4ZeyB();
+            DeleteNodeWithChildren(treeSubject.Nodes, node);
+            SaveChanges();
         }
     }
 }
