@@ -114,24 +114,24 @@ namespace valvaLin
 
         #region 窗口
 
-        void feykmAcgdB(object sender, EventArgs e)
+        void OnMainLoad(object sender, EventArgs e)
         {
             SetControlText(this, IsFreeVersion() ? GetCaptionTrial() : GetCaptionVersionNoAccount());
             SetTrayText(trayNotifyIcon, SysCfg.AppCaption);
             SetToolItemText(onlineUsersStatusLabel, "当前用户:" + DataUser.CurrentUser.用户名称);
             NetClient.SendLogin(DataUser.CurrentUser.用户名称);
             RegisterHotKey(GetControlHandle(this), new ZalneNex.DlForm.Shortcut.RegisterHotKeyClass.HotKeyPass(delegate { BeginInvoke(new MethodInvoker(delegate { Lock(true); })); }));
-            jL2kCYrPgi(null, null);
+            OnClockTick(null, null);
             SetTimerEnabled(clockTimer, true);
         }
 
         /// <summary>时钟</summary>
-        void jL2kCYrPgi(object sender, EventArgs e)
+        void OnClockTick(object sender, EventArgs e)
         {
             SetToolItemText(currentTimeStatusLabel, "当前时间:" + GetNow().ToString("yyyy-MM-dd HH:mm:ss"));
         }
 
-        void bFKkotFoYY(object sender, FormClosingEventArgs e)
+        void OnMainFormClosing(object sender, FormClosingEventArgs e)
         {
             if (!isExitConfirmed && !AskQuestion("确定要退出系统吗？"))
             {
@@ -204,7 +204,7 @@ namespace valvaLin
         }
 
         /// <summary>打印预览：当前界面的 IPrint</summary>
-        void T6Q9pAq32E(object sender, EventArgs e)
+        void OnPrintPreviewClick(object sender, EventArgs e)
         {
             if (dockPanel.ActiveDocument is ZalneNex.Interface.IPrint)
                 InvokePrint(dockPanel.ActiveDocument, true);

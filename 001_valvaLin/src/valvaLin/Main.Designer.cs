@@ -222,7 +222,7 @@ namespace valvaLin
             // clockTimer
             // 
             this.clockTimer.Interval = 1000;
-            this.clockTimer.Tick += new System.EventHandler(this.jL2kCYrPgi);
+            this.clockTimer.Tick += new System.EventHandler(this.OnClockTick);
             // 
             // dockPanel
             // 
@@ -1074,7 +1074,7 @@ namespace valvaLin
             this.printPreviewMenuItem.Name = "printPreviewMenuItem";
             this.printPreviewMenuItem.Size = new System.Drawing.Size(190, 22);
             this.printPreviewMenuItem.Text = "打印预览";
-            this.printPreviewMenuItem.Click += new System.EventHandler(this.T6Q9pAq32E);
+            this.printPreviewMenuItem.Click += new System.EventHandler(this.OnPrintPreviewClick);
             // 
             // tempCompensationStatsMenuItem
             // 
@@ -1409,8 +1409,8 @@ namespace valvaLin
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "财务管理子系统";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.feykmAcgdB);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.bFKkotFoYY);
+            this.Load += new System.EventHandler(this.OnMainLoad);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnMainFormClosing);
             this.trayContextMenu.ResumeLayout(false);
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();
