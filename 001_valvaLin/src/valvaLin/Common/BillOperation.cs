@@ -201,11 +201,11 @@ internal partial class BillOperation
    public BillOperation()
    {
       BpBWp0Bn163HSfRg5y.XX1Rp0oooTXsPCELrX.KIdKr5CzKu39v();
-      h09pfgEAUf2ZDljqcZlq(this);
+      CallBaseConstructor(this);
    }
 
    // 混淆器放在构造里的基类构造调用（object 的构造不做任何事）
-   private static void h09pfgEAUf2ZDljqcZlq(
+   private static void CallBaseConstructor(
       object o)
    {
    }

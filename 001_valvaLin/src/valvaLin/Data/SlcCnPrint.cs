@@ -290,7 +290,7 @@ namespace valvaLin.Data
             InitializeRuntime();
             // This hands the fully built instance to a helper. Nothing after this line touches the
             // object, so the helper sees its final state.
-            otl2L7EikP0TsTaxEX0F(this);
+            OnConstructed(this);
         }
         /// <summary>
         /// This is the single lookup point for every localized text in the class. Any change to how
