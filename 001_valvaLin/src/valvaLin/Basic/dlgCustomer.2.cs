@@ -40,8 +40,8 @@ namespace valvaLin.Basic
         // 初始化界面及数据
         private void dlgCustomer_Load(object sender, EventArgs e)
         {
-            this.MinorAttrib = DataMgrSql.SQL_Customer_Attrib;
-            this.changeMajor = DataMgrSql.Instance;
+            this.customerAttribSql = DataMgrSql.SQL_Customer_Attrib;
+            this.saveDataMgr = DataMgrSql.Instance;
 
             // The grid columns are set up in the order given in this array.
             InitGridColumns(this.gridView1
@@ -261,7 +261,7 @@ namespace valvaLin.Basic
             this.DataLoad ();
 
             // 标识为已保存
-            this.changeMinor  = false ;
+            this.inputChanged  = false ;
 
             return true;
         }

@@ -12,11 +12,11 @@ namespace valvaLin.Basic
     // 通讯录：列表装入、新增、查找及接口方法
     public partial class dlgCustomer
     {
-        private object MinorAttrib;          // 客户附加属性的SQL
-        private DataMgrSql changeMajor;      // 保存所用的数据连接
+        private object customerAttribSql;    // 客户附加属性的SQL
+        private DataMgrSql saveDataMgr;      // 保存所用的数据连接
         private string SQLLoad;              // 列表的查询语句
         private bool modifyMode;             // true-编辑当前行 false-新增
-        private bool changeMinor;            // 输入框已修改未保存
+        private bool inputChanged;           // 输入框已修改未保存
         private DataRow dataRow;             // 当前行
         private readonly LedgerManager ledgerMgr = new LedgerManager();
 
@@ -72,7 +72,7 @@ namespace valvaLin.Basic
             this.txtAddress.Text = this.txtPostCode.Text = this.txtIMNum.Text = this.txtEMail.Text = this.memoNote.Text = null;
             this.dateEdit1.EditValue = null;
             this.ckSMS.Checked = true;
-            this.changeMinor = true;
+            this.inputChanged = true;
             this.txtName.Focus();
         }
 
@@ -91,12 +91,12 @@ namespace valvaLin.Basic
 
         private void calcFee_EditValueChanged(object sender, EventArgs e)
         {
-            this.changeMinor = true;
+            this.inputChanged = true;
         }
 
         private void Calc_EditValueChanged(object sender, EventArgs e)
         {
-            this.changeMinor = true;
+            this.inputChanged = true;
         }
 
         private void btnAddRow_Click(object sender, EventArgs e)
