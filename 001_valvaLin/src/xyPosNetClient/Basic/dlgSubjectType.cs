@@ -203,7 +203,7 @@ namespace xyPosNetClient.Basic
             }
 
             List<KeyValuePairEx<int, object>> children = DevTree.GetChildIDValue(node, "ename");
-            string checkText = string.Format("科目", new object[0]);
+            string checkText = "科目";
             // Every subject in the subtree is checked, and deletion stops at the first one that is
             // referenced.
             foreach (KeyValuePairEx<int, object> child in children)
