@@ -228,7 +228,7 @@ namespace valvaLin.Tests
                 Assert.Equal(new[] { "查询数据出错。" }, Answer(() => dlg.RefreshTheData(null, EventArgs.Empty)));
                 MethodInfo filter = typeof(dlgVerifyEx).GetMethod("GetCheckFilter", BindingFlags.Instance | BindingFlags.NonPublic);
                 Assert.Equal("", filter.Invoke(dlg, null));
-                foreach (string name in new[] { "sF9ZIyYOUe", "stEZRuI3bo", "Au9ZbYH2DH", "x0YZN7xIG3", "UhhZBY6Ff5", "SBDZ9t3sxp", "jd1ZxKq8Lo", "oZOZ5r1Z7x", "M4nZYlm21F", "o9BZG9Om8h" })
+                foreach (string name in new[] { "chk支出", "chk应付款项", "chk应收入账", "chk应付入账", "chk其他收入", "chk其他支出", "chk借款", "chk报账还款", "chk转出", "chk转入" })
                     Field<CheckEdit>(dlg, name).Checked = false;
                 Assert.Equal(" and kind in (1,7)", filter.Invoke(dlg, null));
             }

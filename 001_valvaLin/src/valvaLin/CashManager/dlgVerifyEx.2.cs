@@ -16,24 +16,24 @@ namespace valvaLin.CashManager
             var sVal = "";
             // With every kind ticked no kind filter is needed, so an empty string is returned and
             // all kinds match.
-            if (rR7ZMlbhim.Checked && sF9ZIyYOUe.Checked && eKeZPjRlII.Checked && stEZRuI3bo.Checked &&
-                Au9ZbYH2DH.Checked && x0YZN7xIG3.Checked && UhhZBY6Ff5.Checked && SBDZ9t3sxp.Checked &&
-                jd1ZxKq8Lo.Checked && oZOZ5r1Z7x.Checked && M4nZYlm21F.Checked && o9BZG9Om8h.Checked)
+            if (chk收入.Checked && chk支出.Checked && chk应收款项.Checked && chk应付款项.Checked &&
+                chk应收入账.Checked && chk应付入账.Checked && chk其他收入.Checked && chk其他支出.Checked &&
+                chk借款.Checked && chk报账还款.Checked && chk转出.Checked && chk转入.Checked)
             {
                 return lVal;
             }
-            if (rR7ZMlbhim.Checked) sVal += ",1";
-            if (sF9ZIyYOUe.Checked) sVal += ",2";
-            if (eKeZPjRlII.Checked) sVal += ",7";
-            if (stEZRuI3bo.Checked) sVal += ",8";
-            if (Au9ZbYH2DH.Checked) sVal += ",5";
-            if (x0YZN7xIG3.Checked) sVal += ",6";
-            if (UhhZBY6Ff5.Checked) sVal += ",13";
-            if (SBDZ9t3sxp.Checked) sVal += ",14";
-            if (jd1ZxKq8Lo.Checked) sVal += ",11";
-            if (oZOZ5r1Z7x.Checked) sVal += ",12";
-            if (M4nZYlm21F.Checked) sVal += ",4";
-            if (o9BZG9Om8h.Checked) sVal += ",3";
+            if (chk收入.Checked) sVal += ",1";
+            if (chk支出.Checked) sVal += ",2";
+            if (chk应收款项.Checked) sVal += ",7";
+            if (chk应付款项.Checked) sVal += ",8";
+            if (chk应收入账.Checked) sVal += ",5";
+            if (chk应付入账.Checked) sVal += ",6";
+            if (chk其他收入.Checked) sVal += ",13";
+            if (chk其他支出.Checked) sVal += ",14";
+            if (chk借款.Checked) sVal += ",11";
+            if (chk报账还款.Checked) sVal += ",12";
+            if (chk转出.Checked) sVal += ",4";
+            if (chk转入.Checked) sVal += ",3";
             // With no kind ticked the result is also empty, so no kind filter is applied at all.
             if (sVal != "")
             {
@@ -71,9 +71,9 @@ namespace valvaLin.CashManager
             // O'Brien becomes O''Brien.
             sVal = sVal.Replace("'", "''");
 
-            if (k4bZ8T7yOb.SelectedIndex >= 0)
+            if (comboQueryField.SelectedIndex >= 0)
             {
-                var svItem = k4bZ8T7yOb.SelectedItem as ItemKeyValue<string, string>;
+                var svItem = comboQueryField.SelectedItem as ItemKeyValue<string, string>;
                 lVal = string.Format("{0} like '%{1}%'", svItem.Key, sVal);
                 return lVal;
             }
@@ -105,18 +105,18 @@ namespace valvaLin.CashManager
         void OnQueryFieldChanged(object o, EventArgs e)
         {
             // A cleared field leaves the picker with no list and no text.
-            if (k4bZ8T7yOb.EditValue == null)
+            if (comboQueryField.EditValue == null)
             {
                 gridLookUpEdit查询值.ClearLookUp();
                 gridLookUpEdit查询值.ResetText();
                 return;
             }
 
-            if (k4bZ8T7yOb.SelectedIndex < 0)
+            if (comboQueryField.SelectedIndex < 0)
             {
                 return;
             }
-            var conf = k4bZ8T7yOb.SelectedItem as ItemKeyValue<string, string>;
+            var conf = comboQueryField.SelectedItem as ItemKeyValue<string, string>;
 
             var sField = conf.Key;
 
@@ -157,30 +157,30 @@ namespace valvaLin.CashManager
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnQueryRequested(object o, EventArgs e)
         {
-            kyil6tOZEf();
+            LoadBills();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnSelectAllCheckedChanged(object o, EventArgs e)
         {
             // The caption follows the check state.
-            if (AxKtJ2bCud.Checked)
+            if (chkSelectAll.Checked)
             {
-                AxKtJ2bCud.Text = "kOHJd2Kay4WbAIqT7bf";
+                chkSelectAll.Text = "kOHJd2Kay4WbAIqT7bf";
             }
             else
             {
-                AxKtJ2bCud.Text = "NztJnaULHJSMylyE7Lt";
+                chkSelectAll.Text = "NztJnaULHJSMylyE7Lt";
             }
 
-            var tTable = EfmZp0RlmL.DataSource as DataTable;
+            var tTable = gridBills.DataSource as DataTable;
             if (tTable != null)
             {
                 // Sets "pz" on every row of the bound table, so ticking ticks every listed row and
                 // unticking unticks them all.
                 foreach (DataRow dr in tTable.Rows)
                 {
-                    dr["pz"] = AxKtJ2bCud.Checked;
+                    dr["pz"] = chkSelectAll.Checked;
                 }
             }
         }

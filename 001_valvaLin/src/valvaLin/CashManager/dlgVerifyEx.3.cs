@@ -17,7 +17,7 @@ namespace valvaLin.CashManager
     public partial class dlgVerifyEx : DockContent , IRefresh ,IPrint ,IExport 
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void wt9ZmvqvAW(object e, EventArgs f)
+        private void OnVerifyOrUnverifyClick(object e, EventArgs f)
         {
             // When ShowDisconnect returns true the handler does nothing at all: no message,
             // no check and no change.
@@ -25,16 +25,16 @@ namespace valvaLin.CashManager
             {
                 return;
             }
-            // The same handler serves two actions: when the sender is the fKUtO2hTX6 control it
+            // The same handler serves two actions: when the sender is the btnVerify control it
             // verifies rows, otherwise it reverses verification. The flag chooses both the rule
             // applied to each row and the wording of every message below.
-            bool fromButton = e == (object)fKUtO2hTX6;
+            bool verifying = e == (object)btnVerify;
             // The grid's data source has to be a DataTable; any other source, or none, is reported
             // as a message naming the current action, and nothing is changed.
-            DataTable table = GetGridDataSource(EfmZp0RlmL) as DataTable;
+            DataTable table = GetGridDataSource(gridBills) as DataTable;
             if (table == null)
             {
-                ShowErrorMessage(FormatText(WnNSofmUXKE8Dv3oMIOT(165752), fromButton ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784)));
+                ShowErrorMessage(FormatText(WnNSofmUXKE8Dv3oMIOT(165752), verifying ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784)));
                 return;
             }
             // Nothing is asked or changed unless DoCheckTrial returns true for the main
@@ -45,7 +45,7 @@ namespace valvaLin.CashManager
             }
             // The user must confirm the action by name before any row is touched; declining leaves
             // all data as it was.
-            if (!AskQuestion(FormatText(WnNSofmUXKE8Dv3oMIOT(165792), fromButton ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784))))
+            if (!AskQuestion(FormatText(WnNSofmUXKE8Dv3oMIOT(165792), verifying ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784))))
             {
                 return;
             }
@@ -70,11 +70,11 @@ namespace valvaLin.CashManager
                 // null or differently typed value in a ticked row throws and ends the whole loop.
                 OperType operType = (OperType)GetRowValue(row, WnNSofmUXKE8Dv3oMIOT(25034));
                 int state = (int)GetRowValue(row, WnNSofmUXKE8Dv3oMIOT(99116));
-                // e3rtoXeHQU pairs an operation type with a flag value. A row is acted on only
+                // verifyRights pairs an operation type with a flag value. A row is acted on only
                 // when its type appears in this list. If the type appears in several entries, each
                 // matching entry is tested, so one row can be processed, and counted, more than
                 // once.
-                foreach (KeyValuePairEx<OperType, int> pair in e3rtoXeHQU)
+                foreach (KeyValuePairEx<OperType, int> pair in verifyRights)
                 {
                     if (pair.Key != operType)
                     {
@@ -84,7 +84,7 @@ namespace valvaLin.CashManager
                     // needs the entry flag to be 0 and the row state to be 1. Example: a ticked
                     // row with state 0 and a matching entry whose flag is 1 is handled only by the
                     // verify action; the reverse action skips it silently.
-                    bool allowed = fromButton
+                    bool allowed = verifying
                         ? (pair.Value == 1 && state == 0)
                         : (pair.Value == 0 && state == 1);
                     if (allowed)
@@ -93,7 +93,7 @@ namespace valvaLin.CashManager
                         // the action flag. No exception is caught here, so a failure partway
                         // leaves earlier rows already processed while the count, the message and
                         // the refresh below never happen.
-                        VerifyBill(operType, id, fromButton);
+                        VerifyBill(operType, id, verifying);
                         count++;
                     }
                 }
@@ -107,27 +107,27 @@ namespace valvaLin.CashManager
             PlayOKSound();
             // The result message is built from a format string, the action word and the number of
             // rows handled. For example, three qualifying rows give a count of 3 in the text.
-            MsgSuccess(FormatText(WnNSofmUXKE8Dv3oMIOT(165824), fromButton ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784), (object)count));
+            MsgSuccess(FormatText(WnNSofmUXKE8Dv3oMIOT(165824), verifying ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784), (object)count));
             // The data is reloaded only after at least one row changed, so the grid shows the new
             // states and drops the old ticks.
             RefreshTheData(null, EventArgs.Empty);
             RefreshMain(Main.Instance, this);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void I62Z0HsR1L(object e, EventArgs f)
+        private void OnVerifyStateFilterChanged(object e, EventArgs f)
         {
             string filter = "";
             // The exclusive or applies a filter only when exactly one of the two checkboxes is
             // ticked. With both ticked or both clear the filter stays empty and every row is
             // shown.
-            if (IsChecked(jwOths0sEK) ^ IsChecked(Owat2qjWlk))
+            if (IsChecked(chkVerified) ^ IsChecked(chkUnverified))
             {
                 // The ticked checkbox chooses the value placed into the filter format string.
-                filter = (string)FormatText(WnNSofmUXKE8Dv3oMIOT(165856), IsChecked(jwOths0sEK) ? WnNSofmUXKE8Dv3oMIOT(161086) : WnNSofmUXKE8Dv3oMIOT(134338));
+                filter = (string)FormatText(WnNSofmUXKE8Dv3oMIOT(165856), IsChecked(chkVerified) ? WnNSofmUXKE8Dv3oMIOT(161086) : WnNSofmUXKE8Dv3oMIOT(134338));
             }
             // The reload is always run, including with an empty filter, so clearing a checkbox
             // also restores the unfiltered list.
-            SetFilterInfo(true, t3yZC6ZL6r, WnNSofmUXKE8Dv3oMIOT(134286), filter);
+            SetFilterInfo(true, gridViewBills, WnNSofmUXKE8Dv3oMIOT(134286), filter);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void da4Rx5mUiJhVEvFG8oG9(object e)

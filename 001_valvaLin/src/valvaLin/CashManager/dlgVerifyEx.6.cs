@@ -13,21 +13,21 @@ namespace valvaLin.CashManager
     // 审核 / 反审：界面、装入单据及所需的辅助方法
     public partial class dlgVerifyEx
     {
-        private GridControl EfmZp0RlmL;                   // 单据列表
-        private GridView t3yZC6ZL6r;
-        private SimpleButton fKUtO2hTX6, btnUnverify, btnQuery;   // 审核、反审、查询
-        private CheckEdit jwOths0sEK, Owat2qjWlk, AxKtJ2bCud;      // 已审、未审、全选
+        private GridControl gridBills;                   // 单据列表
+        private GridView gridViewBills;
+        private SimpleButton btnVerify, btnUnverify, btnQuery;   // 审核、反审、查询
+        private CheckEdit chkVerified, chkUnverified, chkSelectAll;      // 已审、未审、全选
         // 单据种类（依次为种类 1,2,7,8,5,6,13,14,11,12,4,3）
-        private CheckEdit rR7ZMlbhim, sF9ZIyYOUe, eKeZPjRlII, stEZRuI3bo, Au9ZbYH2DH, x0YZN7xIG3, UhhZBY6Ff5, SBDZ9t3sxp, jd1ZxKq8Lo, oZOZ5r1Z7x, M4nZYlm21F, o9BZG9Om8h;
-        private ComboBoxEdit k4bZ8T7yOb;                  // 查询字段
+        private CheckEdit chk收入, chk支出, chk应收款项, chk应付款项, chk应收入账, chk应付入账, chk其他收入, chk其他支出, chk借款, chk报账还款, chk转出, chk转入;
+        private ComboBoxEdit comboQueryField;                  // 查询字段
         private GridLookUpEdit gridLookUpEdit查询值;
-        private List<KeyValuePairEx<OperType, int>> e3rtoXeHQU;   // 当前用户可审核(1)/可反审(0)的单据类型
+        private List<KeyValuePairEx<OperType, int>> verifyRights;   // 当前用户可审核(1)/可反审(0)的单据类型
 
         public dlgVerifyEx()
         {
-            EfmZp0RlmL = new GridControl { Dock = DockStyle.Fill };
-            t3yZC6ZL6r = new GridView();
-            EfmZp0RlmL.MainView = t3yZC6ZL6r;
+            gridBills = new GridControl { Dock = DockStyle.Fill };
+            gridViewBills = new GridView();
+            gridBills.MainView = gridViewBills;
             FlowLayoutPanel top = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 60 };
             List<CheckEdit> kinds = new List<CheckEdit>();
             foreach (int kindCode in new int[] { 1, 2, 7, 8, 5, 6, 13, 14, 11, 12, 4, 3 })
@@ -36,38 +36,38 @@ namespace valvaLin.CashManager
                 kind.Properties.Caption = ((OperType)kindCode).ToString();
                 kinds.Add(kind);
             }
-            rR7ZMlbhim = kinds[0]; sF9ZIyYOUe = kinds[1]; eKeZPjRlII = kinds[2]; stEZRuI3bo = kinds[3]; Au9ZbYH2DH = kinds[4]; x0YZN7xIG3 = kinds[5];
-            UhhZBY6Ff5 = kinds[6]; SBDZ9t3sxp = kinds[7]; jd1ZxKq8Lo = kinds[8]; oZOZ5r1Z7x = kinds[9]; M4nZYlm21F = kinds[10]; o9BZG9Om8h = kinds[11];
-            jwOths0sEK = new CheckEdit { Width = 80 };
-            jwOths0sEK.Properties.Caption = "已审核";
-            Owat2qjWlk = new CheckEdit { Width = 80 };
-            Owat2qjWlk.Properties.Caption = "未审核";
-            AxKtJ2bCud = new CheckEdit { Width = 80 };
-            k4bZ8T7yOb = new ComboBoxEdit { Width = 100 };
+            chk收入 = kinds[0]; chk支出 = kinds[1]; chk应收款项 = kinds[2]; chk应付款项 = kinds[3]; chk应收入账 = kinds[4]; chk应付入账 = kinds[5];
+            chk其他收入 = kinds[6]; chk其他支出 = kinds[7]; chk借款 = kinds[8]; chk报账还款 = kinds[9]; chk转出 = kinds[10]; chk转入 = kinds[11];
+            chkVerified = new CheckEdit { Width = 80 };
+            chkVerified.Properties.Caption = "已审核";
+            chkUnverified = new CheckEdit { Width = 80 };
+            chkUnverified.Properties.Caption = "未审核";
+            chkSelectAll = new CheckEdit { Width = 80 };
+            comboQueryField = new ComboBoxEdit { Width = 100 };
             gridLookUpEdit查询值 = new GridLookUpEdit { Width = 150 };
             btnQuery = new SimpleButton { Text = "查询" };
-            fKUtO2hTX6 = new SimpleButton { Text = "审核" };
+            btnVerify = new SimpleButton { Text = "审核" };
             btnUnverify = new SimpleButton { Text = "反审" };
             top.Controls.AddRange(kinds.ToArray());
-            top.Controls.AddRange(new Control[] { jwOths0sEK, Owat2qjWlk, k4bZ8T7yOb, gridLookUpEdit查询值, btnQuery, AxKtJ2bCud, fKUtO2hTX6, btnUnverify });
-            Controls.Add(EfmZp0RlmL);
+            top.Controls.AddRange(new Control[] { chkVerified, chkUnverified, comboQueryField, gridLookUpEdit查询值, btnQuery, chkSelectAll, btnVerify, btnUnverify });
+            Controls.Add(gridBills);
             Controls.Add(top);
             Text = TabText = "审核";
 
-            jwOths0sEK.CheckedChanged += I62Z0HsR1L;
-            Owat2qjWlk.CheckedChanged += I62Z0HsR1L;
-            AxKtJ2bCud.CheckedChanged += OnSelectAllCheckedChanged;
-            k4bZ8T7yOb.EditValueChanged += OnQueryFieldChanged;
+            chkVerified.CheckedChanged += OnVerifyStateFilterChanged;
+            chkUnverified.CheckedChanged += OnVerifyStateFilterChanged;
+            chkSelectAll.CheckedChanged += OnSelectAllCheckedChanged;
+            comboQueryField.EditValueChanged += OnQueryFieldChanged;
             btnQuery.Click += OnQueryRequested;
-            fKUtO2hTX6.Click += wt9ZmvqvAW;
-            btnUnverify.Click += wt9ZmvqvAW;
-            Load += delegate { kyil6tOZEf(); };
+            btnVerify.Click += OnVerifyOrUnverifyClick;
+            btnUnverify.Click += OnVerifyOrUnverifyClick;
+            Load += delegate { LoadBills(); };
         }
 
         // 按种类与查询值装入单据
-        private void kyil6tOZEf()
+        private void LoadBills()
         {
-            e3rtoXeHQU = DataUser.GetAllPowerVerifyEx();
+            verifyRights = DataUser.GetAllPowerVerifyEx();
             DataTable dt = DataMgrSql.Instance.ExecuteForTable(DataMgr.SQL_InOut_Base) as DataTable;
             if (dt == null)
             {
@@ -83,7 +83,7 @@ namespace valvaLin.CashManager
             {
                 ThisPublic.ShowQueryErrorMsg();
             }
-            EfmZp0RlmL.DataSource = dt;
+            gridBills.DataSource = dt;
         }
 
         internal static bool ShowDisconnect() { return ThisPublic.ShowDisconnectMsg(); }
@@ -99,17 +99,17 @@ namespace valvaLin.CashManager
 
         public void RefreshTheData(object sender, EventArgs e)
         {
-            kyil6tOZEf();
+            LoadBills();
         }
 
         public void Print(bool bPreview)
         {
-            ThisPublic.Print(EfmZp0RlmL, this.TabText);
+            ThisPublic.Print(gridBills, this.TabText);
         }
 
         public void Export()
         {
-            ExportGridToExcel(EfmZp0RlmL, this.TabText);
+            ExportGridToExcel(gridBills, this.TabText);
         }
     }
 }
