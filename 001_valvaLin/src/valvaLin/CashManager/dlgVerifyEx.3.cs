@@ -130,7 +130,7 @@ namespace valvaLin.CashManager
             SetFilterInfo(true, gridViewBills, WnNSofmUXKE8Dv3oMIOT(134286), filter);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void da4Rx5mUiJhVEvFG8oG9(object e)
+        internal static void DisposeObject(object e)
         {
             ((System.IDisposable)e).Dispose();
         }
@@ -139,7 +139,7 @@ namespace valvaLin.CashManager
         /// when called from a finalizer.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void JJx6AFmUY43miXiiHMEw(object e, bool f)
+        internal static void DisposeForm(object e, bool f)
         {
             ((dlgVerifyEx)e).Dispose(f);
         }
@@ -147,7 +147,7 @@ namespace valvaLin.CashManager
         /// Always returns true.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool gbUZKwmUAR4yRmqYhfoT()
+        internal static bool AlwaysTrue()
         {
             return true;
         }
@@ -155,17 +155,17 @@ namespace valvaLin.CashManager
         /// Always returns false.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool YeuK60mU4bNi2x4LXWcK()
+        internal static bool AlwaysFalse()
         {
             return false;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void pVcMW5mUSvfaMyj9Xp7V(object e)
+        internal static void BeginInitObject(object e)
         {
             ((System.ComponentModel.ISupportInitialize)e).BeginInit();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void jyQaZcmUOwyNSwnpYtDw(object e)
+        internal static void SuspendControlLayout(object e)
         {
             ((System.Windows.Forms.Control)e).SuspendLayout();
         }
@@ -174,52 +174,52 @@ namespace valvaLin.CashManager
         /// passing any other type throws InvalidCastException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object Ja1tiDmURks86Cjlw6TV(object e)
+        internal static object GetCheckEditProperties(object e)
         {
             return ((DevExpress.XtraEditors.CheckEdit)e).Properties;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object cJceOymUe0R2Ce6t0sQw(object e)
+        internal static object GetComboBoxEditProperties(object e)
         {
             return ((DevExpress.XtraEditors.ComboBoxEdit)e).Properties;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object pblIcKmUZixYFxbfV825(object e)
+        internal static object GetGridLookUpEditProperties(object e)
         {
             return ((DevExpress.XtraEditors.GridLookUpEdit)e).Properties;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object f2M0CvmUvj1Mo7EPUCcu(object e)
+        internal static object GetDateEditProperties(object e)
         {
             return ((DevExpress.XtraEditors.DateEdit)e).Properties;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object Ps6wmumUQxDxksACyFdY(object e)
+        internal static object GetVistaTimeProperties(object e)
         {
             return ((DevExpress.XtraEditors.Repository.RepositoryItemDateEdit)e).VistaTimeProperties;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FAvrtFmU6FYJNwhwKVqn(object e)
+        internal static void SuspendControlLayoutAlt(object e)
         {
             ((System.Windows.Forms.Control)e).SuspendLayout();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void m3SOJjmUjUaq7O1pcoDI(object e, object f)
+        internal static void SetContextMenuStrip(object e, object f)
         {
             ((System.Windows.Forms.Control)e).ContextMenuStrip = (System.Windows.Forms.ContextMenuStrip)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void yX0i7LmUMKXW3vVnAyKH(object e, System.Windows.Forms.DockStyle f)
+        internal static void SetControlDock(object e, System.Windows.Forms.DockStyle f)
         {
             ((System.Windows.Forms.Control)e).Dock = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void EYxssgmUdd2H4DEssJj5(object e, System.Drawing.Point f)
+        internal static void SetLocation(object e, System.Drawing.Point f)
         {
             ((System.Windows.Forms.Control)e).Location = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object Y5Kn2smU03e1890nvC4p(object e)
+        internal static object GetGridLookAndFeel(object e)
         {
             return ((DevExpress.XtraGrid.GridControl)e).LookAndFeel;
         }
@@ -231,282 +231,282 @@ namespace valvaLin.CashManager
             return KcUjIc7kNQxXD7JcRF.JHAcBSbod2iKQPvPY0.wXVX2l3Nv0F(e);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void drFXQbmUpL6wH2IMZm6P(object e, object f)
+        internal static void SetSkinName(object e, object f)
         {
             ((DevExpress.LookAndFeel.UserLookAndFeel)e).SkinName = (string)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void TvlcIbmUP2rR17ifTtlc(object e, bool f)
+        internal static void SetUseDefaultLookAndFeel(object e, bool f)
         {
             ((DevExpress.LookAndFeel.UserLookAndFeel)e).UseDefaultLookAndFeel = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void KQJoqOmUc5RW3aeUSojY(object e, object f)
+        internal static void SetMainView(object e, object f)
         {
             ((DevExpress.XtraGrid.GridControl)e).MainView = (DevExpress.XtraGrid.Views.Base.BaseView)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void OSN5AcmULHpVqScSBf0P(object e, System.Windows.Forms.Padding f)
+        internal static void SetMargin(object e, System.Windows.Forms.Padding f)
         {
             ((System.Windows.Forms.Control)e).Margin = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DO959JmUrpZISarj3kOW(object e, object f)
+        internal static void SetControlName(object e, object f)
         {
             ((System.Windows.Forms.Control)e).Name = (string)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void OkCjDLmUIlYQ5KOwvq76(object e, System.Drawing.Size f)
+        internal static void SetSize(object e, System.Drawing.Size f)
         {
             ((System.Windows.Forms.Control)e).Size = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kWAwF8mUzjNmErcnHOnj(object e, int f)
+        internal static void SetTabIndex(object e, int f)
         {
             ((System.Windows.Forms.Control)e).TabIndex = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object H79FTZm3oyIREgT0oTZF(object e)
+        internal static object GetViewCollection(object e)
         {
             return ((DevExpress.XtraGrid.GridControl)e).ViewCollection;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void dJsOC7m3mQIweG2wL59n(object e, object f)
+        internal static void AddViews(object e, object f)
         {
             ((DevExpress.XtraGrid.Repository.ViewRepositoryCollection)e).AddRange((DevExpress.XtraGrid.Views.Base.BaseView[])f);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object VJw1wpm39wLAxAHYK73G(object e)
+        internal static object GetToolStripItems(object e)
         {
             return ((System.Windows.Forms.ToolStrip)e).Items;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void S4X0Pdm3Efg16SJHe7nU(object e, object f)
+        internal static void AddToolStripItems(object e, object f)
         {
             ((System.Windows.Forms.ToolStripItemCollection)e).AddRange((System.Windows.Forms.ToolStripItem[])f);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void aMWLnQm3HFajV5oBt5JH(object e, object f)
+        internal static void SetToolStripItemName(object e, object f)
         {
             ((System.Windows.Forms.ToolStripItem)e).Name = (string)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void wgasVKm31byWuMKQAPVL(object e, System.Drawing.Size f)
+        internal static void SetToolStripItemSize(object e, System.Drawing.Size f)
         {
             ((System.Windows.Forms.ToolStripItem)e).Size = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void EtWDjqm38ZqsZQyLppTo(object e, object f)
+        internal static void SetToolStripItemText(object e, object f)
         {
             ((System.Windows.Forms.ToolStripItem)e).Text = (string)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void HbdNATm3qc08NYE2MCRg(object e, object f)
+        internal static void AddToolStripItemClickHandler(object e, object f)
         {
             ((System.Windows.Forms.ToolStripItem)e).Click += (System.EventHandler)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AdFhnSm3TaamfbPXsb9l(object e, System.Windows.Forms.Keys f)
+        internal static void SetShortcutKeys(object e, System.Windows.Forms.Keys f)
         {
             ((System.Windows.Forms.ToolStripMenuItem)e).ShortcutKeys = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Mymvrlm3fgacKjQAPbLp(object e, object f)
+        internal static void SetViewGridControl(object e, object f)
         {
             ((DevExpress.XtraGrid.Views.Base.BaseView)e).GridControl = (DevExpress.XtraGrid.GridControl)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void VHUYu4m351avUXN2A1l3(object e, object f)
+        internal static void SetViewName(object e, object f)
         {
             ((DevExpress.XtraGrid.Views.Base.BaseView)e).Name = (string)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object iTwhqEm3KKt7H69joDWZ(object e)
+        internal static object GetOptionsSelection(object e)
         {
             return ((DevExpress.XtraGrid.Views.Grid.GridView)e).OptionsSelection;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void YIiTNIm3GyOBsoJpLMUf(object e, bool f)
+        internal static void SetMultiSelect(object e, bool f)
         {
             ((DevExpress.XtraGrid.Views.Base.ColumnViewOptionsSelection)e).MultiSelect = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object sspaLmm3sM5mpQnJhEbw(object e)
+        internal static object GetOptionsView(object e)
         {
             return ((DevExpress.XtraGrid.Views.Grid.GridView)e).OptionsView;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void LemmGrm3VlkGs3pO6JPX(object e, bool f)
+        internal static void SetColumnAutoWidth(object e, bool f)
         {
             ((DevExpress.XtraGrid.Views.Grid.GridOptionsView)e).ColumnAutoWidth = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void RkBIBlm3uFhcJ2wtHVJo(object e, bool f)
+        internal static void SetEnableAppearanceEvenRow(object e, bool f)
         {
             ((DevExpress.XtraGrid.Views.Grid.GridOptionsView)e).EnableAppearanceEvenRow = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void gxnKmWm3W9OMmv6NNilL(object e, bool f)
+        internal static void SetEnableAppearanceOddRow(object e, bool f)
         {
             ((DevExpress.XtraGrid.Views.Grid.GridOptionsView)e).EnableAppearanceOddRow = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void fjNDewm3Jvc8HPYv4v4Q(object e, bool f)
+        internal static void SetShowFooter(object e, bool f)
         {
             ((DevExpress.XtraGrid.Views.Grid.GridOptionsView)e).ShowFooter = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void r21PsNm3DqDjdQJfnDfN(object e, bool f)
+        internal static void SetShowGroupPanel(object e, bool f)
         {
             ((DevExpress.XtraGrid.Views.Grid.GridOptionsView)e).ShowGroupPanel = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void B8Mychm3yD2mqLXf8QQE(object e, object f)
+        internal static void AddViewDoubleClickHandler(object e, object f)
         {
             ((DevExpress.XtraGrid.Views.Base.BaseView)e).DoubleClick += (System.EventHandler)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object XOCDrfm3gCgiexmtqvc6(object e)
+        internal static object GetControls(object e)
         {
             return ((System.Windows.Forms.Control)e).Controls;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SbGX7Am3tHLtqtnPZ9My(object e, object f)
+        internal static void AddControl(object e, object f)
         {
             ((System.Windows.Forms.Control.ControlCollection)e).Add((System.Windows.Forms.Control)f);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object wLmXDhm3lqfj21Dtg5YY(object e)
+        internal static object GetScrollableControlLookAndFeel(object e)
         {
             return ((DevExpress.XtraEditors.XtraScrollableControl)e).LookAndFeel;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void vXJ5pdm3xPvFBwnWXTjU(object e, object f)
+        internal static void SetEditValue(object e, object f)
         {
             ((DevExpress.XtraEditors.BaseEdit)e).EditValue = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void oWMEAhm3n1XgBekCQ3T4(object e, object f)
+        internal static void SetCheckEditCaption(object e, object f)
         {
             ((DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit)e).Caption = (string)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object VV8K6Gm3kdW98fmutIvJ(object e)
+        internal static object GetRepositoryItemLookAndFeel(object e)
         {
             return ((DevExpress.XtraEditors.Repository.RepositoryItem)e).LookAndFeel;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void lLpAQcm3hl2oL5aN1Hhj(object e, object f)
+        internal static void SetToolTipText(object e, object f)
         {
             ((DevExpress.Utils.ToolTipItem)e).Text = (string)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object jZ8N8Am3BddG1IsK5ljE(object e)
+        internal static object GetSuperToolTipItems(object e)
         {
             return ((DevExpress.Utils.SuperToolTip)e).Items;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int f8PDa1m3wwXqNXIhVYT6(object e, object f)
+        internal static int AddToolTipItem(object e, object f)
         {
             return ((DevExpress.Utils.ToolTipItemCollection)e).Add((DevExpress.Utils.BaseToolTipItem)f);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Rmm2HQm3ag5ijy1icjQk(object e, object f)
+        internal static void SetSuperTip(object e, object f)
         {
             ((DevExpress.XtraEditors.BaseControl)e).SuperTip = (DevExpress.Utils.SuperToolTip)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kkq0nNm3bIXorkBbLbBP(object e, object f)
+        internal static void AddCheckedChangedHandler(object e, object f)
         {
             ((DevExpress.XtraEditors.CheckEdit)e).CheckedChanged += (System.EventHandler)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void hxHuHum3785cUyoelmdC(object e, object f)
+        internal static void SetControlText(object e, object f)
         {
             ((System.Windows.Forms.Control)e).Text = (string)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object PWQu7am3UmdlJRGPhwPB(object e)
+        internal static object GetRepositoryItemAppearance(object e)
         {
             return ((DevExpress.XtraEditors.Repository.RepositoryItem)e).Appearance;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Drawing.Color Ap4G7Lm33DcUppYVlwNX()
+        internal static System.Drawing.Color GetColorBlue()
         {
             return System.Drawing.Color.Blue;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void tQl7xbm3NKUHLnlEFKo0(object e, System.Drawing.Color f)
+        internal static void SetForeColor(object e, System.Drawing.Color f)
         {
             ((DevExpress.Utils.AppearanceObject)e).ForeColor = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object iHNMInm3FveCMET4j55n(object e)
+        internal static object GetAppearanceOptions(object e)
         {
             return ((DevExpress.Utils.AppearanceObject)e).Options;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void iFQoLHm32FKekHKxT6eY(object e, bool f)
+        internal static void SetUseForeColor(object e, bool f)
         {
             ((DevExpress.Utils.AppearanceOptions)e).UseForeColor = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object A3WDp0m3CabLfG64Wu1E(object e)
+        internal static object GetControlLookAndFeel(object e)
         {
             return ((DevExpress.XtraEditors.BaseControl)e).LookAndFeel;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void tEl8Dhm3AmFPpQ31OV65(object e, object f)
+        internal static void AddControlClickHandler(object e, object f)
         {
             ((System.Windows.Forms.Control)e).Click += (System.EventHandler)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object Mwd1sSm34BfYN9IfDwoC(object e)
+        internal static object GetButtons(object e)
         {
             return ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)e).Buttons;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void nFybEvm3ihSVCMtHKoYh(object e, object f)
+        internal static void AddEditorButtons(object e, object f)
         {
             ((DevExpress.XtraEditors.Controls.EditorButtonCollection)e).AddRange((DevExpress.XtraEditors.Controls.EditorButton[])f);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CCcLsDm3YPcjTD7TCwk3(object e, object f)
+        internal static void SetNullText(object e, object f)
         {
             ((DevExpress.XtraEditors.Repository.RepositoryItem)e).NullText = (string)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void jiVjbqm3SIfdAf0QxY9w(object e, DevExpress.XtraEditors.Controls.TextEditStyles f)
+        internal static void SetTextEditStyle(object e, DevExpress.XtraEditors.Controls.TextEditStyles f)
         {
             ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)e).TextEditStyle = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BfitFum3Om2PvHPp4H00(object e, object f)
+        internal static void SetGridLookUpView(object e, object f)
         {
             ((DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit)e).View = (DevExpress.XtraGrid.Views.Grid.GridView)f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ohPFhim3RPr9INUnmGbY(object e, DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle f)
+        internal static void SetFocusRectStyle(object e, DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle f)
         {
             ((DevExpress.XtraGrid.Views.Grid.GridView)e).FocusRectStyle = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void uOVZiAm3ewwqC0SVd35G(object e, bool f)
+        internal static void SetEnableAppearanceFocusedCell(object e, bool f)
         {
             ((DevExpress.XtraGrid.Views.Grid.GridOptionsSelection)e).EnableAppearanceFocusedCell = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void KMhhLSm3ZG3CsogGQwDC(object e, bool f)
+        internal static void SetEnterMoveNextControl(object e, bool f)
         {
             ((DevExpress.XtraEditors.TextEdit)e).EnterMoveNextControl = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void c3mp87m3v2I8J0NJNnYF(object e, DevExpress.Utils.DefaultBoolean f)
+        internal static void SetAllowNullInput(object e, DevExpress.Utils.DefaultBoolean f)
         {
             ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)e).AllowNullInput = f;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ifAtE1m3Q8A6s0fySsyQ(object e, System.Drawing.SizeF f)
+        internal static void SetAutoScaleDimensions(object e, System.Drawing.SizeF f)
         {
             ((System.Windows.Forms.ContainerControl)e).AutoScaleDimensions = f;
         }
