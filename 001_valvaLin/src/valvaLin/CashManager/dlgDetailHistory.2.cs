@@ -37,7 +37,7 @@ namespace valvaLin.CashManager
             if( GetSelectedIndex( comboBoxEdit1 ) >= 0 )
             {
                 ItemKeyValue<string, string> cbeEvent = comboBoxEdit1.SelectedItem as ItemKeyValue<string, string>;
-                filter = (string)string.Format( GetString( 17510 ), cbeEvent.Key, value );
+                filter = string.Format( GetString( 17510 ), cbeEvent.Key, value );
                 return filter;
             }
 
@@ -55,7 +55,7 @@ namespace valvaLin.CashManager
                 GetString( 17446 ) };
             foreach( string column in columns )
             {
-                filter = (string)string.Concat( filter, string.Format( GetString( 17576 ), column, value ) );
+                filter = string.Concat( filter, string.Format( GetString( 17576 ), column, value ) );
             }
             // Each appended condition carries a trailing three-character joiner, so the last three
             // characters are dropped to leave a well-formed expression.

@@ -28,7 +28,7 @@ namespace valvaLin.CashManager
             // The same handler serves two actions: when the sender is the btnVerify control it
             // verifies rows, otherwise it reverses verification. The flag chooses both the rule
             // applied to each row and the wording of every message below.
-            bool verifying = e == (object)btnVerify;
+            bool verifying = e == btnVerify;
             // The grid's data source has to be a DataTable; any other source, or none, is reported
             // as a message naming the current action, and nothing is changed.
             DataTable table = GetGridDataSource(gridBills) as DataTable;
@@ -61,7 +61,7 @@ namespace valvaLin.CashManager
                 // The selection cell is passed through IsNullValue with false as the
                 // second argument before the cast to bool, so the cast never sees anything but the
                 // helper's result.
-                bool selected = (bool)IsNullValue(GetRowValue(row, WnNSofmUXKE8Dv3oMIOT(165470)), (object)false);
+                bool selected = (bool)IsNullValue(GetRowValue(row, WnNSofmUXKE8Dv3oMIOT(165470)), false);
                 if (!selected)
                 {
                     continue;
@@ -107,7 +107,7 @@ namespace valvaLin.CashManager
             PlayOKSound();
             // The result message is built from a format string, the action word and the number of
             // rows handled. For example, three qualifying rows give a count of 3 in the text.
-            MsgSuccess(FormatText(WnNSofmUXKE8Dv3oMIOT(165824), verifying ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784), (object)count));
+            MsgSuccess(FormatText(WnNSofmUXKE8Dv3oMIOT(165824), verifying ? WnNSofmUXKE8Dv3oMIOT(134286) : WnNSofmUXKE8Dv3oMIOT(165784), count));
             // The data is reloaded only after at least one row changed, so the grid shows the new
             // states and drops the old ticks.
             RefreshTheData(null, EventArgs.Empty);
