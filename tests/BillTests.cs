@@ -277,7 +277,7 @@ namespace valvaLin.Tests
             {
                 using (valvaLin.SysManage.dlgConfig dlg = new valvaLin.SysManage.dlgConfig())
                 {
-                    Answer(() => Click(dlg, "L55PDdF7hG"), form =>
+                    Answer(() => Click(dlg, "btnCustomField_Click"), form =>
                     {
                         if (!(form is dlgCustomField) || refused != null)
                             return;
@@ -297,7 +297,7 @@ namespace valvaLin.Tests
                 string[] shown = null;
                 using (valvaLin.SysManage.dlgConfig dlg = new valvaLin.SysManage.dlgConfig())
                 {
-                    Answer(() => Click(dlg, "L55PDdF7hG"), form =>
+                    Answer(() => Click(dlg, "btnCustomField_Click"), form =>
                     {
                         if (!(form is dlgCustomField) || shown != null)
                             return;

@@ -36,7 +36,7 @@ namespace valvaLin.Tests
                 {
                     typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { EventArgs.Empty });
                     ((DevExpress.XtraEditors.CheckEdit)Field(dlg, "chkPrintPreview")).Checked = !bOld;
-                    Click(dlg, "OjwPZlTyTA");                          // 确定
+                    Click(dlg, "btnOK_Click");                         // 确定
                     Assert.Equal(DialogResult.OK, dlg.DialogResult);
                 }
                 SysCfg.Config_BillPrintPreview = bOld;                 // 下次启动：从库中载入
