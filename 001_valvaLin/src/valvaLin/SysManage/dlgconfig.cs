@@ -12,22 +12,22 @@ namespace valvaLin.SysManage
 		/// Each of the three handlers builds its own editor type but passes it on the same way,
 		/// reading the clicked button's Tag as the string handed to the editor.
 		/// </summary>
-		private void btnBorrowPay_Click(object e, EventArgs f)
+		private void btnBorrowPay_Click(object sender, EventArgs e)
 		{
-			dlgConfig_Base o = new dlgConfig_BorrowPay((e as SimpleButton).Tag as string);
-			EditBillConfig(e, o);
+			dlgConfig_Base o = new dlgConfig_BorrowPay((sender as SimpleButton).Tag as string);
+			EditBillConfig(sender, o);
 		}
-		private void btnInnerIn_Click(object e, EventArgs f)
+		private void btnInnerIn_Click(object sender, EventArgs e)
 		{
-			dlgConfig_Base o = new dlgConfig_InnerIn((e as SimpleButton).Tag as string);
-			EditBillConfig(e, o);
+			dlgConfig_Base o = new dlgConfig_InnerIn((sender as SimpleButton).Tag as string);
+			EditBillConfig(sender, o);
 		}
-		private void btnInnerOut_Click(object e, EventArgs f)
+		private void btnInnerOut_Click(object sender, EventArgs e)
 		{
-			dlgConfig_Base o = new dlgConfig_InnerOut((e as SimpleButton).Tag as string);
-			EditBillConfig(e, o);
+			dlgConfig_Base o = new dlgConfig_InnerOut((sender as SimpleButton).Tag as string);
+			EditBillConfig(sender, o);
 		}
-		private void chkRestart_CheckedChanged(object e, EventArgs f)
+		private void chkRestart_CheckedChanged(object sender, EventArgs e)
 		{
 			// Runs only when the box was just ticked; the box is then always cleared, so it never
 			// stays checked between uses.
@@ -48,11 +48,11 @@ namespace valvaLin.SysManage
 				cboDayOfMonth.Properties.Items.Add(i);
 			}
 		}
-		private void chkDayOfMonth_CheckedChanged(object e, EventArgs f)
+		private void chkDayOfMonth_CheckedChanged(object sender, EventArgs e)
 		{
 			cboDayOfMonth.Enabled = chkDayOfMonth.Checked;
 		}
-		private void chkCheckIniValue_CheckedChanged(object e, EventArgs f)
+		private void chkCheckIniValue_CheckedChanged(object sender, EventArgs e)
 		{
 			// Turning the option on only clears it again; turning it off checks the entry against
 			// a stored value and shows one of two messages.
@@ -62,8 +62,8 @@ namespace valvaLin.SysManage
 			}
 			else
 			{
-				string o = (string)ReadIniConfig(NewIni(), sM0K8f9gQ2PCrrp0XkZa(218084));
-				if (IsSameText(o, InputBox(sM0K8f9gQ2PCrrp0XkZa(218094), o)))
+				string strStored = (string)ReadIniConfig(NewIni(), sM0K8f9gQ2PCrrp0XkZa(218084));
+				if (IsSameText(strStored, InputBox(sM0K8f9gQ2PCrrp0XkZa(218094), strStored)))
 				{
 					ShowSuccess(sM0K8f9gQ2PCrrp0XkZa(218122));
 				}
@@ -73,15 +73,15 @@ namespace valvaLin.SysManage
 				}
 			}
 		}
-		private void btnOK_Click(object e, EventArgs f)
+		private void btnOK_Click(object sender, EventArgs e)
 		{
 			SaveOptions();
 		}
-		private void chkNumber_CheckedChanged(object e, EventArgs f)
+		private void chkNumber_CheckedChanged(object sender, EventArgs e)
 		{
 			spinNumber.Enabled = chkNumber.Checked;
 		}
-		private void btnCustomField_Click(object e, EventArgs f)
+		private void btnCustomField_Click(object sender, EventArgs e)
 		{
 			EditCustomField(DevForm.CustomFieldConfig.m_sysConfig);
 		}
