@@ -14,18 +14,15 @@ namespace valvaLin.SysManage
 		/// </summary>
 		private void btnBorrowPay_Click(object sender, EventArgs e)
 		{
-			dlgConfig_Base o = new dlgConfig_BorrowPay((sender as SimpleButton).Tag as string);
-			EditBillConfig(sender, o);
+			EditBillConfig(sender, new dlgConfig_BorrowPay((sender as SimpleButton).Tag as string));
 		}
 		private void btnInnerIn_Click(object sender, EventArgs e)
 		{
-			dlgConfig_Base o = new dlgConfig_InnerIn((sender as SimpleButton).Tag as string);
-			EditBillConfig(sender, o);
+			EditBillConfig(sender, new dlgConfig_InnerIn((sender as SimpleButton).Tag as string));
 		}
 		private void btnInnerOut_Click(object sender, EventArgs e)
 		{
-			dlgConfig_Base o = new dlgConfig_InnerOut((sender as SimpleButton).Tag as string);
-			EditBillConfig(sender, o);
+			EditBillConfig(sender, new dlgConfig_InnerOut((sender as SimpleButton).Tag as string));
 		}
 		private void chkRestart_CheckedChanged(object sender, EventArgs e)
 		{
