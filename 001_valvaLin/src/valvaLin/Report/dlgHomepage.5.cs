@@ -57,7 +57,7 @@ namespace valvaLin.Report
 
         private DataTable Source()
         {
-            return DataMgrSql.Instance.ExecuteForTable(DataMgr.SQL_InOut_Base) as DataTable;
+            return DataMgrSql.Instance.ExecuteForTable(DataMgr.SQL_InOut_Base);
         }
 
         private void RefreshTopLeft(DataTable src)

@@ -104,7 +104,7 @@ namespace valvaLin.Report
         // 往来单据：期间内、所选种类、查询值
         public void RefreshTheData(object sender, EventArgs e)
         {
-            DataTable dt = DataMgrSql.Instance.ExecuteForTable(DataMgr.SQL_InOut_Base) as DataTable;
+            DataTable dt = DataMgrSql.Instance.ExecuteForTable(DataMgr.SQL_InOut_Base);
             if (dt != null)
             {
                 try

@@ -32,7 +32,7 @@ namespace valvaLin.SysManage
 
         public void RefreshTheData(object sender, EventArgs e)
         {
-            DataTable dt = DataMgrSql.Instance.ExecuteForTable(DataMgr.SQL_InOut_Base) as DataTable;
+            DataTable dt = DataMgrSql.Instance.ExecuteForTable(DataMgr.SQL_InOut_Base);
             if (dt != null && dt.Columns.Contains("制单人ID") && dt.Columns.Contains("日期"))
             {
                 dt.DefaultView.RowFilter = string.Format("制单人ID = {0} and 日期 >= #{1:MM/dd/yyyy}# and 日期 < #{2:MM/dd/yyyy}#", DataUser.CurrentUser.ID, dtBegin.DateTime.Date, dtEnd.DateTime.Date.AddDays(1));

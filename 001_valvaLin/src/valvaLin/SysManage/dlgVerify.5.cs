@@ -61,7 +61,7 @@ namespace valvaLin.SysManage
         {
             DataRow master = gridViewSummary.GetFocusedDataRow();
             labelDetail.Tag = master == null ? null : (object)(OperType)(int)master[Resource.FIELD_NAME_TYPE];
-            DataTable dt = master == null ? null : DataMgrSql.Instance.ExecuteForTable(DataMgr.SQL_InOut_Base) as DataTable;
+            DataTable dt = master == null ? null : DataMgrSql.Instance.ExecuteForTable(DataMgr.SQL_InOut_Base);
             if (dt != null)
             {
                 if (dt.Columns.Contains(Resource.FIELD_NAME_TYPE))
