@@ -40,7 +40,7 @@ namespace valvaLin.SysManage
 			gridViewDetail.CustomDrawCell += DetailView_CustomDrawCell;
 			checkEditAll.CheckedChanged += SelectAll_CheckedChanged;
 
-			EGmYNsflJC = true;
+			bInitialized = true;
 			RefreshTheData ( null, EventArgs.Empty );
 		}
 
@@ -145,7 +145,7 @@ namespace valvaLin.SysManage
 			clnTemp.Fixed = FixedStyle.Left;
 			// Keep a reference to the check column so edit rights can be granted back to it after
 			// all columns are locked.
-			rQpYWCdsLN = clnTemp;
+			colSelect = clnTemp;
 
 			clnTemp = Format_GridView.AddColumn ( gridViewDetail, GetString ( 17548 ), GetString ( 17548 ), 125 );
 			clnTemp.SummaryItem.DisplayFormat = GetString ( 10830 );
@@ -183,7 +183,7 @@ namespace valvaLin.SysManage
 			//只允许编辑选择列和收付列
 			foreach ( GridColumn clmn in gridViewDetail.Columns )
 				clmn.OptionsColumn.AllowEdit = false;
-			rQpYWCdsLN.OptionsColumn.AllowEdit = true;
+			colSelect.OptionsColumn.AllowEdit = true;
 			clmnTemp.OptionsColumn.AllowEdit = true;
 		}
 

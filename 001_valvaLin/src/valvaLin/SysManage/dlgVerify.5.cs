@@ -12,8 +12,8 @@ namespace valvaLin.SysManage
     public partial class dlgVerify
     {
         private System.ComponentModel.IContainer components;
-        private bool EGmYNsflJC;            // 界面已初始化
-        private GridColumn rQpYWCdsLN;      // 选择列
+        private bool bInitialized;          // 界面已初始化
+        private GridColumn colSelect;       // 选择列
 
         // 与其它审核界面同号的隐藏文字（字段名、提示）
         private static class Resource
