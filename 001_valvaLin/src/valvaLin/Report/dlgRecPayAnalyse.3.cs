@@ -51,15 +51,15 @@ namespace valvaLin.Report
         {
             // With no category chosen, the account picker is reset and its category filter
             // cleared, so every account shows again.
-            if (jmM6JmyHMD.SelectedItem == null)
+            if (cbSubjectType.SelectedItem == null)
             {
                 controlReset(gridLookUpEdit查询值);
                 gridLookUpEdit查询值.Clear科目类型过滤();
                 return;
             }
-            if (jmM6JmyHMD.SelectedIndex < 0) { return; }
+            if (cbSubjectType.SelectedIndex < 0) { return; }
 
-            ItemKeyValue<string, string> ikv = jmM6JmyHMD.SelectedItem as ItemKeyValue<string, string>;
+            ItemKeyValue<string, string> ikv = cbSubjectType.SelectedItem as ItemKeyValue<string, string>;
 
             string SubjName = ikv.Key;
             if (SubjName == null) { return; }
