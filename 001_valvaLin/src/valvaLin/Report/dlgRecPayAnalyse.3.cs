@@ -141,7 +141,7 @@ namespace valvaLin.Report
         /// <summary>
         /// 刷新数据
         /// </summary>
-        private void RefreshOnChanged(object e, EventArgs f)
+        private void RefreshOnChanged(object sender, EventArgs e)
         {
             // Without immediate refresh configured, option changes leave the data as it is until a
             // refresh is asked for.
@@ -151,7 +151,7 @@ namespace valvaLin.Report
             }
         }
 
-        private void Option2CheckedChanged(object e, EventArgs f)
+        private void Option2CheckedChanged(object sender, EventArgs e)
         {
             // At least one of the two options must stay checked: unchecking the last one re-checks
             // the other, which fires its handler again and then updates the columns.
@@ -164,7 +164,7 @@ namespace valvaLin.Report
             PTm6mGfJV3.Checked = true;
         }
 
-        private void Option1CheckedChanged(object e, EventArgs f)
+        private void Option1CheckedChanged(object sender, EventArgs e)
         {
             if (PTm6mGfJV3.Checked || lQg6AqWKyg.Checked)
             {
