@@ -28,12 +28,12 @@ namespace valvaLin.Report
 
             // The numeric values are the ids that end up in the checked-list edit value and so in
             // the type filter text.
-            this.checkedComboBoxEdit.Properties.Items.Add(1, OperType.收入.ToString(), CheckState.Checked, true);
-            this.checkedComboBoxEdit.Properties.Items.Add(7, OperType.应收款项.ToString(), CheckState.Checked, true);
-            this.checkedComboBoxEdit.Properties.Items.Add(5, OperType.应收入账.ToString(), CheckState.Checked, true);
-            this.checkedComboBoxEdit.Properties.Items.Add(2, OperType.支出.ToString(), CheckState.Checked, true);
-            this.checkedComboBoxEdit.Properties.Items.Add(8, OperType.应付款项.ToString(), CheckState.Checked, true);
-            this.checkedComboBoxEdit.Properties.Items.Add(6, OperType.应付入账.ToString(), CheckState.Checked, true);
+            this.checkedComboBoxEdit.Properties.Items.Add((int)OperType.收入, OperType.收入.ToString(), CheckState.Checked, true);
+            this.checkedComboBoxEdit.Properties.Items.Add((int)OperType.应收款项, OperType.应收款项.ToString(), CheckState.Checked, true);
+            this.checkedComboBoxEdit.Properties.Items.Add((int)OperType.应收入账, OperType.应收入账.ToString(), CheckState.Checked, true);
+            this.checkedComboBoxEdit.Properties.Items.Add((int)OperType.支出, OperType.支出.ToString(), CheckState.Checked, true);
+            this.checkedComboBoxEdit.Properties.Items.Add((int)OperType.应付款项, OperType.应付款项.ToString(), CheckState.Checked, true);
+            this.checkedComboBoxEdit.Properties.Items.Add((int)OperType.应付入账, OperType.应付入账.ToString(), CheckState.Checked, true);
 
             // The handler is attached before the last two items are added, so adding them can
             // already raise a refresh.
