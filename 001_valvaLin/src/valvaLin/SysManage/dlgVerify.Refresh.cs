@@ -12,8 +12,8 @@ namespace valvaLin.SysManage
     public partial class dlgVerify
     {
         private System.ComponentModel.IContainer components;
-        private bool EGmYNsflJC;            // 界面已初始化
-        private GridColumn rQpYWCdsLN;      // 选择列
+        private bool bInitialized;          // 界面已初始化
+        private GridColumn colSelect;       // 选择列
 
         // 与其它审核界面同号的隐藏文字（字段名、提示）
         private static class Resource
@@ -61,7 +61,7 @@ namespace valvaLin.SysManage
         {
             DataRow master = gridViewSummary.GetFocusedDataRow();
             labelDetail.Tag = master == null ? null : (object)(OperType)(int)master[Resource.FIELD_NAME_TYPE];
-            DataTable dt = master == null ? null : DataMgrSql.Instance.ExecuteForTable(DataMgr.SQL_InOut_Base) as DataTable;
+            DataTable dt = master == null ? null : DataMgrSql.Instance.ExecuteForTable(DataMgr.SQL_InOut_Base);
             if (dt != null)
             {
                 if (dt.Columns.Contains(Resource.FIELD_NAME_TYPE))
