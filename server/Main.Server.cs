@@ -24,14 +24,14 @@ namespace valvaLin
     public partial class Main
     {
         private BarLargeButtonItem homeButton;
-        private BarLargeButtonItem settingsButton;
+        private BarLargeButtonItem exitButton;
         private BarStaticItem clientStatusItem;
-        private CheckEdit minimizeToTrayCheck;
+        private CheckEdit hourlyChimeCheck;
         private SimpleButton saveBackupButton;
         private TextEdit backupFileEdit;
 
         // 窗体代码以旧名称引用的控件
-        private CheckEdit e4nIcee0Ob { get { return minimizeToTrayCheck; } }     // 整点报时
+        private CheckEdit e4nIcee0Ob { get { return hourlyChimeCheck; } }     // 整点报时
         private TextEdit atFInnumF8 { get { return backupFileEdit; } }           // 备份文件
         private BarStaticItem lW12wVecDA { get { return serverStatusItem; } }    // 服务状态
 
@@ -53,10 +53,10 @@ namespace valvaLin
         /// </summary>
         private void LoginButton_Click(object sender, EventArgs e)
         {
-            string strFile = this.licenseEdit.Text.Trim();
-            if (strFile == "" || (!this.autoBackupEnabledCheck.Checked && !File.Exists(strFile)))
+            string strFile = this.restoreFileEdit.Text.Trim();
+            if (strFile == "" || (!this.remoteDbCheck.Checked && !File.Exists(strFile)))
             {
-                this.licenseEdit.ErrorText = "请选择要还原的备份文件";
+                this.restoreFileEdit.ErrorText = "请选择要还原的备份文件";
                 return;
             }
             if (!GetDataManager().IsConnected)

@@ -239,11 +239,11 @@ namespace valvaLin.Tests
             SMain main = StartServerForm();
             try
             {
-                Raise(Field<object>(main, "connectButton"), "OnClick");
+                Raise(Field<object>(main, "testConnectionButton"), "OnClick");
                 Assert.Equal(new[] { "数据库连接成功" }, m_boxes);
                 Field<DevExpress.XtraEditors.CalcEdit>(main, "serverPortEdit").Value = 6123;
                 Field<DevExpress.XtraEditors.TextEdit>(main, "dbUserEdit").Text = "cashier";
-                Raise(Field<object>(main, "disconnectButton"), "OnClick");
+                Raise(Field<object>(main, "saveConnectionButton"), "OnClick");
                 Assert.Equal(2, m_boxes.Count);
                 SCfg.m_nServerPort = 0;
                 SCfg.m_nServerRooterPort = 0;
@@ -272,7 +272,7 @@ namespace valvaLin.Tests
                 Field<DevExpress.XtraEditors.CheckEdit>(main, "autorunCheck").Checked = false;
                 Field<DevExpress.XtraEditors.TimeEdit>(main, "autoBackupTimeEdit").EditValue = DateTime.Today.AddHours(23.5);
                 Field<DevExpress.XtraEditors.TextEdit>(main, "autoBackupPathEdit").Text = strDir;
-                Raise(Field<object>(main, "browseButton"), "OnClick");
+                Raise(Field<object>(main, "saveConfigButton"), "OnClick");
                 Assert.Single(m_boxes);
                 SCfg.m_bAutoHide = SCfg.m_bAutoBackup = false;
                 SCfg.LoadLocalConfig();
@@ -299,13 +299,13 @@ namespace valvaLin.Tests
                 string strBak = Path.Combine(strDir, "now.BAK");
                 db.ExecuteNonQuery("insert into 日志 (ID, 说明) values (1, '备份前')");
                 Field<DevExpress.XtraEditors.TextEdit>(main, "backupFileEdit").Text = strBak;
-                Raise(Field<object>(main, "helpButton"), "OnClick");
+                Raise(Field<object>(main, "backupNowButton"), "OnClick");
                 Assert.True(File.Exists(strBak));
 
                 db.ExecuteNonQuery("insert into 日志 (ID, 说明) values (2, '备份后')");
                 SCfg.m_strAutoBackupPath = strDir + "/";
-                Field<DevExpress.XtraEditors.TextEdit>(main, "licenseEdit").Text = strBak;
-                Raise(Field<object>(main, "activateButton"), "OnClick");
+                Field<DevExpress.XtraEditors.TextEdit>(main, "restoreFileEdit").Text = strBak;
+                Raise(Field<object>(main, "restoreButton"), "OnClick");
                 Assert.True(main.IsDisposed);                      // 还原成功后退出（并重启本程序）
                 Assert.Single(Directory.GetFiles(strDir, "EAP_*.BAK"));   // 安全备份
                 Assert.Equal(1, (int)db.ExecuteScale("select count(*) from 日志"));
@@ -402,7 +402,7 @@ namespace valvaLin.Tests
                 SCfg.m_dtAutoBackupTime = DateTime.Now.AddDays(-1);  // 设定的时刻带着读入那天的日期
                 DevExpress.XtraBars.BarStaticItem time = Field<DevExpress.XtraBars.BarStaticItem>(main, "timeItem");
                 time.Caption = "";
-                System.Windows.Forms.Timer backupTimer = Field<System.Windows.Forms.Timer>(main, "autoHideTimer");
+                System.Windows.Forms.Timer backupTimer = Field<System.Windows.Forms.Timer>(main, "autoBackupTimer");
                 Raise(Field<object>(main, "heartbeatTimer"), "OnTick");
                 Assert.NotEqual("", time.Caption);
                 Assert.False(backupTimer.Enabled);                  // 没勾选自动备份

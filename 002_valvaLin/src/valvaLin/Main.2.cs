@@ -34,7 +34,7 @@ namespace valvaLin
             if (SystemConfig.m_bAutoBackup && oNow.ToString("HH:mm:ss").EndsWith(
                 SystemConfig.m_dtAutoBackupTime.ToString("HH:mm:ss")))
             {
-                autoHideTimer.Start();
+                autoBackupTimer.Start();
             }
             if (autoBackupRunning || lastBackupTime.AddSeconds(backupIntervalSeconds) < DateTime.Now)
             {
@@ -68,7 +68,7 @@ namespace valvaLin
         //备份: 
         private void RunAutoBackup(object e, EventArgs o)
         {
-            autoHideTimer.Enabled = false;
+            autoBackupTimer.Enabled = false;
             BackupDatabase(GetDataManager(), BuildBackupFileName(SystemConfig.m_strAutoBackupPath));
         }
 
@@ -201,8 +201,8 @@ namespace valvaLin
                     }
                 }
 
-                connectionStatusItem.Caption = (string)ResolveItem(54116);
-                (connectionStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(54136);
+                regStatusItem.Caption = (string)ResolveItem(54116);
+                (regStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(54136);
                 SystemConfig.m_bReg = true;
             }
             else
@@ -219,8 +219,8 @@ namespace valvaLin
                 return false;
             }
 
-            connectionStatusItem.Caption = string.Format((string)ResolveItem(54170), SystemConfig.m_nCanUseDays);
-            (connectionStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(54194) + connectionStatusItem.Caption;
+            regStatusItem.Caption = string.Format((string)ResolveItem(54170), SystemConfig.m_nCanUseDays);
+            (regStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(54194) + regStatusItem.Caption;
             return true;
         }
 

@@ -121,7 +121,7 @@ namespace valvaLin
             // m_nDbLocation 0 checks the local box and 1 the remote one; any other value leaves
             // both unchecked.
             localDbCheck.Checked = SystemConfig.m_nDbLocation == 0;
-            autoBackupEnabledCheck.Checked = SystemConfig.m_nDbLocation == 1;
+            remoteDbCheck.Checked = SystemConfig.m_nDbLocation == 1;
 
             dbIpEdit.Text = SystemConfig.m_strDbIP;
             dbNameEdit.Text = SystemConfig.m_strDbName;
@@ -213,7 +213,7 @@ namespace valvaLin
 
         private void OnDbLocationChanged(object sender, EventArgs e)
         {
-            dbIpEdit.Properties.ReadOnly = !autoBackupEnabledCheck.Checked;
+            dbIpEdit.Properties.ReadOnly = !remoteDbCheck.Checked;
         }
 
         /// <summary>
@@ -281,7 +281,7 @@ namespace valvaLin
             sSQL = "127.0.0.1";
             // The local address is used unless the remote option is checked, which matches the
             // read-only state of the IP box set in OnDbLocationChanged.
-            if (autoBackupEnabledCheck.Checked)
+            if (remoteDbCheck.Checked)
                 sSQL = dbIpEdit.Text.Trim();
             sSQL = string.Format("{0},{1}", sSQL, nPort);
 

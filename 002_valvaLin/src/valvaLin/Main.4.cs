@@ -27,26 +27,26 @@ namespace valvaLin {
             // somewhere below.
             SuperToolTip connHelpTip = new SuperToolTip();
             ToolTipItem connHelpTipItem = new ToolTipItem();
-            SuperToolTip startTip = new SuperToolTip();
-            ToolTipItem startTipItem = new ToolTipItem();
+            SuperToolTip registerTip = new SuperToolTip();
+            ToolTipItem registerTipItem = new ToolTipItem();
             SuperToolTip homeTip = new SuperToolTip();
             ToolTipItem homeTipItem = new ToolTipItem();
-            SuperToolTip restartTip = new SuperToolTip();
-            ToolTipItem restartTipItem = new ToolTipItem();
+            SuperToolTip aboutTip = new SuperToolTip();
+            ToolTipItem aboutTipItem = new ToolTipItem();
+            SuperToolTip hideToTrayTip = new SuperToolTip();
+            ToolTipItem hideToTrayTipItem = new ToolTipItem();
             SuperToolTip exitTip = new SuperToolTip();
             ToolTipItem exitTipItem = new ToolTipItem();
-            SuperToolTip settingsTip = new SuperToolTip();
-            ToolTipItem settingsTipItem = new ToolTipItem();
-            SuperToolTip connectionStatusTip = new SuperToolTip();
-            ToolTipItem connectionStatusTipItem = new ToolTipItem();
+            SuperToolTip regStatusTip = new SuperToolTip();
+            ToolTipItem regStatusTipItem = new ToolTipItem();
             SuperToolTip serverStatusTip = new SuperToolTip();
             ToolTipItem serverStatusTipItem = new ToolTipItem();
             SuperToolTip clientStatusTip = new SuperToolTip();
             ToolTipItem clientStatusTipItem = new ToolTipItem();
             SuperToolTip dbStatusTip = new SuperToolTip();
             ToolTipItem dbStatusTipItem = new ToolTipItem();
-            SuperToolTip connectTip = new SuperToolTip();
-            ToolTipItem connectTipItem = new ToolTipItem();
+            SuperToolTip testConnectionTip = new SuperToolTip();
+            ToolTipItem testConnectionTipItem = new ToolTipItem();
             SuperToolTip checkIpTip = new SuperToolTip();
             ToolTipItem checkIpTipItem = new ToolTipItem();
             SuperToolTip refreshTip = new SuperToolTip();
@@ -55,8 +55,8 @@ namespace valvaLin {
             ToolTipItem ipListTipItem = new ToolTipItem();
             SuperToolTip dbIpTip = new SuperToolTip();
             ToolTipItem dbIpTipItem = new ToolTipItem();
-            SuperToolTip autoBackupEnabledTip = new SuperToolTip();
-            ToolTipItem autoBackupEnabledTipItem = new ToolTipItem();
+            SuperToolTip remoteDbTip = new SuperToolTip();
+            ToolTipItem remoteDbTipItem = new ToolTipItem();
             SuperToolTip localDbTip = new SuperToolTip();
             ToolTipItem localDbTipItem = new ToolTipItem();
             SuperToolTip dbPortTip = new SuperToolTip();
@@ -75,38 +75,38 @@ namespace valvaLin {
             ToolTipItem exampleTipItem = new ToolTipItem();
             SuperToolTip serverPortTip = new SuperToolTip();
             ToolTipItem serverPortTipItem = new ToolTipItem();
-            SuperToolTip disconnectTip = new SuperToolTip();
-            ToolTipItem disconnectTipItem = new ToolTipItem();
+            SuperToolTip saveConnectionTip = new SuperToolTip();
+            ToolTipItem saveConnectionTipItem = new ToolTipItem();
             SuperToolTip configHelpTip = new SuperToolTip();
             ToolTipItem configHelpTipItem = new ToolTipItem();
-            SuperToolTip adminTip = new SuperToolTip();
-            ToolTipItem adminTipItem = new ToolTipItem();
+            SuperToolTip dbFolderTip = new SuperToolTip();
+            ToolTipItem dbFolderTipItem = new ToolTipItem();
             SuperToolTip autoBackupTimeTip = new SuperToolTip();
             ToolTipItem autoBackupTimeTipItem = new ToolTipItem();
-            SuperToolTip adminLoginTip = new SuperToolTip();
-            ToolTipItem adminLoginTipItem = new ToolTipItem();
-            SuperToolTip saveConfigTip = new SuperToolTip();
-            ToolTipItem saveConfigTipItem = new ToolTipItem();
+            SuperToolTip browseDbFolderTip = new SuperToolTip();
+            ToolTipItem browseDbFolderTipItem = new ToolTipItem();
+            SuperToolTip browseBackupFolderTip = new SuperToolTip();
+            ToolTipItem browseBackupFolderTipItem = new ToolTipItem();
             SuperToolTip autoBackupPathTip = new SuperToolTip();
             ToolTipItem autoBackupPathTipItem = new ToolTipItem();
             SuperToolTip autoBackupTip = new SuperToolTip();
             ToolTipItem autoBackupTipItem = new ToolTipItem();
-            SuperToolTip minimizeToTrayTip = new SuperToolTip();
-            ToolTipItem minimizeToTrayTipItem = new ToolTipItem();
+            SuperToolTip hourlyChimeTip = new SuperToolTip();
+            ToolTipItem hourlyChimeTipItem = new ToolTipItem();
             SuperToolTip autoHideTip = new SuperToolTip();
             ToolTipItem autoHideTipItem = new ToolTipItem();
             SuperToolTip autorunTip = new SuperToolTip();
             ToolTipItem autorunTipItem = new ToolTipItem();
-            SuperToolTip licenseTip = new SuperToolTip();
-            ToolTipItem licenseTipItem = new ToolTipItem();
-            SuperToolTip activateTip = new SuperToolTip();
-            ToolTipItem activateTipItem = new ToolTipItem();
-            SuperToolTip checkUpdateTip = new SuperToolTip();
-            ToolTipItem checkUpdateTipItem = new ToolTipItem();
+            SuperToolTip restoreFileTip = new SuperToolTip();
+            ToolTipItem restoreFileTipItem = new ToolTipItem();
+            SuperToolTip restoreTip = new SuperToolTip();
+            ToolTipItem restoreTipItem = new ToolTipItem();
+            SuperToolTip browseRestoreFileTip = new SuperToolTip();
+            ToolTipItem browseRestoreFileTipItem = new ToolTipItem();
             SuperToolTip backupHelpTip = new SuperToolTip();
             ToolTipItem backupHelpTipItem = new ToolTipItem();
-            SuperToolTip helpTip = new SuperToolTip();
-            ToolTipItem helpTipItem = new ToolTipItem();
+            SuperToolTip backupNowTip = new SuperToolTip();
+            ToolTipItem backupNowTipItem = new ToolTipItem();
             SuperToolTip backupFileTip = new SuperToolTip();
             ToolTipItem backupFileTipItem = new ToolTipItem();
             // The DefaultLookAndFeel sets the skin for every DevExpress control that keeps
@@ -124,13 +124,13 @@ namespace valvaLin {
             this.clientTimeColumn = new GridColumn();
             this.barManager = new BarManager(this.components);
             this.mainBar = new Bar();
-            this.startButton = new BarLargeButtonItem();
+            this.registerButton = new BarLargeButtonItem();
             this.homeButton = new BarLargeButtonItem();
-            this.restartButton = new BarLargeButtonItem();
+            this.aboutButton = new BarLargeButtonItem();
+            this.hideToTrayButton = new BarLargeButtonItem();
             this.exitButton = new BarLargeButtonItem();
-            this.settingsButton = new BarLargeButtonItem();
             this.statusBar = new Bar();
-            this.connectionStatusItem = new BarStaticItem();
+            this.regStatusItem = new BarStaticItem();
             this.serverStatusItem = new BarStaticItem();
             this.clientStatusItem = new BarStaticItem();
             this.dbStatusItem = new BarStaticItem();
@@ -139,15 +139,15 @@ namespace valvaLin {
             this.bottomDock = new BarDockControl();
             this.leftDock = new BarDockControl();
             this.rightDock = new BarDockControl();
-            this.logTab = new XtraTabPage();
-            this.connectButton = new SimpleButton();
+            this.connectionTab = new XtraTabPage();
+            this.testConnectionButton = new SimpleButton();
             this.clientListGroup = new GroupControl();
             this.labelControl检查外网IP = new LabelControl();
             this.labelControl刷新 = new LabelControl();
             this.ipListBox = new ListBoxControl();
             this.connectionGroup = new GroupControl();
             this.dbIpEdit = new TextEdit();
-            this.autoBackupEnabledCheck = new CheckEdit();
+            this.remoteDbCheck = new CheckEdit();
             this.localDbCheck = new CheckEdit();
             this.portLabel = new LabelControl();
             this.dbPortEdit = new CalcEdit();
@@ -159,7 +159,7 @@ namespace valvaLin {
             this.dbPasswordEdit = new TextEdit();
             this.dbNameEdit = new TextEdit();
             this.dbUserEdit = new TextEdit();
-            this.backupGroup = new GroupControl();
+            this.serverPortGroup = new GroupControl();
             this.serverRooterPortEdit = new CalcEdit();
             this.sqlRooterPortEdit = new CalcEdit();
             this.timeoutLabel = new LabelControl();
@@ -167,36 +167,36 @@ namespace valvaLin {
             this.tipExample = new LabelControl();
             this.serverPortEdit = new CalcEdit();
             this.ipLabel = new LabelControl();
-            this.disconnectButton = new SimpleButton();
+            this.saveConnectionButton = new SimpleButton();
             this.settingsTab = new XtraTabPage();
             this.labelHelp_Config = new LabelControl();
             this.adminLabel = new LabelControl();
             this.logRotateLabel = new LabelControl();
-            this.adminEdit = new TextEdit();
+            this.dbFolderEdit = new TextEdit();
             this.accountNameEdit = new TextEdit();
             this.autoBackupTimeEdit = new TimeEdit();
             this.backupTimeLabel = new LabelControl();
             this.backupPathLabel = new LabelControl();
-            this.browseButton = new SimpleButton();
-            this.adminLoginButton = new SimpleButton();
             this.saveConfigButton = new SimpleButton();
+            this.browseDbFolderButton = new SimpleButton();
+            this.browseBackupFolderButton = new SimpleButton();
             this.autoBackupPathEdit = new TextEdit();
             this.autoBackupCheck = new CheckEdit();
-            this.minimizeToTrayCheck = new CheckEdit();
+            this.hourlyChimeCheck = new CheckEdit();
             this.autoHideCheck = new CheckEdit();
             this.autorunCheck = new CheckEdit();
-            this.configTab = new XtraTabPage();
+            this.backupTab = new XtraTabPage();
             this.restoreGroup = new GroupControl();
             this.logHintLabel = new LabelControl();
             this.remainingDaysLabel = new LabelControl();
             this.versionLabel = new LabelControl();
-            this.licenseEdit = new TextEdit();
-            this.activateButton = new SimpleButton();
-            this.checkUpdateButton = new SimpleButton();
-            this.helpGroup = new GroupControl();
+            this.restoreFileEdit = new TextEdit();
+            this.restoreButton = new SimpleButton();
+            this.browseRestoreFileButton = new SimpleButton();
+            this.backupGroup = new GroupControl();
             this.labelHelp_Backup = new LabelControl();
             this.helpLabel = new LabelControl();
-            this.helpButton = new SimpleButton();
+            this.backupNowButton = new SimpleButton();
             this.saveBackupButton = new SimpleButton();
             this.backupFileEdit = new TextEdit();
             this.heartbeatTimer = new System.Windows.Forms.Timer(this.components);
@@ -206,7 +206,7 @@ namespace valvaLin {
             this.showMenuItem = new ToolStripMenuItem();
             this.trayMenuSeparator = new ToolStripSeparator();
             this.exitMenuItem = new ToolStripMenuItem();
-            this.autoHideTimer = new System.Windows.Forms.Timer(this.components);
+            this.autoBackupTimer = new System.Windows.Forms.Timer(this.components);
             ((ISupportInitialize)this.mainTabs).BeginInit();
             this.mainTabs.SuspendLayout();
             this.serverTab.SuspendLayout();
@@ -215,39 +215,39 @@ namespace valvaLin {
             ((ISupportInitialize)this.clientGrid).BeginInit();
             ((ISupportInitialize)this.clientGridView).BeginInit();
             ((ISupportInitialize)this.barManager).BeginInit();
-            this.logTab.SuspendLayout();
+            this.connectionTab.SuspendLayout();
             ((ISupportInitialize)this.clientListGroup).BeginInit();
             this.clientListGroup.SuspendLayout();
             ((ISupportInitialize)this.ipListBox).BeginInit();
             ((ISupportInitialize)this.connectionGroup).BeginInit();
             this.connectionGroup.SuspendLayout();
             ((ISupportInitialize)this.dbIpEdit.Properties).BeginInit();
-            ((ISupportInitialize)this.autoBackupEnabledCheck.Properties).BeginInit();
+            ((ISupportInitialize)this.remoteDbCheck.Properties).BeginInit();
             ((ISupportInitialize)this.localDbCheck.Properties).BeginInit();
             ((ISupportInitialize)this.dbPortEdit.Properties).BeginInit();
             ((ISupportInitialize)this.dbPasswordEdit.Properties).BeginInit();
             ((ISupportInitialize)this.dbNameEdit.Properties).BeginInit();
             ((ISupportInitialize)this.dbUserEdit.Properties).BeginInit();
-            ((ISupportInitialize)this.backupGroup).BeginInit();
-            this.backupGroup.SuspendLayout();
+            ((ISupportInitialize)this.serverPortGroup).BeginInit();
+            this.serverPortGroup.SuspendLayout();
             ((ISupportInitialize)this.serverRooterPortEdit.Properties).BeginInit();
             ((ISupportInitialize)this.sqlRooterPortEdit.Properties).BeginInit();
             ((ISupportInitialize)this.serverPortEdit.Properties).BeginInit();
             this.settingsTab.SuspendLayout();
-            ((ISupportInitialize)this.adminEdit.Properties).BeginInit();
+            ((ISupportInitialize)this.dbFolderEdit.Properties).BeginInit();
             ((ISupportInitialize)this.accountNameEdit.Properties).BeginInit();
             ((ISupportInitialize)this.autoBackupTimeEdit.Properties).BeginInit();
             ((ISupportInitialize)this.autoBackupPathEdit.Properties).BeginInit();
             ((ISupportInitialize)this.autoBackupCheck.Properties).BeginInit();
-            ((ISupportInitialize)this.minimizeToTrayCheck.Properties).BeginInit();
+            ((ISupportInitialize)this.hourlyChimeCheck.Properties).BeginInit();
             ((ISupportInitialize)this.autoHideCheck.Properties).BeginInit();
             ((ISupportInitialize)this.autorunCheck.Properties).BeginInit();
-            this.configTab.SuspendLayout();
+            this.backupTab.SuspendLayout();
             ((ISupportInitialize)this.restoreGroup).BeginInit();
             this.restoreGroup.SuspendLayout();
-            ((ISupportInitialize)this.licenseEdit.Properties).BeginInit();
-            ((ISupportInitialize)this.helpGroup).BeginInit();
-            this.helpGroup.SuspendLayout();
+            ((ISupportInitialize)this.restoreFileEdit.Properties).BeginInit();
+            ((ISupportInitialize)this.backupGroup).BeginInit();
+            this.backupGroup.SuspendLayout();
             ((ISupportInitialize)this.backupFileEdit.Properties).BeginInit();
             this.trayMenu.SuspendLayout();
             // The form's layout is suspended last and resumed last, after all its children are
@@ -267,7 +267,7 @@ namespace valvaLin {
             this.mainTabs.TabIndex = 1;
             // The order of pages in this array is the order of the tabs. SelectedTabPage above
             // makes serverTab the one shown at startup.
-            this.mainTabs.TabPages.AddRange(new XtraTabPage[] { this.serverTab, this.logTab, this.settingsTab, this.configTab });
+            this.mainTabs.TabPages.AddRange(new XtraTabPage[] { this.serverTab, this.connectionTab, this.settingsTab, this.backupTab });
             // serverTab
             this.serverTab.Controls.Add(this.clientCountLabel);
             this.serverTab.Controls.Add(this.serverGroup);
@@ -380,9 +380,9 @@ namespace valvaLin {
             // Every BarItem must be registered in Items before a LinkPersistInfo can reference it
             // in a bar. The Ids of the registered items (1, 2, 3, 6, 7, 8–12) have to be unique
             // across the manager.
-            this.barManager.Items.AddRange(new BarItem[] { this.serverStatusItem, this.clientStatusItem, this.dbStatusItem, this.connectionStatusItem, this.timeItem, this.startButton, this.homeButton, this.restartButton, this.exitButton, this.settingsButton });
+            this.barManager.Items.AddRange(new BarItem[] { this.serverStatusItem, this.clientStatusItem, this.dbStatusItem, this.regStatusItem, this.timeItem, this.registerButton, this.homeButton, this.aboutButton, this.hideToTrayButton, this.exitButton });
             // MaxItemId must stay above every bar item Id in use; the highest here is 12
-            // (settingsButton). The BarManager hands out new ids from this value, so lowering it
+            // (exitButton). The BarManager hands out new ids from this value, so lowering it
             // below 13 could give two items the same Id.
             this.barManager.MaxItemId = 13;
             // Marking statusBar as the manager's StatusBar makes the manager treat it as the
@@ -394,29 +394,29 @@ namespace valvaLin {
             this.mainBar.DockRow = 0;
             this.mainBar.DockStyle = BarDockStyle.Top;
             // The order here sets the order of the buttons on the bar. LinkPersistInfo(item, true)
-            // starts a new group, which draws a separator before homeButton and before exitButton.
+            // starts a new group, which draws a separator before homeButton and before hideToTrayButton.
             this.mainBar.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
-                new LinkPersistInfo(this.startButton),
+                new LinkPersistInfo(this.registerButton),
                 new LinkPersistInfo(this.homeButton, true),
-                new LinkPersistInfo(this.restartButton),
-                new LinkPersistInfo(this.exitButton, true),
-                new LinkPersistInfo(this.settingsButton) });
+                new LinkPersistInfo(this.aboutButton),
+                new LinkPersistInfo(this.hideToTrayButton, true),
+                new LinkPersistInfo(this.exitButton) });
             // Turning off quick customization and drag borders keeps users from rearranging or
             // hiding toolbar buttons. The layout defined here then stays the one shown.
             this.mainBar.OptionsBar.AllowQuickCustomization = false;
             this.mainBar.OptionsBar.DrawDragBorder = false;
             this.mainBar.OptionsBar.UseWholeRow = true;
             this.mainBar.Text = ResolveItem(57852);
-            // startButton
-            this.startButton.Caption = ResolveItem(57866);
-            this.startButton.Glyph = (Image)resources.GetObject(ResolveItem(57874));
-            this.startButton.Id = 8;
-            this.startButton.Name = ResolveItem(57904);
-            this.startButton.PaintStyle = BarItemPaintStyle.CaptionGlyph;
-            startTipItem.Text = ResolveItem(57922);
-            startTip.Items.Add(startTipItem);
-            this.startButton.SuperTip = startTip;
-            this.startButton.ItemClick += new ItemClickEventHandler(this.OnRegisterClicked);
+            // registerButton
+            this.registerButton.Caption = ResolveItem(57866);
+            this.registerButton.Glyph = (Image)resources.GetObject(ResolveItem(57874));
+            this.registerButton.Id = 8;
+            this.registerButton.Name = ResolveItem(57904);
+            this.registerButton.PaintStyle = BarItemPaintStyle.CaptionGlyph;
+            registerTipItem.Text = ResolveItem(57922);
+            registerTip.Items.Add(registerTipItem);
+            this.registerButton.SuperTip = registerTip;
+            this.registerButton.ItemClick += new ItemClickEventHandler(this.OnRegisterClicked);
             // homeButton
             this.homeButton.Caption = ResolveItem(57976);
             this.homeButton.Glyph = (Image)resources.GetObject(ResolveItem(57984));
@@ -430,36 +430,36 @@ namespace valvaLin {
             homeTip.Items.Add(homeTipItem);
             this.homeButton.SuperTip = homeTip;
             this.homeButton.ItemClick += new ItemClickEventHandler(this.OnServerHomeClicked);
-            // restartButton
-            this.restartButton.Caption = ResolveItem(58056);
-            this.restartButton.Glyph = (Image)resources.GetObject(ResolveItem(58064));
-            this.restartButton.Id = 10;
-            this.restartButton.Name = ResolveItem(58092);
-            this.restartButton.PaintStyle = BarItemPaintStyle.CaptionGlyph;
-            restartTipItem.Text = ResolveItem(58108);
-            restartTip.Items.Add(restartTipItem);
-            this.restartButton.SuperTip = restartTip;
-            this.restartButton.ItemClick += new ItemClickEventHandler(this.OnOpenDialogClicked);
+            // aboutButton
+            this.aboutButton.Caption = ResolveItem(58056);
+            this.aboutButton.Glyph = (Image)resources.GetObject(ResolveItem(58064));
+            this.aboutButton.Id = 10;
+            this.aboutButton.Name = ResolveItem(58092);
+            this.aboutButton.PaintStyle = BarItemPaintStyle.CaptionGlyph;
+            aboutTipItem.Text = ResolveItem(58108);
+            aboutTip.Items.Add(aboutTipItem);
+            this.aboutButton.SuperTip = aboutTip;
+            this.aboutButton.ItemClick += new ItemClickEventHandler(this.OnOpenDialogClicked);
+            // hideToTrayButton
+            this.hideToTrayButton.Caption = ResolveItem(58128);
+            this.hideToTrayButton.Glyph = (Image)resources.GetObject(ResolveItem(58136));
+            this.hideToTrayButton.Id = 11;
+            this.hideToTrayButton.Name = ResolveItem(58164);
+            this.hideToTrayButton.PaintStyle = BarItemPaintStyle.CaptionGlyph;
+            hideToTrayTipItem.Text = ResolveItem(58180);
+            hideToTrayTip.Items.Add(hideToTrayTipItem);
+            this.hideToTrayButton.SuperTip = hideToTrayTip;
+            this.hideToTrayButton.ItemClick += new ItemClickEventHandler(this.ShowAboutTip);
             // exitButton
-            this.exitButton.Caption = ResolveItem(58128);
-            this.exitButton.Glyph = (Image)resources.GetObject(ResolveItem(58136));
-            this.exitButton.Id = 11;
-            this.exitButton.Name = ResolveItem(58164);
+            this.exitButton.Caption = ResolveItem(58256);
+            this.exitButton.Glyph = (Image)resources.GetObject(ResolveItem(58264));
+            this.exitButton.Id = 12;
+            this.exitButton.Name = ResolveItem(58292);
             this.exitButton.PaintStyle = BarItemPaintStyle.CaptionGlyph;
-            exitTipItem.Text = ResolveItem(58180);
+            exitTipItem.Text = ResolveItem(58308);
             exitTip.Items.Add(exitTipItem);
             this.exitButton.SuperTip = exitTip;
-            this.exitButton.ItemClick += new ItemClickEventHandler(this.ShowAboutTip);
-            // settingsButton
-            this.settingsButton.Caption = ResolveItem(58256);
-            this.settingsButton.Glyph = (Image)resources.GetObject(ResolveItem(58264));
-            this.settingsButton.Id = 12;
-            this.settingsButton.Name = ResolveItem(58292);
-            this.settingsButton.PaintStyle = BarItemPaintStyle.CaptionGlyph;
-            settingsTipItem.Text = ResolveItem(58308);
-            settingsTip.Items.Add(settingsTipItem);
-            this.settingsButton.SuperTip = settingsTip;
-            this.settingsButton.ItemClick += new ItemClickEventHandler(this.OnSettingsClicked);
+            this.exitButton.ItemClick += new ItemClickEventHandler(this.OnSettingsClicked);
             // statusBar
             this.statusBar.BarName = ResolveItem(58346);
             // CanDockStyle Bottom means the status bar can only dock at the bottom edge, even if
@@ -469,7 +469,7 @@ namespace valvaLin {
             this.statusBar.DockRow = 0;
             this.statusBar.DockStyle = BarDockStyle.Bottom;
             this.statusBar.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
-                new LinkPersistInfo(this.connectionStatusItem),
+                new LinkPersistInfo(this.regStatusItem),
                 new LinkPersistInfo(this.serverStatusItem),
                 new LinkPersistInfo(this.clientStatusItem),
                 new LinkPersistInfo(this.dbStatusItem),
@@ -478,17 +478,17 @@ namespace valvaLin {
             this.statusBar.OptionsBar.DrawDragBorder = false;
             this.statusBar.OptionsBar.UseWholeRow = true;
             this.statusBar.Text = ResolveItem(58346);
-            // connectionStatusItem
-            this.connectionStatusItem.Caption = ResolveItem(58370);
-            this.connectionStatusItem.Id = 6;
-            this.connectionStatusItem.Name = ResolveItem(58390);
-            connectionStatusTipItem.Text = ResolveItem(54116);
-            connectionStatusTip.Items.Add(connectionStatusTipItem);
-            this.connectionStatusItem.SuperTip = connectionStatusTip;
-            this.connectionStatusItem.TextAlignment = StringAlignment.Near;
-            // Only connectionStatusItem among the static status items has a click handler. The
+            // regStatusItem
+            this.regStatusItem.Caption = ResolveItem(58370);
+            this.regStatusItem.Id = 6;
+            this.regStatusItem.Name = ResolveItem(58390);
+            regStatusTipItem.Text = ResolveItem(54116);
+            regStatusTip.Items.Add(regStatusTipItem);
+            this.regStatusItem.SuperTip = regStatusTip;
+            this.regStatusItem.TextAlignment = StringAlignment.Near;
+            // Only regStatusItem among the static status items has a click handler. The
             // other status items are display-only.
-            this.connectionStatusItem.ItemClick += new ItemClickEventHandler(this.OnSecondaryActionClicked);
+            this.regStatusItem.ItemClick += new ItemClickEventHandler(this.OnSecondaryActionClicked);
             // serverStatusItem
             this.serverStatusItem.Caption = ResolveItem(58420);
             this.serverStatusItem.Id = 1;
@@ -520,25 +520,25 @@ namespace valvaLin {
             this.timeItem.Name = ResolveItem(58640);
             this.timeItem.TextAlignment = StringAlignment.Far;
             this.timeItem.Width = 32;
-            // logTab
-            this.logTab.Controls.Add(this.connectButton);
-            this.logTab.Controls.Add(this.clientListGroup);
-            this.logTab.Controls.Add(this.connectionGroup);
-            this.logTab.Controls.Add(this.backupGroup);
-            this.logTab.Controls.Add(this.disconnectButton);
-            this.logTab.Name = ResolveItem(58664);
-            this.logTab.Size = new Size(646, 269);
-            this.logTab.Text = ResolveItem(58692);
-            // connectButton
-            this.connectButton.Location = new Point(329, 242);
-            this.connectButton.Name = ResolveItem(58704);
-            this.connectButton.Size = new Size(75, 23);
-            connectTipItem.Text = ResolveItem(58728);
-            connectTip.Items.Add(connectTipItem);
-            this.connectButton.SuperTip = connectTip;
-            this.connectButton.TabIndex = 3;
-            this.connectButton.Text = ResolveItem(58808);
-            this.connectButton.Click += new EventHandler(this.OnTestDbConnectClicked);
+            // connectionTab
+            this.connectionTab.Controls.Add(this.testConnectionButton);
+            this.connectionTab.Controls.Add(this.clientListGroup);
+            this.connectionTab.Controls.Add(this.connectionGroup);
+            this.connectionTab.Controls.Add(this.serverPortGroup);
+            this.connectionTab.Controls.Add(this.saveConnectionButton);
+            this.connectionTab.Name = ResolveItem(58664);
+            this.connectionTab.Size = new Size(646, 269);
+            this.connectionTab.Text = ResolveItem(58692);
+            // testConnectionButton
+            this.testConnectionButton.Location = new Point(329, 242);
+            this.testConnectionButton.Name = ResolveItem(58704);
+            this.testConnectionButton.Size = new Size(75, 23);
+            testConnectionTipItem.Text = ResolveItem(58728);
+            testConnectionTip.Items.Add(testConnectionTipItem);
+            this.testConnectionButton.SuperTip = testConnectionTip;
+            this.testConnectionButton.TabIndex = 3;
+            this.testConnectionButton.Text = ResolveItem(58808);
+            this.testConnectionButton.Click += new EventHandler(this.OnTestDbConnectClicked);
             // clientListGroup
             this.clientListGroup.Controls.Add(this.labelControl检查外网IP);
             this.clientListGroup.Controls.Add(this.labelControl刷新);
@@ -593,7 +593,7 @@ namespace valvaLin {
             this.ipListBox.DoubleClick += new EventHandler(this.OnIpItemOpen);
             // connectionGroup
             this.connectionGroup.Controls.Add(this.dbIpEdit);
-            this.connectionGroup.Controls.Add(this.autoBackupEnabledCheck);
+            this.connectionGroup.Controls.Add(this.remoteDbCheck);
             this.connectionGroup.Controls.Add(this.localDbCheck);
             this.connectionGroup.Controls.Add(this.portLabel);
             this.connectionGroup.Controls.Add(this.dbPortEdit);
@@ -619,29 +619,29 @@ namespace valvaLin {
             dbIpTip.Items.Add(dbIpTipItem);
             this.dbIpEdit.SuperTip = dbIpTip;
             this.dbIpEdit.TabIndex = 4;
-            // autoBackupEnabledCheck
-            this.autoBackupEnabledCheck.EditValue = true;
-            this.autoBackupEnabledCheck.Location = new Point(175, 31);
-            this.autoBackupEnabledCheck.Name = ResolveItem(59432);
-            this.autoBackupEnabledCheck.Properties.Caption = ResolveItem(59466);
+            // remoteDbCheck
+            this.remoteDbCheck.EditValue = true;
+            this.remoteDbCheck.Location = new Point(175, 31);
+            this.remoteDbCheck.Name = ResolveItem(59432);
+            this.remoteDbCheck.Properties.Caption = ResolveItem(59466);
             // Both radio-style check edits share RadioGroupIndex 4, so checking one unchecks the
             // other and at most one is checked at a time. Both CheckedChanged events go to
             // OnDbLocationChanged, so one user click raises that handler twice: once for the box
             // being unchecked and once for the box being checked. The handler has to read the
             // current Checked state, not assume which box fired.
-            this.autoBackupEnabledCheck.Properties.RadioGroupIndex = 4;
-            this.autoBackupEnabledCheck.Size = new Size(75, 19);
-            autoBackupEnabledTipItem.Text = ResolveItem(59474);
-            autoBackupEnabledTip.Items.Add(autoBackupEnabledTipItem);
-            this.autoBackupEnabledCheck.SuperTip = autoBackupEnabledTip;
-            this.autoBackupEnabledCheck.TabIndex = 2;
-            this.autoBackupEnabledCheck.CheckedChanged += new EventHandler(this.OnDbLocationChanged);
+            this.remoteDbCheck.Properties.RadioGroupIndex = 4;
+            this.remoteDbCheck.Size = new Size(75, 19);
+            remoteDbTipItem.Text = ResolveItem(59474);
+            remoteDbTip.Items.Add(remoteDbTipItem);
+            this.remoteDbCheck.SuperTip = remoteDbTip;
+            this.remoteDbCheck.TabIndex = 2;
+            this.remoteDbCheck.CheckedChanged += new EventHandler(this.OnDbLocationChanged);
             // localDbCheck
             this.localDbCheck.Location = new Point(86, 31);
             this.localDbCheck.MenuManager = this.barManager;
             this.localDbCheck.Name = ResolveItem(59686);
             this.localDbCheck.Properties.Caption = ResolveItem(59720);
-            // This must keep the same RadioGroupIndex as autoBackupEnabledCheck. If the two values
+            // This must keep the same RadioGroupIndex as remoteDbCheck. If the two values
             // differ, the boxes stop excluding each other and both can be checked at once.
             this.localDbCheck.Properties.RadioGroupIndex = 4;
             this.localDbCheck.Size = new Size(55, 19);
@@ -650,7 +650,7 @@ namespace valvaLin {
             this.localDbCheck.SuperTip = localDbTip;
             this.localDbCheck.TabIndex = 1;
             // TabStop is false, so keyboard focus reaches the radio pair only through
-            // autoBackupEnabledCheck. Tab order inside connectionGroup then goes from the pair
+            // remoteDbCheck. Tab order inside connectionGroup then goes from the pair
             // straight to dbIpEdit (TabIndex 4).
             this.localDbCheck.TabStop = false;
             this.localDbCheck.CheckedChanged += new EventHandler(this.OnDbLocationChanged);
@@ -746,19 +746,19 @@ namespace valvaLin {
             dbUserTip.Items.Add(dbUserTipItem);
             this.dbUserEdit.SuperTip = dbUserTip;
             this.dbUserEdit.TabIndex = 10;
-            // backupGroup
-            this.backupGroup.Controls.Add(this.serverRooterPortEdit);
-            this.backupGroup.Controls.Add(this.sqlRooterPortEdit);
-            this.backupGroup.Controls.Add(this.timeoutLabel);
-            this.backupGroup.Controls.Add(this.intervalLabel);
-            this.backupGroup.Controls.Add(this.tipExample);
-            this.backupGroup.Controls.Add(this.serverPortEdit);
-            this.backupGroup.Controls.Add(this.ipLabel);
-            this.backupGroup.Location = new Point(10, 3);
-            this.backupGroup.Name = ResolveItem(60472);
-            this.backupGroup.Size = new Size(629, 64);
-            this.backupGroup.TabIndex = 0;
-            this.backupGroup.Text = ResolveItem(60502);
+            // serverPortGroup
+            this.serverPortGroup.Controls.Add(this.serverRooterPortEdit);
+            this.serverPortGroup.Controls.Add(this.sqlRooterPortEdit);
+            this.serverPortGroup.Controls.Add(this.timeoutLabel);
+            this.serverPortGroup.Controls.Add(this.intervalLabel);
+            this.serverPortGroup.Controls.Add(this.tipExample);
+            this.serverPortGroup.Controls.Add(this.serverPortEdit);
+            this.serverPortGroup.Controls.Add(this.ipLabel);
+            this.serverPortGroup.Location = new Point(10, 3);
+            this.serverPortGroup.Name = ResolveItem(60472);
+            this.serverPortGroup.Size = new Size(629, 64);
+            this.serverPortGroup.TabIndex = 0;
+            this.serverPortGroup.Text = ResolveItem(60502);
             // serverRooterPortEdit
             this.serverRooterPortEdit.EditValue = new decimal(new int[] { 5588, 0, 0, 0 });
             this.serverRooterPortEdit.EnterMoveNextControl = true;
@@ -839,31 +839,31 @@ namespace valvaLin {
             // ipLabel uses the same resource id (59988) as maxClientLabel, so both show the same
             // caption.
             this.ipLabel.Text = ResolveItem(59988);
-            // disconnectButton
-            this.disconnectButton.Location = new Point(545, 242);
-            this.disconnectButton.Name = ResolveItem(61070);
-            this.disconnectButton.Size = new Size(75, 23);
-            disconnectTipItem.Text = ResolveItem(61098);
-            disconnectTip.Items.Add(disconnectTipItem);
-            this.disconnectButton.SuperTip = disconnectTip;
-            this.disconnectButton.TabIndex = 5;
-            this.disconnectButton.Text = ResolveItem(61122);
-            this.disconnectButton.Click += new EventHandler(this.SaveSettings);
+            // saveConnectionButton
+            this.saveConnectionButton.Location = new Point(545, 242);
+            this.saveConnectionButton.Name = ResolveItem(61070);
+            this.saveConnectionButton.Size = new Size(75, 23);
+            saveConnectionTipItem.Text = ResolveItem(61098);
+            saveConnectionTip.Items.Add(saveConnectionTipItem);
+            this.saveConnectionButton.SuperTip = saveConnectionTip;
+            this.saveConnectionButton.TabIndex = 5;
+            this.saveConnectionButton.Text = ResolveItem(61122);
+            this.saveConnectionButton.Click += new EventHandler(this.SaveSettings);
             // settingsTab
             this.settingsTab.Controls.Add(this.labelHelp_Config);
             this.settingsTab.Controls.Add(this.adminLabel);
             this.settingsTab.Controls.Add(this.logRotateLabel);
-            this.settingsTab.Controls.Add(this.adminEdit);
+            this.settingsTab.Controls.Add(this.dbFolderEdit);
             this.settingsTab.Controls.Add(this.accountNameEdit);
             this.settingsTab.Controls.Add(this.autoBackupTimeEdit);
             this.settingsTab.Controls.Add(this.backupTimeLabel);
             this.settingsTab.Controls.Add(this.backupPathLabel);
-            this.settingsTab.Controls.Add(this.browseButton);
-            this.settingsTab.Controls.Add(this.adminLoginButton);
             this.settingsTab.Controls.Add(this.saveConfigButton);
+            this.settingsTab.Controls.Add(this.browseDbFolderButton);
+            this.settingsTab.Controls.Add(this.browseBackupFolderButton);
             this.settingsTab.Controls.Add(this.autoBackupPathEdit);
             this.settingsTab.Controls.Add(this.autoBackupCheck);
-            this.settingsTab.Controls.Add(this.minimizeToTrayCheck);
+            this.settingsTab.Controls.Add(this.hourlyChimeCheck);
             this.settingsTab.Controls.Add(this.autoHideCheck);
             this.settingsTab.Controls.Add(this.autorunCheck);
             this.settingsTab.Name = ResolveItem(61138);
@@ -894,24 +894,24 @@ namespace valvaLin {
             this.logRotateLabel.Size = new Size(60, 14);
             this.logRotateLabel.TabIndex = 20;
             this.logRotateLabel.Text = ResolveItem(61362);
-            // adminEdit
-            this.adminEdit.Location = new Point(126, 169);
-            this.adminEdit.Name = ResolveItem(61376);
-            this.adminEdit.Properties.LookAndFeel.SkinName = ResolveItem(57122);
+            // dbFolderEdit
+            this.dbFolderEdit.Location = new Point(126, 169);
+            this.dbFolderEdit.Name = ResolveItem(61376);
+            this.dbFolderEdit.Properties.LookAndFeel.SkinName = ResolveItem(57122);
             // UseDefaultLookAndFeel must be false for the SkinName on the line above to take
             // effect. With true, the control follows the form-wide DefaultLookAndFeel and ignores
             // its own setting.
-            this.adminEdit.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
-            this.adminEdit.Size = new Size(306, 21);
-            adminTipItem.Text = ResolveItem(61406);
-            adminTip.Items.Add(adminTipItem);
-            this.adminEdit.SuperTip = adminTip;
-            this.adminEdit.TabIndex = 7;
+            this.dbFolderEdit.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.dbFolderEdit.Size = new Size(306, 21);
+            dbFolderTipItem.Text = ResolveItem(61406);
+            dbFolderTip.Items.Add(dbFolderTipItem);
+            this.dbFolderEdit.SuperTip = dbFolderTip;
+            this.dbFolderEdit.TabIndex = 7;
             // accountNameEdit
             this.accountNameEdit.Location = new Point(126, 196);
             this.accountNameEdit.Name = ResolveItem(61464);
             this.accountNameEdit.Properties.LookAndFeel.SkinName = ResolveItem(57122);
-            // The same per-control skin override as adminEdit. Both flags must change together to
+            // The same per-control skin override as dbFolderEdit. Both flags must change together to
             // put this editor back under the global skin.
             this.accountNameEdit.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
             this.accountNameEdit.Size = new Size(306, 21);
@@ -942,35 +942,35 @@ namespace valvaLin {
             this.backupPathLabel.Size = new Size(60, 14);
             this.backupPathLabel.TabIndex = 8;
             this.backupPathLabel.Text = ResolveItem(61748);
-            // browseButton
-            this.browseButton.Location = new Point(546, 226);
-            this.browseButton.Name = ResolveItem(61762);
-            this.browseButton.Size = new Size(75, 23);
-            this.browseButton.TabIndex = 13;
-            this.browseButton.Text = ResolveItem(61792);
-            this.browseButton.Click += new EventHandler(this.SaveConfig);
-            // adminLoginButton
-            this.adminLoginButton.Location = new Point(452, 168);
-            this.adminLoginButton.Name = ResolveItem(61808);
-            this.adminLoginButton.Size = new Size(75, 23);
-            adminLoginTipItem.Text = ResolveItem(61848);
-            adminLoginTip.Items.Add(adminLoginTipItem);
-            this.adminLoginButton.SuperTip = adminLoginTip;
-            this.adminLoginButton.TabIndex = 8;
-            this.adminLoginButton.Text = ResolveItem(61874);
-            this.adminLoginButton.Click += new EventHandler(this.BrowseDbFolder);
             // saveConfigButton
-            this.saveConfigButton.Location = new Point(452, 138);
-            this.saveConfigButton.Name = ResolveItem(61890);
+            this.saveConfigButton.Location = new Point(546, 226);
+            this.saveConfigButton.Name = ResolveItem(61762);
             this.saveConfigButton.Size = new Size(75, 23);
-            saveConfigTipItem.Text = ResolveItem(61928);
-            saveConfigTip.Items.Add(saveConfigTipItem);
-            this.saveConfigButton.SuperTip = saveConfigTip;
-            this.saveConfigButton.TabIndex = 6;
-            // saveConfigButton, adminLoginButton and saveBackupButton all use caption resource
+            this.saveConfigButton.TabIndex = 13;
+            this.saveConfigButton.Text = ResolveItem(61792);
+            this.saveConfigButton.Click += new EventHandler(this.SaveConfig);
+            // browseDbFolderButton
+            this.browseDbFolderButton.Location = new Point(452, 168);
+            this.browseDbFolderButton.Name = ResolveItem(61808);
+            this.browseDbFolderButton.Size = new Size(75, 23);
+            browseDbFolderTipItem.Text = ResolveItem(61848);
+            browseDbFolderTip.Items.Add(browseDbFolderTipItem);
+            this.browseDbFolderButton.SuperTip = browseDbFolderTip;
+            this.browseDbFolderButton.TabIndex = 8;
+            this.browseDbFolderButton.Text = ResolveItem(61874);
+            this.browseDbFolderButton.Click += new EventHandler(this.BrowseDbFolder);
+            // browseBackupFolderButton
+            this.browseBackupFolderButton.Location = new Point(452, 138);
+            this.browseBackupFolderButton.Name = ResolveItem(61890);
+            this.browseBackupFolderButton.Size = new Size(75, 23);
+            browseBackupFolderTipItem.Text = ResolveItem(61928);
+            browseBackupFolderTip.Items.Add(browseBackupFolderTipItem);
+            this.browseBackupFolderButton.SuperTip = browseBackupFolderTip;
+            this.browseBackupFolderButton.TabIndex = 6;
+            // browseBackupFolderButton, browseDbFolderButton and saveBackupButton all use caption resource
             // 61874, so their captions are identical.
-            this.saveConfigButton.Text = ResolveItem(61874);
-            this.saveConfigButton.Click += new EventHandler(this.BrowseBackupFolder);
+            this.browseBackupFolderButton.Text = ResolveItem(61874);
+            this.browseBackupFolderButton.Click += new EventHandler(this.BrowseBackupFolder);
             // autoBackupPathEdit
             this.autoBackupPathEdit.EditValue = "";
             this.autoBackupPathEdit.EnterMoveNextControl = true;
@@ -994,16 +994,16 @@ namespace valvaLin {
             // Toggling the auto-backup box calls ToggleBackupTimeEnabled. The handler fires for
             // both checking and unchecking, so it must read the new Checked state.
             this.autoBackupCheck.CheckedChanged += new EventHandler(this.ToggleBackupTimeEnabled);
-            // minimizeToTrayCheck
-            this.minimizeToTrayCheck.EditValue = true;
-            this.minimizeToTrayCheck.Location = new Point(43, 66);
-            this.minimizeToTrayCheck.Name = ResolveItem(62276);
-            this.minimizeToTrayCheck.Properties.Caption = ResolveItem(62314);
-            this.minimizeToTrayCheck.Size = new Size(160, 19);
-            minimizeToTrayTipItem.Text = ResolveItem(62334);
-            minimizeToTrayTip.Items.Add(minimizeToTrayTipItem);
-            this.minimizeToTrayCheck.SuperTip = minimizeToTrayTip;
-            this.minimizeToTrayCheck.TabIndex = 2;
+            // hourlyChimeCheck
+            this.hourlyChimeCheck.EditValue = true;
+            this.hourlyChimeCheck.Location = new Point(43, 66);
+            this.hourlyChimeCheck.Name = ResolveItem(62276);
+            this.hourlyChimeCheck.Properties.Caption = ResolveItem(62314);
+            this.hourlyChimeCheck.Size = new Size(160, 19);
+            hourlyChimeTipItem.Text = ResolveItem(62334);
+            hourlyChimeTip.Items.Add(hourlyChimeTipItem);
+            this.hourlyChimeCheck.SuperTip = hourlyChimeTip;
+            this.hourlyChimeCheck.TabIndex = 2;
             // autoHideCheck
             this.autoHideCheck.Location = new Point(43, 43);
             this.autoHideCheck.Name = ResolveItem(62374);
@@ -1023,19 +1023,19 @@ namespace valvaLin {
             autorunTip.Items.Add(autorunTipItem);
             this.autorunCheck.SuperTip = autorunTip;
             this.autorunCheck.TabIndex = 0;
-            // configTab
-            this.configTab.Controls.Add(this.restoreGroup);
-            this.configTab.Controls.Add(this.helpGroup);
-            this.configTab.Name = ResolveItem(62610);
-            this.configTab.Size = new Size(646, 269);
-            this.configTab.Text = ResolveItem(62638);
+            // backupTab
+            this.backupTab.Controls.Add(this.restoreGroup);
+            this.backupTab.Controls.Add(this.backupGroup);
+            this.backupTab.Name = ResolveItem(62610);
+            this.backupTab.Size = new Size(646, 269);
+            this.backupTab.Text = ResolveItem(62638);
             // restoreGroup
             this.restoreGroup.Controls.Add(this.logHintLabel);
             this.restoreGroup.Controls.Add(this.remainingDaysLabel);
             this.restoreGroup.Controls.Add(this.versionLabel);
-            this.restoreGroup.Controls.Add(this.licenseEdit);
-            this.restoreGroup.Controls.Add(this.activateButton);
-            this.restoreGroup.Controls.Add(this.checkUpdateButton);
+            this.restoreGroup.Controls.Add(this.restoreFileEdit);
+            this.restoreGroup.Controls.Add(this.restoreButton);
+            this.restoreGroup.Controls.Add(this.browseRestoreFileButton);
             this.restoreGroup.Location = new Point(10, 119);
             this.restoreGroup.Name = ResolveItem(62650);
             this.restoreGroup.Size = new Size(633, 155);
@@ -1063,47 +1063,47 @@ namespace valvaLin {
             this.versionLabel.Size = new Size(60, 14);
             this.versionLabel.TabIndex = 1;
             this.versionLabel.Text = ResolveItem(62942);
-            // licenseEdit
-            this.licenseEdit.EditValue = "";
-            this.licenseEdit.EnterMoveNextControl = true;
-            this.licenseEdit.Location = new Point(84, 79);
-            this.licenseEdit.Name = ResolveItem(62956);
-            this.licenseEdit.Size = new Size(306, 21);
-            licenseTipItem.Text = ResolveItem(62990);
-            licenseTip.Items.Add(licenseTipItem);
-            this.licenseEdit.SuperTip = licenseTip;
-            this.licenseEdit.TabIndex = 2;
-            // activateButton
-            this.activateButton.Location = new Point(410, 114);
-            this.activateButton.Name = ResolveItem(63016);
-            this.activateButton.Size = new Size(75, 23);
-            activateTipItem.Text = ResolveItem(63036);
-            activateTip.Items.Add(activateTipItem);
-            this.activateButton.SuperTip = activateTip;
-            this.activateButton.TabIndex = 4;
-            this.activateButton.Text = ResolveItem(63228);
-            this.activateButton.Click += new EventHandler(this.LoginButton_Click);
-            // checkUpdateButton
-            this.checkUpdateButton.Location = new Point(410, 78);
-            this.checkUpdateButton.Name = ResolveItem(63244);
-            this.checkUpdateButton.Size = new Size(75, 23);
-            checkUpdateTipItem.Text = ResolveItem(63272);
-            checkUpdateTip.Items.Add(checkUpdateTipItem);
-            this.checkUpdateButton.SuperTip = checkUpdateTip;
-            this.checkUpdateButton.TabIndex = 3;
-            this.checkUpdateButton.Text = ResolveItem(63306);
-            this.checkUpdateButton.Click += new EventHandler(this.BrowseRestoreFile);
-            // helpGroup
-            this.helpGroup.Controls.Add(this.labelHelp_Backup);
-            this.helpGroup.Controls.Add(this.helpLabel);
-            this.helpGroup.Controls.Add(this.helpButton);
-            this.helpGroup.Controls.Add(this.saveBackupButton);
-            this.helpGroup.Controls.Add(this.backupFileEdit);
-            this.helpGroup.Location = new Point(10, 13);
-            this.helpGroup.Name = ResolveItem(63322);
-            this.helpGroup.Size = new Size(629, 100);
-            this.helpGroup.TabIndex = 0;
-            this.helpGroup.Text = ResolveItem(63352);
+            // restoreFileEdit
+            this.restoreFileEdit.EditValue = "";
+            this.restoreFileEdit.EnterMoveNextControl = true;
+            this.restoreFileEdit.Location = new Point(84, 79);
+            this.restoreFileEdit.Name = ResolveItem(62956);
+            this.restoreFileEdit.Size = new Size(306, 21);
+            restoreFileTipItem.Text = ResolveItem(62990);
+            restoreFileTip.Items.Add(restoreFileTipItem);
+            this.restoreFileEdit.SuperTip = restoreFileTip;
+            this.restoreFileEdit.TabIndex = 2;
+            // restoreButton
+            this.restoreButton.Location = new Point(410, 114);
+            this.restoreButton.Name = ResolveItem(63016);
+            this.restoreButton.Size = new Size(75, 23);
+            restoreTipItem.Text = ResolveItem(63036);
+            restoreTip.Items.Add(restoreTipItem);
+            this.restoreButton.SuperTip = restoreTip;
+            this.restoreButton.TabIndex = 4;
+            this.restoreButton.Text = ResolveItem(63228);
+            this.restoreButton.Click += new EventHandler(this.LoginButton_Click);
+            // browseRestoreFileButton
+            this.browseRestoreFileButton.Location = new Point(410, 78);
+            this.browseRestoreFileButton.Name = ResolveItem(63244);
+            this.browseRestoreFileButton.Size = new Size(75, 23);
+            browseRestoreFileTipItem.Text = ResolveItem(63272);
+            browseRestoreFileTip.Items.Add(browseRestoreFileTipItem);
+            this.browseRestoreFileButton.SuperTip = browseRestoreFileTip;
+            this.browseRestoreFileButton.TabIndex = 3;
+            this.browseRestoreFileButton.Text = ResolveItem(63306);
+            this.browseRestoreFileButton.Click += new EventHandler(this.BrowseRestoreFile);
+            // backupGroup
+            this.backupGroup.Controls.Add(this.labelHelp_Backup);
+            this.backupGroup.Controls.Add(this.helpLabel);
+            this.backupGroup.Controls.Add(this.backupNowButton);
+            this.backupGroup.Controls.Add(this.saveBackupButton);
+            this.backupGroup.Controls.Add(this.backupFileEdit);
+            this.backupGroup.Location = new Point(10, 13);
+            this.backupGroup.Name = ResolveItem(63322);
+            this.backupGroup.Size = new Size(629, 100);
+            this.backupGroup.TabIndex = 0;
+            this.backupGroup.Text = ResolveItem(63352);
             // labelHelp_Backup
             this.labelHelp_Backup.Appearance.Image = (Image)resources.GetObject(ResolveItem(63366));
             this.labelHelp_Backup.Appearance.Options.UseImage = true;
@@ -1125,16 +1125,16 @@ namespace valvaLin {
             // This label uses the same resource id (62942) as versionLabel, so both show the same
             // caption.
             this.helpLabel.Text = ResolveItem(62942);
-            // helpButton
-            this.helpButton.Location = new Point(410, 72);
-            this.helpButton.Name = ResolveItem(63504);
-            this.helpButton.Size = new Size(75, 23);
-            helpTipItem.Text = ResolveItem(63524);
-            helpTip.Items.Add(helpTipItem);
-            this.helpButton.SuperTip = helpTip;
-            this.helpButton.TabIndex = 3;
-            this.helpButton.Text = ResolveItem(63554);
-            this.helpButton.Click += new EventHandler(this.TestDbConnection);
+            // backupNowButton
+            this.backupNowButton.Location = new Point(410, 72);
+            this.backupNowButton.Name = ResolveItem(63504);
+            this.backupNowButton.Size = new Size(75, 23);
+            backupNowTipItem.Text = ResolveItem(63524);
+            backupNowTip.Items.Add(backupNowTipItem);
+            this.backupNowButton.SuperTip = backupNowTip;
+            this.backupNowButton.TabIndex = 3;
+            this.backupNowButton.Text = ResolveItem(63554);
+            this.backupNowButton.Click += new EventHandler(this.TestDbConnection);
             // saveBackupButton
             this.saveBackupButton.Location = new Point(410, 36);
             this.saveBackupButton.Name = ResolveItem(63570);
@@ -1185,9 +1185,9 @@ namespace valvaLin {
             this.exitMenuItem.Size = new Size(116, 22);
             this.exitMenuItem.Text = ResolveItem(63862);
             this.exitMenuItem.Click += new EventHandler(this.OnExitClicked);
-            // autoHideTimer
-            this.autoHideTimer.Interval = 1000;
-            this.autoHideTimer.Tick += new EventHandler(this.RunAutoBackup);
+            // autoBackupTimer
+            this.autoBackupTimer.Interval = 1000;
+            this.autoBackupTimer.Tick += new EventHandler(this.RunAutoBackup);
             // Main
             this.AutoScaleDimensions = new SizeF(7F, 14F);
             this.AutoScaleMode = AutoScaleMode.Font;
@@ -1230,7 +1230,7 @@ namespace valvaLin {
             ((ISupportInitialize)this.clientGrid).EndInit();
             ((ISupportInitialize)this.clientGridView).EndInit();
             ((ISupportInitialize)this.barManager).EndInit();
-            this.logTab.ResumeLayout(false);
+            this.connectionTab.ResumeLayout(false);
             ((ISupportInitialize)this.clientListGroup).EndInit();
             this.clientListGroup.ResumeLayout(false);
             this.clientListGroup.PerformLayout();
@@ -1239,36 +1239,36 @@ namespace valvaLin {
             this.connectionGroup.ResumeLayout(false);
             this.connectionGroup.PerformLayout();
             ((ISupportInitialize)this.dbIpEdit.Properties).EndInit();
-            ((ISupportInitialize)this.autoBackupEnabledCheck.Properties).EndInit();
+            ((ISupportInitialize)this.remoteDbCheck.Properties).EndInit();
             ((ISupportInitialize)this.localDbCheck.Properties).EndInit();
             ((ISupportInitialize)this.dbPortEdit.Properties).EndInit();
             ((ISupportInitialize)this.dbPasswordEdit.Properties).EndInit();
             ((ISupportInitialize)this.dbNameEdit.Properties).EndInit();
             ((ISupportInitialize)this.dbUserEdit.Properties).EndInit();
-            ((ISupportInitialize)this.backupGroup).EndInit();
-            this.backupGroup.ResumeLayout(false);
-            this.backupGroup.PerformLayout();
+            ((ISupportInitialize)this.serverPortGroup).EndInit();
+            this.serverPortGroup.ResumeLayout(false);
+            this.serverPortGroup.PerformLayout();
             ((ISupportInitialize)this.serverRooterPortEdit.Properties).EndInit();
             ((ISupportInitialize)this.sqlRooterPortEdit.Properties).EndInit();
             ((ISupportInitialize)this.serverPortEdit.Properties).EndInit();
             this.settingsTab.ResumeLayout(false);
             this.settingsTab.PerformLayout();
-            ((ISupportInitialize)this.adminEdit.Properties).EndInit();
+            ((ISupportInitialize)this.dbFolderEdit.Properties).EndInit();
             ((ISupportInitialize)this.accountNameEdit.Properties).EndInit();
             ((ISupportInitialize)this.autoBackupTimeEdit.Properties).EndInit();
             ((ISupportInitialize)this.autoBackupPathEdit.Properties).EndInit();
             ((ISupportInitialize)this.autoBackupCheck.Properties).EndInit();
-            ((ISupportInitialize)this.minimizeToTrayCheck.Properties).EndInit();
+            ((ISupportInitialize)this.hourlyChimeCheck.Properties).EndInit();
             ((ISupportInitialize)this.autoHideCheck.Properties).EndInit();
             ((ISupportInitialize)this.autorunCheck.Properties).EndInit();
-            this.configTab.ResumeLayout(false);
+            this.backupTab.ResumeLayout(false);
             ((ISupportInitialize)this.restoreGroup).EndInit();
             this.restoreGroup.ResumeLayout(false);
             this.restoreGroup.PerformLayout();
-            ((ISupportInitialize)this.licenseEdit.Properties).EndInit();
-            ((ISupportInitialize)this.helpGroup).EndInit();
-            this.helpGroup.ResumeLayout(false);
-            this.helpGroup.PerformLayout();
+            ((ISupportInitialize)this.restoreFileEdit.Properties).EndInit();
+            ((ISupportInitialize)this.backupGroup).EndInit();
+            this.backupGroup.ResumeLayout(false);
+            this.backupGroup.PerformLayout();
             ((ISupportInitialize)this.backupFileEdit.Properties).EndInit();
             this.trayMenu.ResumeLayout(false);
             // Passing false defers the form's own layout until it is first shown, so the form is

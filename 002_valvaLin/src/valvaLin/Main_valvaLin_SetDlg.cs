@@ -63,8 +63,8 @@ namespace valvaLin
                 this.dbPortEdit.ErrorText = (string)ResolveItem(55692);
                 return false;
             }
-            // An IP is demanded only when autoBackupEnabledCheck is ticked.
-            if (this.autoBackupEnabledCheck.Checked && this.dbIpEdit.Text == "")
+            // An IP is demanded only when remoteDbCheck is ticked.
+            if (this.remoteDbCheck.Checked && this.dbIpEdit.Text == "")
             {
                 MessageBox.Show("请填写数据库IP");
                 return false;
@@ -100,7 +100,7 @@ namespace valvaLin
             }
             this.e4nIcee0Ob.Checked = SystemConfig.m_bUseHourTip;
 
-            this.adminEdit.Text = SystemConfig.m_strDbFilePath;
+            this.dbFolderEdit.Text = SystemConfig.m_strDbFilePath;
 
             this.accountNameEdit.Text = SystemConfig.m_strAccountName;
             this.autoBackupCheck.Checked = SystemConfig.m_bAutoBackup;
@@ -127,9 +127,9 @@ namespace valvaLin
         {
             FolderBrowserDialog openFileDialog = new FolderBrowserDialog();
 
-            // Browsing is refused while auto backup is ticked. The dialog object already exists by
+            // Browsing is refused while remoteDbCheck is ticked. The dialog object already exists by
             // then but is never shown.
-            if (this.autoBackupEnabledCheck.Checked)
+            if (this.remoteDbCheck.Checked)
             {
                 MessageBox.Show("请先取消自动备份");
                 return;
@@ -148,17 +148,17 @@ namespace valvaLin
         private void BrowseDbFolder(object sender, EventArgs e)
         {
             FolderBrowserDialog saveFileDialog = new FolderBrowserDialog();
-            if (this.autoBackupEnabledCheck.Checked)
+            if (this.remoteDbCheck.Checked)
             {
                 MessageBox.Show("请先取消自动备份");
                 return;
             }
 
-            saveFileDialog.SelectedPath = this.adminEdit.Text.Trim();
+            saveFileDialog.SelectedPath = this.dbFolderEdit.Text.Trim();
             saveFileDialog.Description = (string)ResolveItem(56054);
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                this.adminEdit.Text = saveFileDialog.SelectedPath;
+                this.dbFolderEdit.Text = saveFileDialog.SelectedPath;
             }
         }
         #endregion
@@ -178,9 +178,9 @@ namespace valvaLin
                 MessageBox.Show((string)ResolveItem(56124));
                 return;
             }
-            // The folder-existence check is skipped while autoBackupEnabledCheck is ticked. The
+            // The folder-existence check is skipped while remoteDbCheck is ticked. The
             // path is still required to be non-empty.
-            if (!this.autoBackupEnabledCheck.Checked && !Directory.Exists(this.autoBackupPathEdit.Text.Trim()))
+            if (!this.remoteDbCheck.Checked && !Directory.Exists(this.autoBackupPathEdit.Text.Trim()))
             {
                 this.autoBackupPathEdit.ErrorText = (string)ResolveItem(56162);
                 return;
@@ -202,12 +202,12 @@ namespace valvaLin
                 SystemConfig.m_strAutoBackupPath = this.autoBackupPathEdit.Text.TrimEnd('\\') + '\\';
             }
 
-            SystemConfig.m_strDbFilePath = this.adminEdit.Text.Trim();
-            if (Directory.Exists(this.adminEdit.Text))
+            SystemConfig.m_strDbFilePath = this.dbFolderEdit.Text.Trim();
+            if (Directory.Exists(this.dbFolderEdit.Text))
             {
                 // This uses the same trailing-backslash normalisation as the backup path, and it
                 // also applies only when the folder exists.
-                SystemConfig.m_strDbFilePath = this.adminEdit.Text.TrimEnd('\\') + '\\';
+                SystemConfig.m_strDbFilePath = this.dbFolderEdit.Text.TrimEnd('\\') + '\\';
             }
 
             SystemConfig.m_dtAutoBackupTime = this.autoBackupTimeEdit.Time;
@@ -233,14 +233,14 @@ namespace valvaLin
             // This pre-fills a default backup file in the saved backup folder, stamped with the
             // time the form was initialised.
             this.atFInnumF8.Text = BuildBackupFileName(SystemConfig.m_strAutoBackupPath);
-            this.licenseEdit.KeyDown += new KeyEventHandler(OnRestoreKeyDown);
+            this.restoreFileEdit.KeyDown += new KeyEventHandler(OnRestoreKeyDown);
         }
         #endregion
 
         #region ---- private void OnRestoreKeyDown(object sender, KeyEventArgs e) ----
         private void OnRestoreKeyDown(object sender, KeyEventArgs e)
         {
-            // This fires only on Ctrl+Shift+Alt+N while the focus is in licenseEdit. The handler
+            // This fires only on Ctrl+Shift+Alt+N while the focus is in restoreFileEdit. The handler
             // is attached in InitializeBackupFields. No other key does anything.
             if (e.Control && e.Shift && e.Alt && e.KeyCode == Keys.N)
             {
@@ -274,7 +274,7 @@ namespace valvaLin
         private void BrowseSaveBackupFile(object sender, EventArgs e)
         {
             SaveFileDialog saveFileDialog = new SaveFileDialog();
-            if (this.autoBackupEnabledCheck.Checked)
+            if (this.remoteDbCheck.Checked)
             {
                 MessageBox.Show("请先取消自动备份");
                 return;
@@ -322,21 +322,21 @@ namespace valvaLin
         #region ---- private void BrowseRestoreFile(object sender, EventArgs e) ----
         private void BrowseRestoreFile(object sender, EventArgs e)
         {
-            if (this.autoBackupEnabledCheck.Checked)
+            if (this.remoteDbCheck.Checked)
             {
                 MessageBox.Show("请先取消自动备份");
                 return;
             }
 
             // Unlike the other browse handlers, this one creates the dialog only after the
-            // auto-backup check.
+            // remoteDbCheck check.
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.InitialDirectory = SystemConfig.m_strAutoBackupPath;
             openFileDialog.FileName = (string)ResolveItem(56620);
             openFileDialog.Filter = @"备份文件|*.BAK|所有文件（*.*）|*.*";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                this.licenseEdit.Text = openFileDialog.FileName;
+                this.restoreFileEdit.Text = openFileDialog.FileName;
             }
         }
         #endregion
