@@ -18,7 +18,7 @@ using valvaLin.Reg.Verify;
 namespace valvaLin
 {
     /// <summary>
-    /// 服务器主界面：设计器创建而未声明的控件、以旧名引用的控件，以及窗体代码所调用的转发函数
+    /// 服务器主界面：设计器创建而未声明的控件，以及窗体代码所调用的转发函数
     /// （每个只转一次到框架或库的调用，如同 DlgReg.cs 与客户端 Main.3.cs 的同类函数）
     /// </summary>
     public partial class Main
@@ -26,14 +26,9 @@ namespace valvaLin
         private BarLargeButtonItem homeButton;
         private BarLargeButtonItem exitButton;
         private BarStaticItem clientStatusItem;
-        private CheckEdit hourlyChimeCheck;
+        private CheckEdit hourlyChimeCheck;       // 整点报时
         private SimpleButton saveBackupButton;
         private TextEdit backupFileEdit;
-
-        // 窗体代码以旧名称引用的控件
-        private CheckEdit e4nIcee0Ob { get { return hourlyChimeCheck; } }     // 整点报时
-        private TextEdit atFInnumF8 { get { return backupFileEdit; } }           // 备份文件
-        private BarStaticItem lW12wVecDA { get { return serverStatusItem; } }    // 服务状态
 
         private bool isLoadRaised;
 

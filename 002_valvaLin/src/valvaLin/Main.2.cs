@@ -52,8 +52,8 @@ namespace valvaLin
                 {
                     SendConnectCloseCommand(netServer);
                     ExitServer(netServer);
-                    lW12wVecDA.Caption = (string)ResolveItem(53464);
-                    (lW12wVecDA.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53474);
+                    serverStatusItem.Caption = (string)ResolveItem(53464);
+                    (serverStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53474);
                     CloseDatabase(GetDataManager());
                     pendingItems.Clear();
                     autoBackupRunning = true;
@@ -87,8 +87,8 @@ namespace valvaLin
                     }
                 case ConnectEventType.cetConnectError:
                     {
-                        lW12wVecDA.Caption = (string)ResolveItem(53464);
-                        (lW12wVecDA.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53474);
+                        serverStatusItem.Caption = (string)ResolveItem(53464);
+                        (serverStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53474);
                         connectionWarned = false;
                         CloseDatabase(GetDataManager());
                         break;

@@ -98,7 +98,7 @@ namespace valvaLin
             {
                 this.autoBackupTimeEdit.EditValue = SystemConfig.m_dtAutoBackupTime;
             }
-            this.e4nIcee0Ob.Checked = SystemConfig.m_bUseHourTip;
+            this.hourlyChimeCheck.Checked = SystemConfig.m_bUseHourTip;
 
             this.dbFolderEdit.Text = SystemConfig.m_strDbFilePath;
 
@@ -211,7 +211,7 @@ namespace valvaLin
             }
 
             SystemConfig.m_dtAutoBackupTime = this.autoBackupTimeEdit.Time;
-            SystemConfig.m_bUseHourTip = this.e4nIcee0Ob.Checked;
+            SystemConfig.m_bUseHourTip = this.hourlyChimeCheck.Checked;
 
             SystemConfig.Save();
 
@@ -232,7 +232,7 @@ namespace valvaLin
         {
             // This pre-fills a default backup file in the saved backup folder, stamped with the
             // time the form was initialised.
-            this.atFInnumF8.Text = BuildBackupFileName(SystemConfig.m_strAutoBackupPath);
+            this.backupFileEdit.Text = BuildBackupFileName(SystemConfig.m_strAutoBackupPath);
             this.restoreFileEdit.KeyDown += new KeyEventHandler(OnRestoreKeyDown);
         }
         #endregion
@@ -287,14 +287,14 @@ namespace valvaLin
             saveFileDialog.Filter = @"备份文件|*.BAK|所有文件（*.*）|*.*";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                this.atFInnumF8.Text = saveFileDialog.FileName;
+                this.backupFileEdit.Text = saveFileDialog.FileName;
             }
         }
         #endregion
 
         #region ---- private void TestDbConnection(object sender, EventArgs e) ----
         /// <summary>
-        /// Despite its name, this runs a real database backup to the file named in atFInnumF8. It
+        /// Despite its name, this runs a real database backup to the file named in backupFileEdit. It
         /// requires a connection and a non-empty file name.
         /// </summary>
         private void TestDbConnection(object sender, EventArgs e)
@@ -304,12 +304,12 @@ namespace valvaLin
                 ShowErrorMessage(ResolveItem(56076));
                 return;
             }
-            if (this.atFInnumF8.Text == "")
+            if (this.backupFileEdit.Text == "")
             {
                 MessageBox.Show((string)ResolveItem(56504));
                 return;
             }
-            if (!BackupDatabase(GetDataManager(), this.atFInnumF8.Text.Trim()))
+            if (!BackupDatabase(GetDataManager(), this.backupFileEdit.Text.Trim()))
             {
                 ShowErrorMessage(ResolveItem(56546));
                 return;
