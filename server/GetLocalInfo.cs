@@ -7,7 +7,7 @@ namespace valvaLin
     /// </summary>
     public static class GetLocalInfo
     {
-        public static string strIPAddress()
+        public static string GetHostName()
         {
             return Dns.GetHostName();
         }

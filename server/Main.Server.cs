@@ -46,7 +46,7 @@ namespace valvaLin
         /// <summary>
         /// 还原：从备份文件还原（或附加 .mdf 数据文件），先做安全备份，成功后退出并重启本程序
         /// </summary>
-        private void LoginButton_Click(object sender, EventArgs e)
+        private void RestoreFromBackup(object sender, EventArgs e)
         {
             string strFile = this.restoreFileEdit.Text.Trim();
             if (strFile == "" || (!this.remoteDbCheck.Checked && !File.Exists(strFile)))
@@ -159,7 +159,7 @@ namespace valvaLin
         internal static IntPtr GetWindowHandle(object e) { return ((Control)e).Handle; }
         internal static void RestoreWindowState(IntPtr e, FormWindowState f) { ((Form)Control.FromHandle(e)).WindowState = f; }
         // 双击本机 IP：复制到剪贴板
-        internal static void LoadLog(object e) { ZalneNex.PublicFunc.CopyText((string)e); }
+        internal static void CopyText(object e) { ZalneNex.PublicFunc.CopyText((string)e); }
         internal static bool HasManualIpAddress() { return GetManualIpAddress("ManualIP") != ""; }
         internal static string GetManualIpAddress(string e) { return new ZalneNex.Utility.Ini().IniReadValue("ServerCfg", e).Trim(); }
     }

@@ -144,7 +144,7 @@ namespace valvaLin.Tests
             {
                 Type t = typeof(server::valvaLin.Main);
                 BindingFlags bf = BindingFlags.Instance | BindingFlags.NonPublic;
-                t.GetMethod("LoadLogGrid", bf).Invoke(main, null);
+                t.GetMethod("InitClientGrid", bf).Invoke(main, null);
                 t.GetField("isInitialized", bf).SetValue(main, true);
                 MethodInfo update = t.GetMethod("UpdateConnectionRecord", bf);
                 DataTable table = (DataTable)t.GetField("connectionTable", bf).GetValue(main);

@@ -48,7 +48,7 @@ namespace valvaLin
             if (e1.Second % 10 == 0)
             {
                 //狗检测
-                if (connectionWarned && SystemConfig.m_nCanUseDays == 0 && SystemConfig.m_bUseDog && !HasDongle())
+                if (isDbConnected && SystemConfig.m_nCanUseDays == 0 && SystemConfig.m_bUseDog && !HasDongle())
                 {
                     SendConnectCloseCommand(netServer);
                     ExitServer(netServer);
@@ -58,7 +58,7 @@ namespace valvaLin
                     pendingItems.Clear();
                     autoBackupRunning = true;
                 }
-                if (!connectionWarned)
+                if (!isDbConnected)
                 {
                     trayIcon.ShowBalloonTip(100, SystemConfig.AppCaption, (string)ResolveItem(53518), ToolTipIcon.Error);
                 }
@@ -82,14 +82,14 @@ namespace valvaLin
                 case ConnectEventType.cetDisconnected:
                 case ConnectEventType.cetLogin:
                     {
-                        BeginInvoke(configState, e, o);
+                        BeginInvoke(connectEvent, e, o);
                         break;
                     }
                 case ConnectEventType.cetConnectError:
                     {
                         serverStatusItem.Caption = (string)ResolveItem(53464);
                         (serverStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53474);
-                        connectionWarned = false;
+                        isDbConnected = false;
                         CloseDatabase(GetDataManager());
                         break;
                     }
@@ -159,7 +159,7 @@ namespace valvaLin
 
             dbStatusItem.Caption = (string)ResolveItem(52930);
             (dbStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53782);
-            connectionWarned = false;
+            isDbConnected = false;
             SendConnectCloseCommand(netServer);
             ExitServer(netServer);
         }
@@ -224,7 +224,7 @@ namespace valvaLin
             return true;
         }
 
-        private void ShowAboutTip(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void HideToTray(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             Visible = false;
 
@@ -241,7 +241,7 @@ namespace valvaLin
             RestoreWindow();
         }
 
-        private void OnOpenDialogClicked(object sender, ItemClickEventArgs e)
+        private void OnAboutClicked(object sender, ItemClickEventArgs e)
         {
             new AboutForm().ShowDialog();
         }
@@ -251,7 +251,7 @@ namespace valvaLin
             ShowRegisterDialog();
         }
 
-        private void OnSecondaryActionClicked(object sender, ItemClickEventArgs e)
+        private void OnRegStatusClicked(object sender, ItemClickEventArgs e)
         {
             ShowRegisterDialog();
         }
@@ -261,7 +261,7 @@ namespace valvaLin
             ShowHelpForControl(GetHelpManager(), this, HelpType.服务器主页);
         }
 
-        private void OnSettingsClicked(object sender, ItemClickEventArgs e)
+        private void OnExitButtonClicked(object sender, ItemClickEventArgs e)
         {
             Close();
         }

@@ -17,7 +17,7 @@ namespace valvaLin
     /// </summary>
     public partial class Main : DevExpress.XtraEditors.XtraForm
     {
-        private void LoadLogGrid()
+        private void InitClientGrid()
         {
             this.clientCountLabel.Text = "请配置服务器";
             // The label keeps its default text unless m_nCanUseDays is exactly zero.
@@ -44,7 +44,7 @@ namespace valvaLin
             // branches; without it Find throws.
             connectionTable.PrimaryKey = dcs;
 
-            configState += new ConnectEventHandler(OnConnectEvent);
+            connectEvent += new ConnectEventHandler(OnConnectEvent);
         }
 
         #region 处理Connect事件
@@ -109,7 +109,7 @@ namespace valvaLin
         /// <summary>
         /// 加载连接配置信息
         /// </summary>
-        private void LoadSettingsToForm2()
+        private void LoadConnectionSettings()
         {
             serverPortEdit.Value = SystemConfig.m_nServerPort;
             serverRooterPortEdit.Value = SystemConfig.m_nServerRooterPort;
@@ -139,7 +139,7 @@ namespace valvaLin
                 // An empty or non-string selection is ignored.
                 if (!string.IsNullOrEmpty(sDate))
                 {
-                    LoadLog(sDate);
+                    CopyText(sDate);
                     PlaySuccessSound();
                 }
             }
@@ -162,24 +162,24 @@ namespace valvaLin
             sqlRooterPortEdit.Value = dbPortEdit.Value;
         }
 
-        private void OnStopClicked(object sender, EventArgs e)
+        private void OnRefreshIpClicked(object sender, EventArgs e)
         {
             LoadLocalIpAddresses();
-            isDirty = false;
+            manualIpAdded = false;
         }
 
-        private void OnStartClicked(object sender, EventArgs e)
+        private void OnCheckExternalIpClicked(object sender, EventArgs e)
         {
-            // isDirty stops a second manual address being added until the list is reloaded by the
+            // manualIpAdded stops a second manual address being added until the list is reloaded by the
             // stop handler.
-            if (isDirty)
+            if (manualIpAdded)
                 return;
 
             if (HasManualIpAddress())
             {
                 string strIP = GetManualIpAddress("ManualIP");
                 ipListBox.Items.Add(strIP);
-                isDirty = true;
+                manualIpAdded = true;
             }
         }
 
@@ -191,7 +191,7 @@ namespace valvaLin
             ipListBox.Items.Clear();
             try
             {
-                string strInt = GetLocalInfo.strIPAddress();
+                string strInt = GetLocalInfo.GetHostName();
                 IPAddress[] strbIP = Dns.GetHostAddresses(strInt);
                 foreach (IPAddress group11 in strbIP)
                 {

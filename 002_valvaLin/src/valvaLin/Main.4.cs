@@ -439,7 +439,7 @@ namespace valvaLin {
             aboutTipItem.Text = ResolveItem(58108);
             aboutTip.Items.Add(aboutTipItem);
             this.aboutButton.SuperTip = aboutTip;
-            this.aboutButton.ItemClick += new ItemClickEventHandler(this.OnOpenDialogClicked);
+            this.aboutButton.ItemClick += new ItemClickEventHandler(this.OnAboutClicked);
             // hideToTrayButton
             this.hideToTrayButton.Caption = ResolveItem(58128);
             this.hideToTrayButton.Glyph = (Image)resources.GetObject(ResolveItem(58136));
@@ -449,7 +449,7 @@ namespace valvaLin {
             hideToTrayTipItem.Text = ResolveItem(58180);
             hideToTrayTip.Items.Add(hideToTrayTipItem);
             this.hideToTrayButton.SuperTip = hideToTrayTip;
-            this.hideToTrayButton.ItemClick += new ItemClickEventHandler(this.ShowAboutTip);
+            this.hideToTrayButton.ItemClick += new ItemClickEventHandler(this.HideToTray);
             // exitButton
             this.exitButton.Caption = ResolveItem(58256);
             this.exitButton.Glyph = (Image)resources.GetObject(ResolveItem(58264));
@@ -459,7 +459,7 @@ namespace valvaLin {
             exitTipItem.Text = ResolveItem(58308);
             exitTip.Items.Add(exitTipItem);
             this.exitButton.SuperTip = exitTip;
-            this.exitButton.ItemClick += new ItemClickEventHandler(this.OnSettingsClicked);
+            this.exitButton.ItemClick += new ItemClickEventHandler(this.OnExitButtonClicked);
             // statusBar
             this.statusBar.BarName = ResolveItem(58346);
             // CanDockStyle Bottom means the status bar can only dock at the bottom edge, even if
@@ -488,7 +488,7 @@ namespace valvaLin {
             this.regStatusItem.TextAlignment = StringAlignment.Near;
             // Only regStatusItem among the static status items has a click handler. The
             // other status items are display-only.
-            this.regStatusItem.ItemClick += new ItemClickEventHandler(this.OnSecondaryActionClicked);
+            this.regStatusItem.ItemClick += new ItemClickEventHandler(this.OnRegStatusClicked);
             // serverStatusItem
             this.serverStatusItem.Caption = ResolveItem(58420);
             this.serverStatusItem.Id = 1;
@@ -564,7 +564,7 @@ namespace valvaLin {
             checkIpTip.Items.Add(checkIpTipItem);
             this.labelControl检查外网IP.SuperTip = checkIpTip;
             this.labelControl检查外网IP.TabIndex = 9;
-            this.labelControl检查外网IP.Click += new EventHandler(this.OnStartClicked);
+            this.labelControl检查外网IP.Click += new EventHandler(this.OnCheckExternalIpClicked);
             // labelControl刷新
             this.labelControl刷新.Appearance.Image = (Image)resources.GetObject(ResolveItem(58930));
             this.labelControl刷新.Appearance.Options.UseImage = true;
@@ -578,7 +578,7 @@ namespace valvaLin {
             refreshTip.Items.Add(refreshTipItem);
             this.labelControl刷新.SuperTip = refreshTip;
             this.labelControl刷新.TabIndex = 8;
-            this.labelControl刷新.Click += new EventHandler(this.OnStopClicked);
+            this.labelControl刷新.Click += new EventHandler(this.OnRefreshIpClicked);
             // ipListBox
             this.ipListBox.Dock = DockStyle.Fill;
             this.ipListBox.Location = new Point(2, 23);
@@ -1082,7 +1082,7 @@ namespace valvaLin {
             this.restoreButton.SuperTip = restoreTip;
             this.restoreButton.TabIndex = 4;
             this.restoreButton.Text = ResolveItem(63228);
-            this.restoreButton.Click += new EventHandler(this.LoginButton_Click);
+            this.restoreButton.Click += new EventHandler(this.RestoreFromBackup);
             // browseRestoreFileButton
             this.browseRestoreFileButton.Location = new Point(410, 78);
             this.browseRestoreFileButton.Name = ResolveItem(63244);
@@ -1134,7 +1134,7 @@ namespace valvaLin {
             this.backupNowButton.SuperTip = backupNowTip;
             this.backupNowButton.TabIndex = 3;
             this.backupNowButton.Text = ResolveItem(63554);
-            this.backupNowButton.Click += new EventHandler(this.TestDbConnection);
+            this.backupNowButton.Click += new EventHandler(this.BackupNow);
             // saveBackupButton
             this.saveBackupButton.Location = new Point(410, 36);
             this.saveBackupButton.Name = ResolveItem(63570);

@@ -23,12 +23,12 @@ namespace valvaLin
         private bool isExitPending;
         private bool autoBackupRunning;
         private DateTime lastCheckTime;
-        private bool connectionWarned;
+        private bool isDbConnected;
         private DateTime lastBackupTime;
         private int backupIntervalSeconds;
         private DataTable connectionTable;
-        private ConnectEventHandler configState;
-        private bool isDirty;
+        private ConnectEventHandler connectEvent;
+        private bool manualIpAdded;
         #endregion //成员变量
 
         #region 界面控件
@@ -149,7 +149,7 @@ namespace valvaLin
             RunStartup();
             isExitPending = true;
             lastCheckTime = DateTime.MinValue;
-            connectionWarned = true;
+            isDbConnected = true;
             lastBackupTime = DateTime.Now;
             backupIntervalSeconds = 10;
             PrepareForm(this);
@@ -174,7 +174,7 @@ namespace valvaLin
             if (!OpenDatabase(GetDataManager()))
             {
                 dbStatusItem.Caption = (string)ResolveItem(52930);
-                connectionWarned = false;
+                isDbConnected = false;
             }
 
             DataCRUDSql.Instance = (ZalneNex.Db.SqlConn)GetDataManager();
@@ -218,15 +218,15 @@ namespace valvaLin
             // 连接命令状态
             AddExecuteCommandHandler(netServer, new NetServer.ExecuteCommandDelegate(ExecuteNetCommand));
 
-            if (!connectionWarned)
+            if (!isDbConnected)
                 ShowErrorMessage(ResolveItem(53020));
             else if (!StartServer(netServer))
                 ShowErrorMessage(ResolveItem(53048));
 
             LoadDatabaseConfig();
-            LoadLogGrid();
-            LoadSettingsToForm2();
-            LoadSettingsToForm();
+            InitClientGrid();
+            LoadConnectionSettings();
+            LoadSystemSettings();
             InitializeBackupFields();
             StartBackgroundTimers();
             isInitialized = true;
@@ -240,7 +240,7 @@ namespace valvaLin
                 (string)FormatText(ResolveItem(53092), Text),
                 ToolTipIcon.Info);
 
-            if (SystemConfig.m_bAutoHide && connectionWarned)
+            if (SystemConfig.m_bAutoHide && isDbConnected)
             {
                 ShowInTaskbar = false;
                 this.WindowState = FormWindowState.Minimized; //隐藏程序

@@ -85,8 +85,8 @@ namespace valvaLin
         }
         #endregion
 
-        #region ---- private void LoadSettingsToForm() ----
-        private void LoadSettingsToForm()
+        #region ---- private void LoadSystemSettings() ----
+        private void LoadSystemSettings()
         {
             // MinValue means no backup time has been saved yet. Showing the current time gives the
             // editor a usable value.
@@ -292,12 +292,12 @@ namespace valvaLin
         }
         #endregion
 
-        #region ---- private void TestDbConnection(object sender, EventArgs e) ----
+        #region ---- private void BackupNow(object sender, EventArgs e) ----
         /// <summary>
-        /// Despite its name, this runs a real database backup to the file named in backupFileEdit. It
+        /// Runs a real database backup to the file named in backupFileEdit. It
         /// requires a connection and a non-empty file name.
         /// </summary>
-        private void TestDbConnection(object sender, EventArgs e)
+        private void BackupNow(object sender, EventArgs e)
         {
             if (!GetDataManager().IsConnected)
             {
