@@ -132,14 +132,14 @@ namespace valvaLin
 
         private void OnIpItemOpen(object sender, EventArgs e)
         {
-            string sDate = ipListBox.SelectedItem as string;
+            string strIP = ipListBox.SelectedItem as string;
 
             try
             {
                 // An empty or non-string selection is ignored.
-                if (!string.IsNullOrEmpty(sDate))
+                if (!string.IsNullOrEmpty(strIP))
                 {
-                    CopyText(sDate);
+                    CopyText(strIP);
                     PlaySuccessSound();
                 }
             }
@@ -191,14 +191,14 @@ namespace valvaLin
             ipListBox.Items.Clear();
             try
             {
-                string strInt = GetLocalInfo.GetHostName();
-                IPAddress[] strbIP = Dns.GetHostAddresses(strInt);
-                foreach (IPAddress group11 in strbIP)
+                string strHost = GetLocalInfo.GetHostName();
+                IPAddress[] addresses = Dns.GetHostAddresses(strHost);
+                foreach (IPAddress address in addresses)
                 {
                     // Only non-loopback IPv4 addresses are listed; IPv6 results are skipped.
-                    if (!IPAddress.IsLoopback(group11) && group11.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+                    if (!IPAddress.IsLoopback(address) && address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
                     {
-                        ipListBox.Items.Add(group11.ToString());
+                        ipListBox.Items.Add(address.ToString());
                     }
                 }
             }
@@ -255,9 +255,9 @@ namespace valvaLin
                     // Binding on all interfaces and releasing at once checks that no other process
                     // holds the port; any failure, including an out-of-range number, marks it
                     // unusable.
-                    TcpListener tTest2 = new TcpListener(IPAddress.Any, nServerPort);
-                    tTest2.Start();
-                    tTest2.Stop();
+                    TcpListener listener = new TcpListener(IPAddress.Any, nServerPort);
+                    listener.Start();
+                    listener.Stop();
                     bCanUse = true;
                 }
                 catch (Exception e)
@@ -275,7 +275,7 @@ namespace valvaLin
             string sSQL;
             string sPSWD;
             string sUser;
-            string sLoginName;
+            string sDbName;
 
             int nPort = Convert.ToInt32(dbPortEdit.Value);
             sSQL = "127.0.0.1";
@@ -287,14 +287,14 @@ namespace valvaLin
 
             sUser = dbUserEdit.Text.Trim();
             sPSWD = dbPasswordEdit.Text.Trim();
-            sLoginName = dbNameEdit.Text.Trim();
+            sDbName = dbNameEdit.Text.Trim();
 
             bool bCouldConnect = false;
             try
             {
                 SqlConnectionStringBuilder oConnString = new SqlConnectionStringBuilder();
                 oConnString.DataSource = sSQL;
-                oConnString.InitialCatalog = sLoginName;
+                oConnString.InitialCatalog = sDbName;
                 oConnString.UserID = sUser;
                 oConnString.Password = sPSWD;
 
