@@ -25,7 +25,7 @@ namespace valvaLin
             {
                 if (DateTime.Now.Minute == 0 && DateTime.Now.Second == 0)
                 {
-                    string strTip = string.Format((string)ResolveItem(53412), DateTime.Now.Hour);
+                    string strTip = string.Format(ResolveItem(53412), DateTime.Now.Hour);
                     trayIcon.ShowBalloonTip(100, SystemConfig.AppCaption, strTip, ToolTipIcon.Info);
                 }
             }
@@ -52,15 +52,15 @@ namespace valvaLin
                 {
                     SendConnectCloseCommand(netServer);
                     ExitServer(netServer);
-                    serverStatusItem.Caption = (string)ResolveItem(53464);
-                    (serverStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53474);
+                    serverStatusItem.Caption = ResolveItem(53464);
+                    (serverStatusItem.SuperTip.Items[0] as ToolTipItem).Text = ResolveItem(53474);
                     CloseDatabase(GetDataManager());
                     pendingItems.Clear();
                     autoBackupRunning = true;
                 }
                 if (!isDbConnected)
                 {
-                    trayIcon.ShowBalloonTip(100, SystemConfig.AppCaption, (string)ResolveItem(53518), ToolTipIcon.Error);
+                    trayIcon.ShowBalloonTip(100, SystemConfig.AppCaption, ResolveItem(53518), ToolTipIcon.Error);
                 }
             }
         }
@@ -74,9 +74,7 @@ namespace valvaLin
 
         private void OnNetConnectEvent(ConnectEventType e, TcpInfo o)
         {
-            ConnectEventType nEvent = e;
-
-            switch (nEvent)
+            switch (e)
             {
                 case ConnectEventType.cetConnected:
                 case ConnectEventType.cetDisconnected:
@@ -87,8 +85,8 @@ namespace valvaLin
                     }
                 case ConnectEventType.cetConnectError:
                     {
-                        serverStatusItem.Caption = (string)ResolveItem(53464);
-                        (serverStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53474);
+                        serverStatusItem.Caption = ResolveItem(53464);
+                        (serverStatusItem.SuperTip.Items[0] as ToolTipItem).Text = ResolveItem(53474);
                         isDbConnected = false;
                         CloseDatabase(GetDataManager());
                         break;
@@ -152,13 +150,13 @@ namespace valvaLin
         {
             if (e.CurrentState == ConnectionState.Open)
             {
-                dbStatusItem.Caption = (string)ResolveItem(53750);
-                (dbStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53762);
+                dbStatusItem.Caption = ResolveItem(53750);
+                (dbStatusItem.SuperTip.Items[0] as ToolTipItem).Text = ResolveItem(53762);
                 return;
             }
 
-            dbStatusItem.Caption = (string)ResolveItem(52930);
-            (dbStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53782);
+            dbStatusItem.Caption = ResolveItem(52930);
+            (dbStatusItem.SuperTip.Items[0] as ToolTipItem).Text = ResolveItem(53782);
             isDbConnected = false;
             SendConnectCloseCommand(netServer);
             ExitServer(netServer);
@@ -228,7 +226,7 @@ namespace valvaLin
         {
             Visible = false;
 
-            trayIcon.ShowBalloonTip(100, (string)ResolveItem(53080), string.Format((string)ResolveItem(54300), SystemConfig.AppCaption), ToolTipIcon.Info);
+            trayIcon.ShowBalloonTip(100, ResolveItem(53080), string.Format(ResolveItem(54300), SystemConfig.AppCaption), ToolTipIcon.Info);
         }
 
         private void OnExitClicked(object sender, EventArgs e)

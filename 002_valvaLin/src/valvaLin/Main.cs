@@ -173,11 +173,11 @@ namespace valvaLin
 
             if (!OpenDatabase(GetDataManager()))
             {
-                dbStatusItem.Caption = (string)ResolveItem(52930);
+                dbStatusItem.Caption = ResolveItem(52930);
                 isDbConnected = false;
             }
 
-            DataCRUDSql.Instance = (ZalneNex.Db.SqlConn)GetDataManager();
+            DataCRUDSql.Instance = GetDataManager();
             SetStateChangeHandler(GetDataManager(), new StateChangeEventHandler(Connection_StateChange));
             SystemConfig.m_nPortCount = NetServer.m_nLimitedCount;
 
@@ -206,7 +206,7 @@ namespace valvaLin
             strInfo = strInfo.Remove(0, 3);
 
             strInfo = (string)EncryptWithDes(strInfo, ResolveItem(52980), ResolveItem(53000));
-            WriteMethodLog(GetCurrentMethodInfo(), new string[] { (string)ResolveItem(52958), strInfo });
+            WriteMethodLog(GetCurrentMethodInfo(), new string[] { ResolveItem(52958), strInfo });
             pendingItems = new List<string>();
 
             // 服务启动信息
@@ -236,7 +236,7 @@ namespace valvaLin
         {
             Text = (string)GetAppCaptionVersion();
             trayIcon.Text = Text;
-            trayIcon.ShowBalloonTip(100, (string)ResolveItem(53080),
+            trayIcon.ShowBalloonTip(100, ResolveItem(53080),
                 (string)FormatText(ResolveItem(53092), Text),
                 ToolTipIcon.Info);
 
@@ -253,7 +253,7 @@ namespace valvaLin
 
             if (SystemConfig.EnableTimerWeb)
             {
-                string strArgs = string.Format((string)ResolveItem(53112),
+                string strArgs = string.Format(ResolveItem(53112),
                     GetWebVersion(),
                     SystemConfig.m_strRegUser,
                     SystemConfig.m_strRegID,

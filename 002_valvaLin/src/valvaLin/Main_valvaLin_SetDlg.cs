@@ -39,7 +39,7 @@ namespace valvaLin
 
             SystemConfig.Save();
 
-            XtraMessageBox.Show((string)ResolveItem(55592));
+            XtraMessageBox.Show(ResolveItem(55592));
         }
         #endregion
 
@@ -60,7 +60,7 @@ namespace valvaLin
             }
             if (this.dbPortEdit.EditValue == null)
             {
-                this.dbPortEdit.ErrorText = (string)ResolveItem(55692);
+                this.dbPortEdit.ErrorText = ResolveItem(55692);
                 return false;
             }
             // An IP is demanded only when remoteDbCheck is ticked.
@@ -136,7 +136,7 @@ namespace valvaLin
             }
 
             openFileDialog.SelectedPath = this.autoBackupPathEdit.Text.Trim();
-            openFileDialog.Description = (string)ResolveItem(55912);
+            openFileDialog.Description = ResolveItem(55912);
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 this.autoBackupPathEdit.Text = openFileDialog.SelectedPath;
@@ -155,7 +155,7 @@ namespace valvaLin
             }
 
             saveFileDialog.SelectedPath = this.dbFolderEdit.Text.Trim();
-            saveFileDialog.Description = (string)ResolveItem(56054);
+            saveFileDialog.Description = ResolveItem(56054);
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 this.dbFolderEdit.Text = saveFileDialog.SelectedPath;
@@ -175,14 +175,14 @@ namespace valvaLin
             }
             if (this.autoBackupPathEdit.Text == "")
             {
-                MessageBox.Show((string)ResolveItem(56124));
+                MessageBox.Show(ResolveItem(56124));
                 return;
             }
             // The folder-existence check is skipped while remoteDbCheck is ticked. The
             // path is still required to be non-empty.
             if (!this.remoteDbCheck.Checked && !Directory.Exists(this.autoBackupPathEdit.Text.Trim()))
             {
-                this.autoBackupPathEdit.ErrorText = (string)ResolveItem(56162);
+                this.autoBackupPathEdit.ErrorText = ResolveItem(56162);
                 return;
             }
 
@@ -223,7 +223,7 @@ namespace valvaLin
                 return;
             }
 
-            XtraMessageBox.Show((string)ResolveItem(56192));
+            XtraMessageBox.Show(ResolveItem(56192));
         }
         #endregion
 
@@ -247,13 +247,13 @@ namespace valvaLin
                 // Query before adding, so that the rule is only added when the query does not
                 // return 1. Repeated key presses then never create duplicate firewall entries. The
                 // same applies to the SQL port below.
-                if (NetFwMngWrapper.OpenPort("DB", 5588, (string)ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.QUERY) != 1)
+                if (NetFwMngWrapper.OpenPort("DB", 5588, ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.QUERY) != 1)
                 {
-                    NetFwMngWrapper.OpenPort("DB", 5588, (string)ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.ADD);
+                    NetFwMngWrapper.OpenPort("DB", 5588, ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.ADD);
                 }
-                if (NetFwMngWrapper.OpenPort("SQLSVR", 1433, (string)ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.QUERY) != 1)
+                if (NetFwMngWrapper.OpenPort("SQLSVR", 1433, ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.QUERY) != 1)
                 {
-                    NetFwMngWrapper.OpenPort("SQLSVR", 1433, (string)ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.ADD);
+                    NetFwMngWrapper.OpenPort("SQLSVR", 1433, ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.ADD);
                 }
             }
         }
@@ -306,7 +306,7 @@ namespace valvaLin
             }
             if (this.backupFileEdit.Text == "")
             {
-                MessageBox.Show((string)ResolveItem(56504));
+                MessageBox.Show(ResolveItem(56504));
                 return;
             }
             if (!BackupDatabase(GetDataManager(), this.backupFileEdit.Text.Trim()))
@@ -315,7 +315,7 @@ namespace valvaLin
                 return;
             }
 
-            XtraMessageBox.Show((string)ResolveItem(56532));
+            XtraMessageBox.Show(ResolveItem(56532));
         }
         #endregion
 
@@ -332,7 +332,7 @@ namespace valvaLin
             // remoteDbCheck check.
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.InitialDirectory = SystemConfig.m_strAutoBackupPath;
-            openFileDialog.FileName = (string)ResolveItem(56620);
+            openFileDialog.FileName = ResolveItem(56620);
             openFileDialog.Filter = @"备份文件|*.BAK|所有文件（*.*）|*.*";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
