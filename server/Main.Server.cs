@@ -18,22 +18,17 @@ using valvaLin.Reg.Verify;
 namespace valvaLin
 {
     /// <summary>
-    /// 服务器主界面：设计器创建而未声明的控件、以旧名引用的控件，以及窗体代码所调用的转发函数
+    /// 服务器主界面：设计器创建而未声明的控件，以及窗体代码所调用的转发函数
     /// （每个只转一次到框架或库的调用，如同 DlgReg.cs 与客户端 Main.3.cs 的同类函数）
     /// </summary>
     public partial class Main
     {
         private BarLargeButtonItem homeButton;
-        private BarLargeButtonItem settingsButton;
+        private BarLargeButtonItem exitButton;
         private BarStaticItem clientStatusItem;
-        private CheckEdit minimizeToTrayCheck;
+        private CheckEdit hourlyChimeCheck;       // 整点报时
         private SimpleButton saveBackupButton;
         private TextEdit backupFileEdit;
-
-        // 窗体代码以旧名称引用的控件
-        private CheckEdit e4nIcee0Ob { get { return minimizeToTrayCheck; } }     // 整点报时
-        private TextEdit atFInnumF8 { get { return backupFileEdit; } }           // 备份文件
-        private BarStaticItem lW12wVecDA { get { return serverStatusItem; } }    // 服务状态
 
         private bool isLoadRaised;
 
@@ -51,12 +46,12 @@ namespace valvaLin
         /// <summary>
         /// 还原：从备份文件还原（或附加 .mdf 数据文件），先做安全备份，成功后退出并重启本程序
         /// </summary>
-        private void LoginButton_Click(object sender, EventArgs e)
+        private void RestoreFromBackup(object sender, EventArgs e)
         {
-            string strFile = this.licenseEdit.Text.Trim();
-            if (strFile == "" || (!this.autoBackupEnabledCheck.Checked && !File.Exists(strFile)))
+            string strFile = this.restoreFileEdit.Text.Trim();
+            if (strFile == "" || (!this.remoteDbCheck.Checked && !File.Exists(strFile)))
             {
-                this.licenseEdit.ErrorText = "请选择要还原的备份文件";
+                this.restoreFileEdit.ErrorText = "请选择要还原的备份文件";
                 return;
             }
             if (!GetDataManager().IsConnected)
@@ -164,7 +159,7 @@ namespace valvaLin
         internal static IntPtr GetWindowHandle(object e) { return ((Control)e).Handle; }
         internal static void RestoreWindowState(IntPtr e, FormWindowState f) { ((Form)Control.FromHandle(e)).WindowState = f; }
         // 双击本机 IP：复制到剪贴板
-        internal static void LoadLog(object e) { ZalneNex.PublicFunc.CopyText((string)e); }
+        internal static void CopyText(object e) { ZalneNex.PublicFunc.CopyText((string)e); }
         internal static bool HasManualIpAddress() { return GetManualIpAddress("ManualIP") != ""; }
         internal static string GetManualIpAddress(string e) { return new ZalneNex.Utility.Ini().IniReadValue("ServerCfg", e).Trim(); }
     }

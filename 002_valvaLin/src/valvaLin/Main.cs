@@ -23,12 +23,12 @@ namespace valvaLin
         private bool isExitPending;
         private bool autoBackupRunning;
         private DateTime lastCheckTime;
-        private bool connectionWarned;
+        private bool isDbConnected;
         private DateTime lastBackupTime;
         private int backupIntervalSeconds;
         private DataTable connectionTable;
-        private ConnectEventHandler configState;
-        private bool isDirty;
+        private ConnectEventHandler connectEvent;
+        private bool manualIpAdded;
         #endregion //成员变量
 
         #region 界面控件
@@ -44,16 +44,16 @@ namespace valvaLin
         private DevExpress.XtraBars.BarDockControl bottomDock;
         private DevExpress.XtraBars.BarDockControl leftDock;
         private DevExpress.XtraBars.BarDockControl rightDock;
-        private DevExpress.XtraBars.BarStaticItem connectionStatusItem;
+        private DevExpress.XtraBars.BarStaticItem regStatusItem;
         private DevExpress.XtraBars.BarStaticItem serverStatusItem;
         private DevExpress.XtraBars.BarStaticItem infoItem;
         private DevExpress.XtraBars.BarStaticItem dbStatusItem;
         private DevExpress.XtraBars.BarStaticItem timeItem;
-        private DevExpress.XtraBars.BarLargeButtonItem startButton;
+        private DevExpress.XtraBars.BarLargeButtonItem registerButton;
         private DevExpress.XtraBars.BarLargeButtonItem stopButton;
-        private DevExpress.XtraBars.BarLargeButtonItem restartButton;
-        private DevExpress.XtraBars.BarLargeButtonItem exitButton;
-        private DevExpress.XtraTab.XtraTabPage logTab;
+        private DevExpress.XtraBars.BarLargeButtonItem aboutButton;
+        private DevExpress.XtraBars.BarLargeButtonItem hideToTrayButton;
+        private DevExpress.XtraTab.XtraTabPage connectionTab;
         private System.Windows.Forms.Timer heartbeatTimer;
         private System.Windows.Forms.Timer refreshTimer;
         private NotifyIcon trayIcon;
@@ -63,47 +63,47 @@ namespace valvaLin
         private LabelControl clientCountLabel;
         private DevExpress.XtraGrid.Columns.GridColumn clientNameColumn;
         private GroupControl connectionGroup;
-        private GroupControl backupGroup;
+        private GroupControl serverPortGroup;
         private CalcEdit serverPortEdit;
         private LabelControl ipLabel;
         private LabelControl portLabel;
         private LabelControl userLabel;
         private TextEdit dbPasswordEdit;
         private TextEdit dbUserEdit;
-        private SimpleButton connectButton;
-        private SimpleButton disconnectButton;
+        private SimpleButton testConnectionButton;
+        private SimpleButton saveConnectionButton;
         private ContextMenuStrip trayMenu;
         private ToolStripMenuItem showMenuItem;
         private ToolStripSeparator trayMenuSeparator;
         private ToolStripMenuItem exitMenuItem;
-        private DevExpress.XtraTab.XtraTabPage configTab;
+        private DevExpress.XtraTab.XtraTabPage backupTab;
         private CheckEdit autoBackupCheck;
         private CheckEdit autoHideCheck;
         private CheckEdit autorunCheck;
-        private SimpleButton saveConfigButton;
+        private SimpleButton browseBackupFolderButton;
         private TextEdit autoBackupPathEdit;
         private TimeEdit autoBackupTimeEdit;
         private LabelControl backupTimeLabel;
         private LabelControl backupPathLabel;
-        private SimpleButton browseButton;
+        private SimpleButton saveConfigButton;
         private GroupControl restoreGroup;
-        private GroupControl helpGroup;
+        private GroupControl backupGroup;
         private LabelControl helpLabel;
         private SimpleButton versionButton;
         private TextEdit versionEdit;
         private LabelControl versionLabel;
-        private TextEdit licenseEdit;
-        private SimpleButton activateButton;
-        private SimpleButton checkUpdateButton;
-        private SimpleButton helpButton;
+        private TextEdit restoreFileEdit;
+        private SimpleButton restoreButton;
+        private SimpleButton browseRestoreFileButton;
+        private SimpleButton backupNowButton;
         private LabelControl remainingDaysLabel;
-        private System.Windows.Forms.Timer autoHideTimer;
+        private System.Windows.Forms.Timer autoBackupTimer;
         private CalcEdit dbPortEdit;
         private LabelControl maxClientLabel;
         private GroupControl clientListGroup;
         private ListBoxControl ipListBox;
         protected LabelControl tipExample;
-        private CheckEdit autoBackupEnabledCheck;
+        private CheckEdit remoteDbCheck;
         private CheckEdit localDbCheck;
         private LabelControl logPathLabel;
         private TextEdit dbIpEdit;
@@ -117,10 +117,10 @@ namespace valvaLin
         private DevExpress.XtraGrid.Columns.GridColumn clientIpColumn;
         private DevExpress.XtraGrid.Columns.GridColumn clientTimeColumn;
         private LabelControl adminLabel;
-        private TextEdit adminEdit;
+        private TextEdit dbFolderEdit;
         private LabelControl adminPasswordLabel;
         private TextEdit dbNameEdit;
-        private SimpleButton adminLoginButton;
+        private SimpleButton browseDbFolderButton;
         protected LabelControl labelHelp_conn;
         protected LabelControl labelHelp_Config;
         protected LabelControl labelHelp_Backup;
@@ -149,7 +149,7 @@ namespace valvaLin
             RunStartup();
             isExitPending = true;
             lastCheckTime = DateTime.MinValue;
-            connectionWarned = true;
+            isDbConnected = true;
             lastBackupTime = DateTime.Now;
             backupIntervalSeconds = 10;
             PrepareForm(this);
@@ -173,11 +173,11 @@ namespace valvaLin
 
             if (!OpenDatabase(GetDataManager()))
             {
-                dbStatusItem.Caption = (string)ResolveItem(52930);
-                connectionWarned = false;
+                dbStatusItem.Caption = ResolveItem(52930);
+                isDbConnected = false;
             }
 
-            DataCRUDSql.Instance = (ZalneNex.Db.SqlConn)GetDataManager();
+            DataCRUDSql.Instance = GetDataManager();
             SetStateChangeHandler(GetDataManager(), new StateChangeEventHandler(Connection_StateChange));
             SystemConfig.m_nPortCount = NetServer.m_nLimitedCount;
 
@@ -206,7 +206,7 @@ namespace valvaLin
             strInfo = strInfo.Remove(0, 3);
 
             strInfo = (string)EncryptWithDes(strInfo, ResolveItem(52980), ResolveItem(53000));
-            WriteMethodLog(GetCurrentMethodInfo(), new string[] { (string)ResolveItem(52958), strInfo });
+            WriteMethodLog(GetCurrentMethodInfo(), new string[] { ResolveItem(52958), strInfo });
             pendingItems = new List<string>();
 
             // 服务启动信息
@@ -218,15 +218,15 @@ namespace valvaLin
             // 连接命令状态
             AddExecuteCommandHandler(netServer, new NetServer.ExecuteCommandDelegate(ExecuteNetCommand));
 
-            if (!connectionWarned)
+            if (!isDbConnected)
                 ShowErrorMessage(ResolveItem(53020));
             else if (!StartServer(netServer))
                 ShowErrorMessage(ResolveItem(53048));
 
             LoadDatabaseConfig();
-            LoadLogGrid();
-            LoadSettingsToForm2();
-            LoadSettingsToForm();
+            InitClientGrid();
+            LoadConnectionSettings();
+            LoadSystemSettings();
             InitializeBackupFields();
             StartBackgroundTimers();
             isInitialized = true;
@@ -236,11 +236,11 @@ namespace valvaLin
         {
             Text = (string)GetAppCaptionVersion();
             trayIcon.Text = Text;
-            trayIcon.ShowBalloonTip(100, (string)ResolveItem(53080),
+            trayIcon.ShowBalloonTip(100, ResolveItem(53080),
                 (string)FormatText(ResolveItem(53092), Text),
                 ToolTipIcon.Info);
 
-            if (SystemConfig.m_bAutoHide && connectionWarned)
+            if (SystemConfig.m_bAutoHide && isDbConnected)
             {
                 ShowInTaskbar = false;
                 this.WindowState = FormWindowState.Minimized; //隐藏程序
@@ -253,7 +253,7 @@ namespace valvaLin
 
             if (SystemConfig.EnableTimerWeb)
             {
-                string strArgs = string.Format((string)ResolveItem(53112),
+                string strArgs = string.Format(ResolveItem(53112),
                     GetWebVersion(),
                     SystemConfig.m_strRegUser,
                     SystemConfig.m_strRegID,

@@ -39,7 +39,7 @@ namespace valvaLin
 
             SystemConfig.Save();
 
-            XtraMessageBox.Show((string)ResolveItem(55592));
+            XtraMessageBox.Show(ResolveItem(55592));
         }
         #endregion
 
@@ -60,11 +60,11 @@ namespace valvaLin
             }
             if (this.dbPortEdit.EditValue == null)
             {
-                this.dbPortEdit.ErrorText = (string)ResolveItem(55692);
+                this.dbPortEdit.ErrorText = ResolveItem(55692);
                 return false;
             }
-            // An IP is demanded only when autoBackupEnabledCheck is ticked.
-            if (this.autoBackupEnabledCheck.Checked && this.dbIpEdit.Text == "")
+            // An IP is demanded only when remoteDbCheck is ticked.
+            if (this.remoteDbCheck.Checked && this.dbIpEdit.Text == "")
             {
                 MessageBox.Show("请填写数据库IP");
                 return false;
@@ -85,8 +85,8 @@ namespace valvaLin
         }
         #endregion
 
-        #region ---- private void LoadSettingsToForm() ----
-        private void LoadSettingsToForm()
+        #region ---- private void LoadSystemSettings() ----
+        private void LoadSystemSettings()
         {
             // MinValue means no backup time has been saved yet. Showing the current time gives the
             // editor a usable value.
@@ -98,9 +98,9 @@ namespace valvaLin
             {
                 this.autoBackupTimeEdit.EditValue = SystemConfig.m_dtAutoBackupTime;
             }
-            this.e4nIcee0Ob.Checked = SystemConfig.m_bUseHourTip;
+            this.hourlyChimeCheck.Checked = SystemConfig.m_bUseHourTip;
 
-            this.adminEdit.Text = SystemConfig.m_strDbFilePath;
+            this.dbFolderEdit.Text = SystemConfig.m_strDbFilePath;
 
             this.accountNameEdit.Text = SystemConfig.m_strAccountName;
             this.autoBackupCheck.Checked = SystemConfig.m_bAutoBackup;
@@ -127,16 +127,16 @@ namespace valvaLin
         {
             FolderBrowserDialog openFileDialog = new FolderBrowserDialog();
 
-            // Browsing is refused while auto backup is ticked. The dialog object already exists by
+            // Browsing is refused while remoteDbCheck is ticked. The dialog object already exists by
             // then but is never shown.
-            if (this.autoBackupEnabledCheck.Checked)
+            if (this.remoteDbCheck.Checked)
             {
                 MessageBox.Show("请先取消自动备份");
                 return;
             }
 
             openFileDialog.SelectedPath = this.autoBackupPathEdit.Text.Trim();
-            openFileDialog.Description = (string)ResolveItem(55912);
+            openFileDialog.Description = ResolveItem(55912);
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 this.autoBackupPathEdit.Text = openFileDialog.SelectedPath;
@@ -148,17 +148,17 @@ namespace valvaLin
         private void BrowseDbFolder(object sender, EventArgs e)
         {
             FolderBrowserDialog saveFileDialog = new FolderBrowserDialog();
-            if (this.autoBackupEnabledCheck.Checked)
+            if (this.remoteDbCheck.Checked)
             {
                 MessageBox.Show("请先取消自动备份");
                 return;
             }
 
-            saveFileDialog.SelectedPath = this.adminEdit.Text.Trim();
-            saveFileDialog.Description = (string)ResolveItem(56054);
+            saveFileDialog.SelectedPath = this.dbFolderEdit.Text.Trim();
+            saveFileDialog.Description = ResolveItem(56054);
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                this.adminEdit.Text = saveFileDialog.SelectedPath;
+                this.dbFolderEdit.Text = saveFileDialog.SelectedPath;
             }
         }
         #endregion
@@ -175,14 +175,14 @@ namespace valvaLin
             }
             if (this.autoBackupPathEdit.Text == "")
             {
-                MessageBox.Show((string)ResolveItem(56124));
+                MessageBox.Show(ResolveItem(56124));
                 return;
             }
-            // The folder-existence check is skipped while autoBackupEnabledCheck is ticked. The
+            // The folder-existence check is skipped while remoteDbCheck is ticked. The
             // path is still required to be non-empty.
-            if (!this.autoBackupEnabledCheck.Checked && !Directory.Exists(this.autoBackupPathEdit.Text.Trim()))
+            if (!this.remoteDbCheck.Checked && !Directory.Exists(this.autoBackupPathEdit.Text.Trim()))
             {
-                this.autoBackupPathEdit.ErrorText = (string)ResolveItem(56162);
+                this.autoBackupPathEdit.ErrorText = ResolveItem(56162);
                 return;
             }
 
@@ -202,16 +202,16 @@ namespace valvaLin
                 SystemConfig.m_strAutoBackupPath = this.autoBackupPathEdit.Text.TrimEnd('\\') + '\\';
             }
 
-            SystemConfig.m_strDbFilePath = this.adminEdit.Text.Trim();
-            if (Directory.Exists(this.adminEdit.Text))
+            SystemConfig.m_strDbFilePath = this.dbFolderEdit.Text.Trim();
+            if (Directory.Exists(this.dbFolderEdit.Text))
             {
                 // This uses the same trailing-backslash normalisation as the backup path, and it
                 // also applies only when the folder exists.
-                SystemConfig.m_strDbFilePath = this.adminEdit.Text.TrimEnd('\\') + '\\';
+                SystemConfig.m_strDbFilePath = this.dbFolderEdit.Text.TrimEnd('\\') + '\\';
             }
 
             SystemConfig.m_dtAutoBackupTime = this.autoBackupTimeEdit.Time;
-            SystemConfig.m_bUseHourTip = this.e4nIcee0Ob.Checked;
+            SystemConfig.m_bUseHourTip = this.hourlyChimeCheck.Checked;
 
             SystemConfig.Save();
 
@@ -223,7 +223,7 @@ namespace valvaLin
                 return;
             }
 
-            XtraMessageBox.Show((string)ResolveItem(56192));
+            XtraMessageBox.Show(ResolveItem(56192));
         }
         #endregion
 
@@ -232,28 +232,28 @@ namespace valvaLin
         {
             // This pre-fills a default backup file in the saved backup folder, stamped with the
             // time the form was initialised.
-            this.atFInnumF8.Text = BuildBackupFileName(SystemConfig.m_strAutoBackupPath);
-            this.licenseEdit.KeyDown += new KeyEventHandler(OnRestoreKeyDown);
+            this.backupFileEdit.Text = BuildBackupFileName(SystemConfig.m_strAutoBackupPath);
+            this.restoreFileEdit.KeyDown += new KeyEventHandler(OnRestoreKeyDown);
         }
         #endregion
 
         #region ---- private void OnRestoreKeyDown(object sender, KeyEventArgs e) ----
         private void OnRestoreKeyDown(object sender, KeyEventArgs e)
         {
-            // This fires only on Ctrl+Shift+Alt+N while the focus is in licenseEdit. The handler
+            // This fires only on Ctrl+Shift+Alt+N while the focus is in restoreFileEdit. The handler
             // is attached in InitializeBackupFields. No other key does anything.
             if (e.Control && e.Shift && e.Alt && e.KeyCode == Keys.N)
             {
                 // Query before adding, so that the rule is only added when the query does not
                 // return 1. Repeated key presses then never create duplicate firewall entries. The
                 // same applies to the SQL port below.
-                if (NetFwMngWrapper.OpenPort("DB", 5588, (string)ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.QUERY) != 1)
+                if (NetFwMngWrapper.OpenPort("DB", 5588, ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.QUERY) != 1)
                 {
-                    NetFwMngWrapper.OpenPort("DB", 5588, (string)ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.ADD);
+                    NetFwMngWrapper.OpenPort("DB", 5588, ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.ADD);
                 }
-                if (NetFwMngWrapper.OpenPort("SQLSVR", 1433, (string)ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.QUERY) != 1)
+                if (NetFwMngWrapper.OpenPort("SQLSVR", 1433, ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.QUERY) != 1)
                 {
-                    NetFwMngWrapper.OpenPort("SQLSVR", 1433, (string)ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.ADD);
+                    NetFwMngWrapper.OpenPort("SQLSVR", 1433, ResolveItem(56240), ZalneNex.Utility.DlNetFwManger.OperType.ADD);
                 }
             }
         }
@@ -274,7 +274,7 @@ namespace valvaLin
         private void BrowseSaveBackupFile(object sender, EventArgs e)
         {
             SaveFileDialog saveFileDialog = new SaveFileDialog();
-            if (this.autoBackupEnabledCheck.Checked)
+            if (this.remoteDbCheck.Checked)
             {
                 MessageBox.Show("请先取消自动备份");
                 return;
@@ -287,56 +287,56 @@ namespace valvaLin
             saveFileDialog.Filter = @"备份文件|*.BAK|所有文件（*.*）|*.*";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                this.atFInnumF8.Text = saveFileDialog.FileName;
+                this.backupFileEdit.Text = saveFileDialog.FileName;
             }
         }
         #endregion
 
-        #region ---- private void TestDbConnection(object sender, EventArgs e) ----
+        #region ---- private void BackupNow(object sender, EventArgs e) ----
         /// <summary>
-        /// Despite its name, this runs a real database backup to the file named in atFInnumF8. It
+        /// Runs a real database backup to the file named in backupFileEdit. It
         /// requires a connection and a non-empty file name.
         /// </summary>
-        private void TestDbConnection(object sender, EventArgs e)
+        private void BackupNow(object sender, EventArgs e)
         {
             if (!GetDataManager().IsConnected)
             {
                 ShowErrorMessage(ResolveItem(56076));
                 return;
             }
-            if (this.atFInnumF8.Text == "")
+            if (this.backupFileEdit.Text == "")
             {
-                MessageBox.Show((string)ResolveItem(56504));
+                MessageBox.Show(ResolveItem(56504));
                 return;
             }
-            if (!BackupDatabase(GetDataManager(), this.atFInnumF8.Text.Trim()))
+            if (!BackupDatabase(GetDataManager(), this.backupFileEdit.Text.Trim()))
             {
                 ShowErrorMessage(ResolveItem(56546));
                 return;
             }
 
-            XtraMessageBox.Show((string)ResolveItem(56532));
+            XtraMessageBox.Show(ResolveItem(56532));
         }
         #endregion
 
         #region ---- private void BrowseRestoreFile(object sender, EventArgs e) ----
         private void BrowseRestoreFile(object sender, EventArgs e)
         {
-            if (this.autoBackupEnabledCheck.Checked)
+            if (this.remoteDbCheck.Checked)
             {
                 MessageBox.Show("请先取消自动备份");
                 return;
             }
 
             // Unlike the other browse handlers, this one creates the dialog only after the
-            // auto-backup check.
+            // remoteDbCheck check.
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.InitialDirectory = SystemConfig.m_strAutoBackupPath;
-            openFileDialog.FileName = (string)ResolveItem(56620);
+            openFileDialog.FileName = ResolveItem(56620);
             openFileDialog.Filter = @"备份文件|*.BAK|所有文件（*.*）|*.*";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                this.licenseEdit.Text = openFileDialog.FileName;
+                this.restoreFileEdit.Text = openFileDialog.FileName;
             }
         }
         #endregion

@@ -25,7 +25,7 @@ namespace valvaLin
             {
                 if (DateTime.Now.Minute == 0 && DateTime.Now.Second == 0)
                 {
-                    string strTip = string.Format((string)ResolveItem(53412), DateTime.Now.Hour);
+                    string strTip = string.Format(ResolveItem(53412), DateTime.Now.Hour);
                     trayIcon.ShowBalloonTip(100, SystemConfig.AppCaption, strTip, ToolTipIcon.Info);
                 }
             }
@@ -34,7 +34,7 @@ namespace valvaLin
             if (SystemConfig.m_bAutoBackup && oNow.ToString("HH:mm:ss").EndsWith(
                 SystemConfig.m_dtAutoBackupTime.ToString("HH:mm:ss")))
             {
-                autoHideTimer.Start();
+                autoBackupTimer.Start();
             }
             if (autoBackupRunning || lastBackupTime.AddSeconds(backupIntervalSeconds) < DateTime.Now)
             {
@@ -48,19 +48,19 @@ namespace valvaLin
             if (e1.Second % 10 == 0)
             {
                 //狗检测
-                if (connectionWarned && SystemConfig.m_nCanUseDays == 0 && SystemConfig.m_bUseDog && !HasDongle())
+                if (isDbConnected && SystemConfig.m_nCanUseDays == 0 && SystemConfig.m_bUseDog && !HasDongle())
                 {
                     SendConnectCloseCommand(netServer);
                     ExitServer(netServer);
-                    lW12wVecDA.Caption = (string)ResolveItem(53464);
-                    (lW12wVecDA.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53474);
+                    serverStatusItem.Caption = ResolveItem(53464);
+                    (serverStatusItem.SuperTip.Items[0] as ToolTipItem).Text = ResolveItem(53474);
                     CloseDatabase(GetDataManager());
                     pendingItems.Clear();
                     autoBackupRunning = true;
                 }
-                if (!connectionWarned)
+                if (!isDbConnected)
                 {
-                    trayIcon.ShowBalloonTip(100, SystemConfig.AppCaption, (string)ResolveItem(53518), ToolTipIcon.Error);
+                    trayIcon.ShowBalloonTip(100, SystemConfig.AppCaption, ResolveItem(53518), ToolTipIcon.Error);
                 }
             }
         }
@@ -68,28 +68,26 @@ namespace valvaLin
         //备份: 
         private void RunAutoBackup(object e, EventArgs o)
         {
-            autoHideTimer.Enabled = false;
+            autoBackupTimer.Enabled = false;
             BackupDatabase(GetDataManager(), BuildBackupFileName(SystemConfig.m_strAutoBackupPath));
         }
 
         private void OnNetConnectEvent(ConnectEventType e, TcpInfo o)
         {
-            ConnectEventType nEvent = e;
-
-            switch (nEvent)
+            switch (e)
             {
                 case ConnectEventType.cetConnected:
                 case ConnectEventType.cetDisconnected:
                 case ConnectEventType.cetLogin:
                     {
-                        BeginInvoke(configState, e, o);
+                        BeginInvoke(connectEvent, e, o);
                         break;
                     }
                 case ConnectEventType.cetConnectError:
                     {
-                        lW12wVecDA.Caption = (string)ResolveItem(53464);
-                        (lW12wVecDA.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53474);
-                        connectionWarned = false;
+                        serverStatusItem.Caption = ResolveItem(53464);
+                        (serverStatusItem.SuperTip.Items[0] as ToolTipItem).Text = ResolveItem(53474);
+                        isDbConnected = false;
                         CloseDatabase(GetDataManager());
                         break;
                     }
@@ -152,14 +150,14 @@ namespace valvaLin
         {
             if (e.CurrentState == ConnectionState.Open)
             {
-                dbStatusItem.Caption = (string)ResolveItem(53750);
-                (dbStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53762);
+                dbStatusItem.Caption = ResolveItem(53750);
+                (dbStatusItem.SuperTip.Items[0] as ToolTipItem).Text = ResolveItem(53762);
                 return;
             }
 
-            dbStatusItem.Caption = (string)ResolveItem(52930);
-            (dbStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53782);
-            connectionWarned = false;
+            dbStatusItem.Caption = ResolveItem(52930);
+            (dbStatusItem.SuperTip.Items[0] as ToolTipItem).Text = ResolveItem(53782);
+            isDbConnected = false;
             SendConnectCloseCommand(netServer);
             ExitServer(netServer);
         }
@@ -201,8 +199,8 @@ namespace valvaLin
                     }
                 }
 
-                connectionStatusItem.Caption = (string)ResolveItem(54116);
-                (connectionStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(54136);
+                regStatusItem.Caption = (string)ResolveItem(54116);
+                (regStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(54136);
                 SystemConfig.m_bReg = true;
             }
             else
@@ -219,16 +217,16 @@ namespace valvaLin
                 return false;
             }
 
-            connectionStatusItem.Caption = string.Format((string)ResolveItem(54170), SystemConfig.m_nCanUseDays);
-            (connectionStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(54194) + connectionStatusItem.Caption;
+            regStatusItem.Caption = string.Format((string)ResolveItem(54170), SystemConfig.m_nCanUseDays);
+            (regStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(54194) + regStatusItem.Caption;
             return true;
         }
 
-        private void ShowAboutTip(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void HideToTray(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             Visible = false;
 
-            trayIcon.ShowBalloonTip(100, (string)ResolveItem(53080), string.Format((string)ResolveItem(54300), SystemConfig.AppCaption), ToolTipIcon.Info);
+            trayIcon.ShowBalloonTip(100, ResolveItem(53080), string.Format(ResolveItem(54300), SystemConfig.AppCaption), ToolTipIcon.Info);
         }
 
         private void OnExitClicked(object sender, EventArgs e)
@@ -241,7 +239,7 @@ namespace valvaLin
             RestoreWindow();
         }
 
-        private void OnOpenDialogClicked(object sender, ItemClickEventArgs e)
+        private void OnAboutClicked(object sender, ItemClickEventArgs e)
         {
             new AboutForm().ShowDialog();
         }
@@ -251,7 +249,7 @@ namespace valvaLin
             ShowRegisterDialog();
         }
 
-        private void OnSecondaryActionClicked(object sender, ItemClickEventArgs e)
+        private void OnRegStatusClicked(object sender, ItemClickEventArgs e)
         {
             ShowRegisterDialog();
         }
@@ -261,7 +259,7 @@ namespace valvaLin
             ShowHelpForControl(GetHelpManager(), this, HelpType.服务器主页);
         }
 
-        private void OnSettingsClicked(object sender, ItemClickEventArgs e)
+        private void OnExitButtonClicked(object sender, ItemClickEventArgs e)
         {
             Close();
         }

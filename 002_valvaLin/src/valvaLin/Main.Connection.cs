@@ -17,7 +17,7 @@ namespace valvaLin
     /// </summary>
     public partial class Main : DevExpress.XtraEditors.XtraForm
     {
-        private void LoadLogGrid()
+        private void InitClientGrid()
         {
             this.clientCountLabel.Text = "请配置服务器";
             // The label keeps its default text unless m_nCanUseDays is exactly zero.
@@ -44,7 +44,7 @@ namespace valvaLin
             // branches; without it Find throws.
             connectionTable.PrimaryKey = dcs;
 
-            configState += new ConnectEventHandler(OnConnectEvent);
+            connectEvent += new ConnectEventHandler(OnConnectEvent);
         }
 
         #region 处理Connect事件
@@ -109,7 +109,7 @@ namespace valvaLin
         /// <summary>
         /// 加载连接配置信息
         /// </summary>
-        private void LoadSettingsToForm2()
+        private void LoadConnectionSettings()
         {
             serverPortEdit.Value = SystemConfig.m_nServerPort;
             serverRooterPortEdit.Value = SystemConfig.m_nServerRooterPort;
@@ -121,7 +121,7 @@ namespace valvaLin
             // m_nDbLocation 0 checks the local box and 1 the remote one; any other value leaves
             // both unchecked.
             localDbCheck.Checked = SystemConfig.m_nDbLocation == 0;
-            autoBackupEnabledCheck.Checked = SystemConfig.m_nDbLocation == 1;
+            remoteDbCheck.Checked = SystemConfig.m_nDbLocation == 1;
 
             dbIpEdit.Text = SystemConfig.m_strDbIP;
             dbNameEdit.Text = SystemConfig.m_strDbName;
@@ -132,14 +132,14 @@ namespace valvaLin
 
         private void OnIpItemOpen(object sender, EventArgs e)
         {
-            string sDate = ipListBox.SelectedItem as string;
+            string strIP = ipListBox.SelectedItem as string;
 
             try
             {
                 // An empty or non-string selection is ignored.
-                if (!string.IsNullOrEmpty(sDate))
+                if (!string.IsNullOrEmpty(strIP))
                 {
-                    LoadLog(sDate);
+                    CopyText(strIP);
                     PlaySuccessSound();
                 }
             }
@@ -162,24 +162,24 @@ namespace valvaLin
             sqlRooterPortEdit.Value = dbPortEdit.Value;
         }
 
-        private void OnStopClicked(object sender, EventArgs e)
+        private void OnRefreshIpClicked(object sender, EventArgs e)
         {
             LoadLocalIpAddresses();
-            isDirty = false;
+            manualIpAdded = false;
         }
 
-        private void OnStartClicked(object sender, EventArgs e)
+        private void OnCheckExternalIpClicked(object sender, EventArgs e)
         {
-            // isDirty stops a second manual address being added until the list is reloaded by the
+            // manualIpAdded stops a second manual address being added until the list is reloaded by the
             // stop handler.
-            if (isDirty)
+            if (manualIpAdded)
                 return;
 
             if (HasManualIpAddress())
             {
                 string strIP = GetManualIpAddress("ManualIP");
                 ipListBox.Items.Add(strIP);
-                isDirty = true;
+                manualIpAdded = true;
             }
         }
 
@@ -191,14 +191,14 @@ namespace valvaLin
             ipListBox.Items.Clear();
             try
             {
-                string strInt = GetLocalInfo.strIPAddress();
-                IPAddress[] strbIP = Dns.GetHostAddresses(strInt);
-                foreach (IPAddress group11 in strbIP)
+                string strHost = GetLocalInfo.GetHostName();
+                IPAddress[] addresses = Dns.GetHostAddresses(strHost);
+                foreach (IPAddress address in addresses)
                 {
                     // Only non-loopback IPv4 addresses are listed; IPv6 results are skipped.
-                    if (!IPAddress.IsLoopback(group11) && group11.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+                    if (!IPAddress.IsLoopback(address) && address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
                     {
-                        ipListBox.Items.Add(group11.ToString());
+                        ipListBox.Items.Add(address.ToString());
                     }
                 }
             }
@@ -213,7 +213,7 @@ namespace valvaLin
 
         private void OnDbLocationChanged(object sender, EventArgs e)
         {
-            dbIpEdit.Properties.ReadOnly = !autoBackupEnabledCheck.Checked;
+            dbIpEdit.Properties.ReadOnly = !remoteDbCheck.Checked;
         }
 
         /// <summary>
@@ -255,9 +255,9 @@ namespace valvaLin
                     // Binding on all interfaces and releasing at once checks that no other process
                     // holds the port; any failure, including an out-of-range number, marks it
                     // unusable.
-                    TcpListener tTest2 = new TcpListener(IPAddress.Any, nServerPort);
-                    tTest2.Start();
-                    tTest2.Stop();
+                    TcpListener listener = new TcpListener(IPAddress.Any, nServerPort);
+                    listener.Start();
+                    listener.Stop();
                     bCanUse = true;
                 }
                 catch (Exception e)
@@ -275,26 +275,26 @@ namespace valvaLin
             string sSQL;
             string sPSWD;
             string sUser;
-            string sLoginName;
+            string sDbName;
 
             int nPort = Convert.ToInt32(dbPortEdit.Value);
             sSQL = "127.0.0.1";
             // The local address is used unless the remote option is checked, which matches the
             // read-only state of the IP box set in OnDbLocationChanged.
-            if (autoBackupEnabledCheck.Checked)
+            if (remoteDbCheck.Checked)
                 sSQL = dbIpEdit.Text.Trim();
             sSQL = string.Format("{0},{1}", sSQL, nPort);
 
             sUser = dbUserEdit.Text.Trim();
             sPSWD = dbPasswordEdit.Text.Trim();
-            sLoginName = dbNameEdit.Text.Trim();
+            sDbName = dbNameEdit.Text.Trim();
 
             bool bCouldConnect = false;
             try
             {
                 SqlConnectionStringBuilder oConnString = new SqlConnectionStringBuilder();
                 oConnString.DataSource = sSQL;
-                oConnString.InitialCatalog = sLoginName;
+                oConnString.InitialCatalog = sDbName;
                 oConnString.UserID = sUser;
                 oConnString.Password = sPSWD;
 
