@@ -19,7 +19,7 @@ namespace valvaLin
 {
     /// <summary>
     /// 服务器主界面：设计器创建而未声明的控件，以及窗体代码所调用的转发函数
-    /// （每个只转一次到框架或库的调用，如同 DlgReg.cs 与客户端 Main.3.cs 的同类函数）
+    /// （每个只转一次到框架或库的调用，如同 DlgReg.cs 与客户端 Main.Helpers.cs 的同类函数）
     /// </summary>
     public partial class Main
     {
