@@ -18,7 +18,7 @@ using valvaLin.Reg.Verify;
 namespace valvaLin
 {
     /// <summary>
-    /// 服务器主界面：设计器创建而未声明的控件，以及窗体代码所调用的转发函数
+    /// 服务器主界面：设计器创建而未声明的控件、狗检测以旧名引用的服务状态项，以及窗体代码所调用的转发函数
     /// （每个只转一次到框架或库的调用，如同 DlgReg.cs 与客户端 Main.Helpers.cs 的同类函数）
     /// </summary>
     public partial class Main
@@ -29,6 +29,8 @@ namespace valvaLin
         private CheckEdit hourlyChimeCheck;       // 整点报时
         private SimpleButton saveBackupButton;
         private TextEdit backupFileEdit;
+        // 狗检测（主定时器）以此名称引用服务状态项；该检测不改动
+        private BarStaticItem lW12wVecDA { get { return serverStatusItem; } }
 
         private bool isLoadRaised;
 

@@ -37,8 +37,8 @@ namespace valvaLin {
             ToolTipItem hideToTrayTipItem = new ToolTipItem();
             SuperToolTip exitTip = new SuperToolTip();
             ToolTipItem exitTipItem = new ToolTipItem();
-            SuperToolTip regStatusTip = new SuperToolTip();
-            ToolTipItem regStatusTipItem = new ToolTipItem();
+            SuperToolTip connectionStatusTip = new SuperToolTip();
+            ToolTipItem connectionStatusTipItem = new ToolTipItem();
             SuperToolTip serverStatusTip = new SuperToolTip();
             ToolTipItem serverStatusTipItem = new ToolTipItem();
             SuperToolTip clientStatusTip = new SuperToolTip();
@@ -130,7 +130,7 @@ namespace valvaLin {
             this.hideToTrayButton = new BarLargeButtonItem();
             this.exitButton = new BarLargeButtonItem();
             this.statusBar = new Bar();
-            this.regStatusItem = new BarStaticItem();
+            this.connectionStatusItem = new BarStaticItem();
             this.serverStatusItem = new BarStaticItem();
             this.clientStatusItem = new BarStaticItem();
             this.dbStatusItem = new BarStaticItem();
@@ -380,7 +380,7 @@ namespace valvaLin {
             // Every BarItem must be registered in Items before a LinkPersistInfo can reference it
             // in a bar. The Ids of the registered items (1, 2, 3, 6, 7, 8–12) have to be unique
             // across the manager.
-            this.barManager.Items.AddRange(new BarItem[] { this.serverStatusItem, this.clientStatusItem, this.dbStatusItem, this.regStatusItem, this.timeItem, this.registerButton, this.homeButton, this.aboutButton, this.hideToTrayButton, this.exitButton });
+            this.barManager.Items.AddRange(new BarItem[] { this.serverStatusItem, this.clientStatusItem, this.dbStatusItem, this.connectionStatusItem, this.timeItem, this.registerButton, this.homeButton, this.aboutButton, this.hideToTrayButton, this.exitButton });
             // MaxItemId must stay above every bar item Id in use; the highest here is 12
             // (exitButton). The BarManager hands out new ids from this value, so lowering it
             // below 13 could give two items the same Id.
@@ -469,7 +469,7 @@ namespace valvaLin {
             this.statusBar.DockRow = 0;
             this.statusBar.DockStyle = BarDockStyle.Bottom;
             this.statusBar.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
-                new LinkPersistInfo(this.regStatusItem),
+                new LinkPersistInfo(this.connectionStatusItem),
                 new LinkPersistInfo(this.serverStatusItem),
                 new LinkPersistInfo(this.clientStatusItem),
                 new LinkPersistInfo(this.dbStatusItem),
@@ -478,17 +478,17 @@ namespace valvaLin {
             this.statusBar.OptionsBar.DrawDragBorder = false;
             this.statusBar.OptionsBar.UseWholeRow = true;
             this.statusBar.Text = ResolveItem(58346);
-            // regStatusItem
-            this.regStatusItem.Caption = ResolveItem(58370);
-            this.regStatusItem.Id = 6;
-            this.regStatusItem.Name = ResolveItem(58390);
-            regStatusTipItem.Text = ResolveItem(54116);
-            regStatusTip.Items.Add(regStatusTipItem);
-            this.regStatusItem.SuperTip = regStatusTip;
-            this.regStatusItem.TextAlignment = StringAlignment.Near;
-            // Only regStatusItem among the static status items has a click handler. The
+            // connectionStatusItem
+            this.connectionStatusItem.Caption = ResolveItem(58370);
+            this.connectionStatusItem.Id = 6;
+            this.connectionStatusItem.Name = ResolveItem(58390);
+            connectionStatusTipItem.Text = ResolveItem(54116);
+            connectionStatusTip.Items.Add(connectionStatusTipItem);
+            this.connectionStatusItem.SuperTip = connectionStatusTip;
+            this.connectionStatusItem.TextAlignment = StringAlignment.Near;
+            // Only connectionStatusItem among the static status items has a click handler. The
             // other status items are display-only.
-            this.regStatusItem.ItemClick += new ItemClickEventHandler(this.OnRegStatusClicked);
+            this.connectionStatusItem.ItemClick += new ItemClickEventHandler(this.OnRegStatusClicked);
             // serverStatusItem
             this.serverStatusItem.Caption = ResolveItem(58420);
             this.serverStatusItem.Id = 1;

@@ -48,17 +48,17 @@ namespace valvaLin
             if (e1.Second % 10 == 0)
             {
                 //狗检测
-                if (isDbConnected && SystemConfig.m_nCanUseDays == 0 && SystemConfig.m_bUseDog && !HasDongle())
+                if (connectionWarned && SystemConfig.m_nCanUseDays == 0 && SystemConfig.m_bUseDog && !HasDongle())
                 {
                     SendConnectCloseCommand(netServer);
                     ExitServer(netServer);
-                    serverStatusItem.Caption = ResolveItem(53464);
-                    (serverStatusItem.SuperTip.Items[0] as ToolTipItem).Text = ResolveItem(53474);
+                    lW12wVecDA.Caption = (string)ResolveItem(53464);
+                    (lW12wVecDA.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(53474);
                     CloseDatabase(GetDataManager());
                     pendingItems.Clear();
                     autoBackupRunning = true;
                 }
-                if (!isDbConnected)
+                if (!connectionWarned)
                 {
                     trayIcon.ShowBalloonTip(100, SystemConfig.AppCaption, ResolveItem(53518), ToolTipIcon.Error);
                 }
@@ -87,7 +87,7 @@ namespace valvaLin
                     {
                         serverStatusItem.Caption = ResolveItem(53464);
                         (serverStatusItem.SuperTip.Items[0] as ToolTipItem).Text = ResolveItem(53474);
-                        isDbConnected = false;
+                        connectionWarned = false;
                         CloseDatabase(GetDataManager());
                         break;
                     }
@@ -157,7 +157,7 @@ namespace valvaLin
 
             dbStatusItem.Caption = ResolveItem(52930);
             (dbStatusItem.SuperTip.Items[0] as ToolTipItem).Text = ResolveItem(53782);
-            isDbConnected = false;
+            connectionWarned = false;
             SendConnectCloseCommand(netServer);
             ExitServer(netServer);
         }
@@ -199,8 +199,8 @@ namespace valvaLin
                     }
                 }
 
-                regStatusItem.Caption = (string)ResolveItem(54116);
-                (regStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(54136);
+                connectionStatusItem.Caption = (string)ResolveItem(54116);
+                (connectionStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(54136);
                 SystemConfig.m_bReg = true;
             }
             else
@@ -217,8 +217,8 @@ namespace valvaLin
                 return false;
             }
 
-            regStatusItem.Caption = string.Format((string)ResolveItem(54170), SystemConfig.m_nCanUseDays);
-            (regStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(54194) + regStatusItem.Caption;
+            connectionStatusItem.Caption = string.Format((string)ResolveItem(54170), SystemConfig.m_nCanUseDays);
+            (connectionStatusItem.SuperTip.Items[0] as ToolTipItem).Text = (string)ResolveItem(54194) + connectionStatusItem.Caption;
             return true;
         }
 

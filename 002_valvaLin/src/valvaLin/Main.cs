@@ -23,7 +23,7 @@ namespace valvaLin
         private bool isExitPending;
         private bool autoBackupRunning;
         private DateTime lastCheckTime;
-        private bool isDbConnected;
+        private bool connectionWarned;
         private DateTime lastBackupTime;
         private int backupIntervalSeconds;
         private DataTable connectionTable;
@@ -44,7 +44,7 @@ namespace valvaLin
         private DevExpress.XtraBars.BarDockControl bottomDock;
         private DevExpress.XtraBars.BarDockControl leftDock;
         private DevExpress.XtraBars.BarDockControl rightDock;
-        private DevExpress.XtraBars.BarStaticItem regStatusItem;
+        private DevExpress.XtraBars.BarStaticItem connectionStatusItem;
         private DevExpress.XtraBars.BarStaticItem serverStatusItem;
         private DevExpress.XtraBars.BarStaticItem infoItem;
         private DevExpress.XtraBars.BarStaticItem dbStatusItem;
@@ -149,7 +149,7 @@ namespace valvaLin
             RunStartup();
             isExitPending = true;
             lastCheckTime = DateTime.MinValue;
-            isDbConnected = true;
+            connectionWarned = true;
             lastBackupTime = DateTime.Now;
             backupIntervalSeconds = 10;
             PrepareForm(this);
@@ -174,7 +174,7 @@ namespace valvaLin
             if (!OpenDatabase(GetDataManager()))
             {
                 dbStatusItem.Caption = ResolveItem(52930);
-                isDbConnected = false;
+                connectionWarned = false;
             }
 
             DataCRUDSql.Instance = GetDataManager();
@@ -218,7 +218,7 @@ namespace valvaLin
             // 连接命令状态
             AddExecuteCommandHandler(netServer, new NetServer.ExecuteCommandDelegate(ExecuteNetCommand));
 
-            if (!isDbConnected)
+            if (!connectionWarned)
                 ShowErrorMessage(ResolveItem(53020));
             else if (!StartServer(netServer))
                 ShowErrorMessage(ResolveItem(53048));
@@ -240,7 +240,7 @@ namespace valvaLin
                 (string)FormatText(ResolveItem(53092), Text),
                 ToolTipIcon.Info);
 
-            if (SystemConfig.m_bAutoHide && isDbConnected)
+            if (SystemConfig.m_bAutoHide && connectionWarned)
             {
                 ShowInTaskbar = false;
                 this.WindowState = FormWindowState.Minimized; //隐藏程序
