@@ -15,8 +15,8 @@ namespace normeRo
     {
         private void btnSelectAutoBackupFile_Click(object sender, EventArgs e)
         {
-            // File selection is blocked while remoteDbCheck is checked.
-            if (remoteDbCheck.Checked)
+            // File selection is blocked while d3HHKVjWRR is checked.
+            if (d3HHKVjWRR.Checked)
             {
                 ShowMessage("");
                 return;
@@ -27,7 +27,7 @@ namespace normeRo
             dialog.Filter = "";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                this.backupFileEdit.Text = dialog.FileName;
+                this.SX0HpJYKiF.Text = dialog.FileName;
             }
         }
 
@@ -40,11 +40,11 @@ namespace normeRo
                 ShowError("");
                 return;
             }
-            if (IsEmptyInput(this.backupFileEdit, ""))
+            if (IsEmptyInput(this.SX0HpJYKiF, ""))
             {
                 return;
             }
-            if (DataProcess.Instance.BackupDatabase(this.backupFileEdit.Text.Trim()))
+            if (DataProcess.Instance.BackupDatabase(this.SX0HpJYKiF.Text.Trim()))
             {
                 ShowInfo("");
             }
@@ -56,7 +56,7 @@ namespace normeRo
 
         private void btnSelectRestoreFile_Click(object sender, EventArgs e)
         {
-            if (remoteDbCheck.Checked)
+            if (d3HHKVjWRR.Checked)
             {
                 ShowMessage("");
                 return;
@@ -67,39 +67,39 @@ namespace normeRo
             dialog.Filter = "";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                this.restoreFileEdit.Text = dialog.FileName;
+                this.RRhHFsl7tT.Text = dialog.FileName;
             }
         }
 
         private void btnRestore_Click(object sender, EventArgs e)
         {
-            if (IsEmptyInput(this.restoreFileEdit, ""))
+            if (IsEmptyInput(this.RRhHFsl7tT, ""))
             {
                 return;
             }
-            string backupFile = this.restoreFileEdit.Text.Trim();
-            // When remoteDbCheck is checked, the file and folder checks below are skipped and the
+            string backupFile = this.RRhHFsl7tT.Text.Trim();
+            // When d3HHKVjWRR is checked, the file and folder checks below are skipped and the
             // paths are not tested on this machine.
-            if (!remoteDbCheck.Checked && !File.Exists(backupFile))
+            if (!d3HHKVjWRR.Checked && !File.Exists(backupFile))
             {
-                SetInputError(this.restoreFileEdit, "");
+                SetInputError(this.RRhHFsl7tT, "");
                 return;
             }
             string dbFilePath = SysCfg.m_strDbFilePath;
-            if (!remoteDbCheck.Checked && !Directory.Exists(dbFilePath))
+            if (!d3HHKVjWRR.Checked && !Directory.Exists(dbFilePath))
             {
                 ShowError("");
                 return;
             }
-            if (this.autoBackupPathEdit.Text.Trim() == "")
+            if (this.RPZHW2Nubt.Text.Trim() == "")
             {
                 ShowError("");
                 return;
             }
             // Normalises the folder to end in exactly one backslash, so "D:\Data" and "D:\Data\\"
             // both become "D:\Data\".
-            string dataDir = this.autoBackupPathEdit.Text.Trim().TrimEnd(new char[] { '\\' }) + '\\';
-            if (!remoteDbCheck.Checked && !Directory.Exists(dataDir))
+            string dataDir = this.RPZHW2Nubt.Text.Trim().TrimEnd(new char[] { '\\' }) + '\\';
+            if (!d3HHKVjWRR.Checked && !Directory.Exists(dataDir))
             {
                 ShowError("");
                 return;
@@ -118,12 +118,12 @@ namespace normeRo
                 return;
             }
 
-            int port = Convert.ToInt32(this.dbPortEdit.Value);
+            int port = Convert.ToInt32(this.JpOHiTeUaI.Value);
             string server = "";
-            // The server stays empty unless remoteDbCheck is checked.
-            if (remoteDbCheck.Checked)
+            // The server stays empty unless d3HHKVjWRR is checked.
+            if (d3HHKVjWRR.Checked)
             {
-                server = this.dbIpEdit.Text.Trim();
+                server = this.PjFHURXLcl.Text.Trim();
             }
             // 1433 is the SQL Server default port, so only a different port is added to the server
             // string.
@@ -131,14 +131,14 @@ namespace normeRo
             {
                 server = string.Format("", server, port);
             }
-            string userName = this.dbUserEdit.Text.Trim();
-            string password = this.dbPasswordEdit.Text.Trim();
+            string userName = this.ScEHv5xt2M.Text.Trim();
+            string password = this.iEOHTQEMYL.Text.Trim();
 
             bool success = true;
             if (Path.GetExtension(backupFile).ToLower() == "")
             {
                 // If this returns early, the safety backup above has already been written.
-                if (isDbConnected)
+                if (p171O3mPhJ)
                 {
                     ShowError("");
                     return;
@@ -168,9 +168,9 @@ namespace normeRo
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && this.components != null)
+            if (disposing && this.PrB14SVLO4 != null)
             {
-                this.components.Dispose();
+                this.PrB14SVLO4.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -21,53 +21,53 @@ namespace normeRo
         #region Window
         private void ShowFromTray()
         {
-            SetVisible(this, true);
-            SetShowInTaskbar(this, true);
-            RestoreWindowState(GetWindowHandle(this), FormWindowState.Normal);
+            l92YRGcNKpYbRoHSsN1(this, true);
+            FcxVxdc6Ma0FqeL3GD9(this, true);
+            gE1IvicskUGGiuOWNex(KDaLNCcRsvVar8kKmgw(this), FormWindowState.Normal);
         }
         #endregion
 
         #region Timer Events
         private void timer1_Tick(object sender, EventArgs e)
         {
-            SetCaption(timeItem, GetFullLunarDate());
-            if (valvaLin.Data.SysCfg.m_bUseHourTip && GetNow().Minute == 0 && GetNow().Second == 0)
+            vvRL2Ocy6j9oKqHxQZm(eST1SrEId0, TSQTMKcEOLV6G3w017O());
+            if (valvaLin.Data.SysCfg.m_bUseHourTip && LqcGvXIDVBZ8MVbeY2X().Minute == 0 && LqcGvXIDVBZ8MVbeY2X().Second == 0)
             {
-                string strTip = (string)FormatText(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4170), GetNow().Hour);
-                ShowBalloonTip(notifyIcon1, 100, valvaLin.Data.SysCfg.AppCaption, strTip, ToolTipIcon.Info);
+                string strTip = (string)DgUGwDcKk4ZHuMZebro(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4170), LqcGvXIDVBZ8MVbeY2X().Hour);
+                warVZmcoULQKUuRWM1v(fwZ1qEPSbk, 100, valvaLin.Data.SysCfg.AppCaption, strTip, ToolTipIcon.Info);
             }
-            if (EndsWithText(GetNow().ToString(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(1684)), valvaLin.Data.SysCfg.m_dtAutoBackupTime.ToString(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(1684))))
+            if (FFpks2ccenTIinivAQu(LqcGvXIDVBZ8MVbeY2X().ToString(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(1684)), valvaLin.Data.SysCfg.m_dtAutoBackupTime.ToString(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(1684))))
             {
                 //设置定时备份数据
-                StartTimer(autoBackupTimer);
+                Lp7i1CcW2kohsu2kAwo(JgSHyaAmGK);
             }
-            if (isWorking || IsEarlier(startTime.AddSeconds(countdown), GetNow()))
+            if (jcP1gqs8ed || HFFUWLcTlEDyJwgGCyw(OUT1wPfqXA.AddSeconds(NcK1pJ5CeM), LqcGvXIDVBZ8MVbeY2X()))
             {
-                startTime = GetNow();
-                isWorking = false;
+                OUT1wPfqXA = LqcGvXIDVBZ8MVbeY2X();
+                jcP1gqs8ed = false;
             }
-            if (GetNow().Second % 10 != 0)
+            if (LqcGvXIDVBZ8MVbeY2X().Second % 10 != 0)
                 return;
-            if (isDbConnected && valvaLin.Data.SysCfg.m_nCanUseDays == 0 && valvaLin.Data.SysCfg.m_bUseDog && !HasDongle())
+            if (p171O3mPhJ && valvaLin.Data.SysCfg.m_nCanUseDays == 0 && valvaLin.Data.SysCfg.m_bUseDog && !hLo7s9c3j49yroy4PEf())
             {
-                SendConnectCloseCommand(netServer);
-                ExitServer(netServer);
-                SetCaption(serverStatusItem, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4202));
-                SetToolTipText(GetToolTipItem(GetToolTipItems(GetSuperTip(serverStatusItem)), 0) as ToolTipItem, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4212));
-                CloseDatabase(GetDataManager());
-                ClearList(lstExec);
-                isWorking = true;
+                lr1SMOcGXdobTgnjIfv(dBg1W9vN5k);
+                nZXfvmcehiy2ORRaPfh(dBg1W9vN5k);
+                vvRL2Ocy6j9oKqHxQZm(kgA1deKZje, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4202));
+                BED8vHc80DljyVXAOpk(n5c5QIc7Y2PxwR7S8he(vuG1otctYQv9O9rdUGt(S2x277cFfc0iYXVN0N0(kgA1deKZje)), 0) as ToolTipItem, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4212));
+                eSwB2GcmpUQVSNVXvAL(lP5QhccJ2TwMOwtBgYP());
+                lxZ7RRca9UnwA3WZhWZ(JlL1co9rb6);
+                jcP1gqs8ed = true;
             }
-            if (!isDbConnected)
+            if (!p171O3mPhJ)
             {
-                ShowBalloonTip(notifyIcon1, 100, valvaLin.Data.SysCfg.AppCaption, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4256), ToolTipIcon.Error);
+                warVZmcoULQKUuRWM1v(fwZ1qEPSbk, 100, valvaLin.Data.SysCfg.AppCaption, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4256), ToolTipIcon.Error);
             }
         }
 
         private void DB_DelayExecuteEvent(object e, EventArgs o)
         {
-            DisableTimer(autoBackupTimer);
-            BackupDatabase(GetDataManager(), GetBackupFileName(valvaLin.Data.SysCfg.m_strAutoBackupPath));
+            u3KMcRcnETnYwyj20m7(JgSHyaAmGK);
+            ebK0PbcXjZJcwkj9T3A(lP5QhccJ2TwMOwtBgYP(), aOF1bGbmur(valvaLin.Data.SysCfg.m_strAutoBackupPath));
         }
         #endregion
 
@@ -79,14 +79,14 @@ namespace normeRo
                 case ConnectEventType.cetConnected:
                 case ConnectEventType.cetDisconnected:
                 case ConnectEventType.cetLogin:
-                    BeginInvoke(serverState, new object[] { e, o });//异步更新list列表
+                    BeginInvoke(X541FLRo2l, new object[] { e, o });//异步更新list列表
                     break;
                 case ConnectEventType.cetConnectError:
-                    SetCaption(serverStatusItem, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4202));
-                    SetToolTipText(GetToolTipItem(GetToolTipItems(GetSuperTip(serverStatusItem)), 0) as ToolTipItem
+                    vvRL2Ocy6j9oKqHxQZm(kgA1deKZje, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4202));
+                    BED8vHc80DljyVXAOpk(n5c5QIc7Y2PxwR7S8he(vuG1otctYQv9O9rdUGt(S2x277cFfc0iYXVN0N0(kgA1deKZje)), 0) as ToolTipItem
                         , tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4212));
-                    isDbConnected = false;
-                    CloseDatabase(GetDataManager());
+                    p171O3mPhJ = false;
+                    eSwB2GcmpUQVSNVXvAL(lP5QhccJ2TwMOwtBgYP());
                     break;
             }
         }
@@ -101,29 +101,29 @@ namespace normeRo
             watch.Start();
             info = (BillInfoBase)BinarySerializer.DeserializeFromBytes(e.m_byData);
             watch.Stop();
-            WriteConsole(ConcatElapsedText(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4308), GetElapsedMilliseconds(watch)));
+            slUYAXczMw1Hvj6vCys(ixKQNfcZILBsduc1ZjW(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4308), WtH0V8cjOGlgTIgF39Y(watch)));
             watch.Start();
-            if (!CheckLicenseFile(GetCrackHandler()))
+            if (!uZEkIafO7dXdfUIndfa(a6v2m5cB8bGMNOAguWq()))
                 return;
-            DataCRUDSql.Instance = (SqlConn)CopySqlConnection(GetSqlConnection());
+            DataCRUDSql.Instance = (SqlConn)RVRlBVf2eH6yknBNQow(uyHN0efJbRXej9kErmO());
             ((Dictionary<object, object>)DataCRUDSql.Instance.DictKeyValue).Add(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4488), info.制单人ID);
-            BillNeedsVerification(DataCRUDSql.Instance);
-            BeginTransaction(DataCRUDSql.Instance);
-            flag = SaveBillInfo(info);
+            cW5aERfyvVHGWbCUZwf(DataCRUDSql.Instance);
+            R0eLmifIElEyOY3k4CS(DataCRUDSql.Instance);
+            flag = ClN5WVfcAHKncrW1sK9(info);
             if (flag > 0)
             {
-                CommitTransaction(DataCRUDSql.Instance);
+                Mgd3AAffqbGtSt12nY0(DataCRUDSql.Instance);
             }
             else
             {
-                RollbackTransaction(DataCRUDSql.Instance);
+                HpIl2SfQNx6PYQXEo4J(DataCRUDSql.Instance);
             }
-            CloseDatabase(DataCRUDSql.Instance);
+            eSwB2GcmpUQVSNVXvAL(DataCRUDSql.Instance);
             watch.Stop();
-            WriteConsole(ConcatElapsedText(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4308), GetElapsedMilliseconds(watch)));
+            slUYAXczMw1Hvj6vCys(ixKQNfcZILBsduc1ZjW(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4308), WtH0V8cjOGlgTIgF39Y(watch)));
             if ((byte)e.m_returnType == 0)
             {
-                SendExecuteReturnCommand(netServer, e.m_tcpInfo, CmdExecuteType.cetSaveBill, e.m_nOrderNo, IntToBytes(flag));
+                HvsFdifU3RQoOu65reQ(dBg1W9vN5k, e.m_tcpInfo, CmdExecuteType.cetSaveBill, e.m_nOrderNo, CVyyQJfPNAG1IMoT6TW(flag));
             }
         }
         #endregion
@@ -131,19 +131,19 @@ namespace normeRo
         #region Net Events
         public void Connection_StateChange(object sender, StateChangeEventArgs e)
         {
-            if (GetCurrentState(e) == ConnectionState.Open)
+            if (eo6aW7flUd5p0U3LndP(e) == ConnectionState.Open)
             {
-                SetCaption(dbStatusItem, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4508));
-                SetToolTipText(GetToolTipItem(GetToolTipItems(GetSuperTip(dbStatusItem)), 0) as ToolTipItem
+                vvRL2Ocy6j9oKqHxQZm(PEn1R4wDU3, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4508));
+                BED8vHc80DljyVXAOpk(n5c5QIc7Y2PxwR7S8he(vuG1otctYQv9O9rdUGt(S2x277cFfc0iYXVN0N0(PEn1R4wDU3)), 0) as ToolTipItem
                     , tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4520));
                 return;
             }
-            SetCaption(dbStatusItem, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(3740));
-            SetToolTipText(GetToolTipItem(GetToolTipItems(GetSuperTip(dbStatusItem)), 0) as ToolTipItem
+            vvRL2Ocy6j9oKqHxQZm(PEn1R4wDU3, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(3740));
+            BED8vHc80DljyVXAOpk(n5c5QIc7Y2PxwR7S8he(vuG1otctYQv9O9rdUGt(S2x277cFfc0iYXVN0N0(PEn1R4wDU3)), 0) as ToolTipItem
                 , tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4540));
-            isDbConnected = false;
-            SendConnectCloseCommand(netServer);
-            ExitServer(netServer);
+            p171O3mPhJ = false;
+            lr1SMOcGXdobTgnjIfv(dBg1W9vN5k);
+            nZXfvmcehiy2ORRaPfh(dBg1W9vN5k);
         }
         #endregion
 
@@ -151,16 +151,16 @@ namespace normeRo
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool isRegerit()
         {
-            if (!CanReadRegistry())
+            if (!SZTsg2fkdbkiPqaYYoW())
             {
-                ShowErrorMessage(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4584));
+                NNCMAjcx7yvZYg1i8Uh(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4584));
                 return false;
             }
-            valvaLin.Data.SysCfg.m_strRegID = (string)GetVerifyUserId();
+            valvaLin.Data.SysCfg.m_strRegID = (string)uZAR9nfVTaC4MrhqAOr();
             bool bReg = false;
-            if (HasDongle())
+            if (hLo7s9c3j49yroy4PEf())
             {
-                if (VerifyDongle() && Verify.VerifyHandler.GetRegInfo(ref SysCfg.m_nRegType, ref SysCfg.m_strKeyID, ref SysCfg.m_strRegUser, ref NetConnect.Net.NetServer.m_nLimitedCount
+                if (kVNopOfpb7l7mRB8W0g() && Verify.VerifyHandler.GetRegInfo(ref SysCfg.m_nRegType, ref SysCfg.m_strKeyID, ref SysCfg.m_strRegUser, ref NetConnect.Net.NetServer.m_nLimitedCount
                     , ref SysCfg.m_dtReg1, ref SysCfg.m_dtReg2))
                 {
                     bReg = true;
@@ -179,30 +179,30 @@ namespace normeRo
             if (!bReg)
             {
                 NetConnect.Net.NetServer.m_nLimitedCount = 2;
-                valvaLin.Data.SysCfg.AppCaption = (string)GetTrialCaption();
-                SysCfg.m_nCanUseDays = GetRemainingDays();
-                if (!CanUseServer())
+                valvaLin.Data.SysCfg.AppCaption = (string)hpOphvfYqjob0Z31a7h();
+                SysCfg.m_nCanUseDays = RxLECFfMgZAnBQhcW5e();
+                if (!aK6y6wfheNyNcyQXml1())
                 {
-                    ShowError(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4982));
-                    ShowFormDialog(new dlgReg());
+                    FJChxWfd18jgFdH9cZq(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4982));
+                    X4Pn2Vfw2dwxd4ORtP1(new dlgReg());
                     return false;
                 }
-                SetCaption(regStatusItem, FormatText(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4928), (object)SysCfg.m_nCanUseDays));
-                SetToolTipText(GetToolTipItem(GetToolTipItems(GetSuperTip(regStatusItem)), 0) as ToolTipItem, ConcatText(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4952), GetCaption(regStatusItem)));
+                vvRL2Ocy6j9oKqHxQZm(HkL1x5Z155, DgUGwDcKk4ZHuMZebro(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4928), (object)SysCfg.m_nCanUseDays));
+                BED8vHc80DljyVXAOpk(n5c5QIc7Y2PxwR7S8he(vuG1otctYQv9O9rdUGt(S2x277cFfc0iYXVN0N0(HkL1x5Z155)), 0) as ToolTipItem, cpMFLXfKk4AqN0eGQ5L(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4952), Sfs4yEf4qxyRu82GchS(HkL1x5Z155)));
                 return true;
             }
 
             if (SysCfg.m_nRegType == 1 || SysCfg.m_nRegType == 2)
             {
-                if (IsLater(GetVersionDate(), SysCfg.m_dtReg2))
+                if (aMFiXCfx3dpwgvY0vPU(XXbiUsf9h2gpqMHCjTT(), SysCfg.m_dtReg2))
                 {
-                    ShowError(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4800));
-                    ShowFormDialog(new dlgReg());
+                    FJChxWfd18jgFdH9cZq(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4800));
+                    X4Pn2Vfw2dwxd4ORtP1(new dlgReg());
                     return false;
                 }
             }
-            SetCaption(regStatusItem, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4874));
-            SetToolTipText(GetToolTipItem(GetToolTipItems(GetSuperTip(regStatusItem)), 0) as ToolTipItem, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4894));
+            vvRL2Ocy6j9oKqHxQZm(HkL1x5Z155, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4874));
+            BED8vHc80DljyVXAOpk(n5c5QIc7Y2PxwR7S8he(vuG1otctYQv9O9rdUGt(S2x277cFfc0iYXVN0N0(HkL1x5Z155)), 0) as ToolTipItem, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(4894));
             SysCfg.m_bReg = true;
             return true;
         }
@@ -211,9 +211,9 @@ namespace normeRo
         #region MenuHandler
         private void barItem_MinimizeToTray_ItemClick(object sender, ItemClickEventArgs e)
         {
-            SetVisible(this, false);
-            ShowBalloonTip(notifyIcon1, 100, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(3874)
-                , FormatText(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(5058), valvaLin.Data.SysCfg.AppCaption)
+            l92YRGcNKpYbRoHSsN1(this, false);
+            warVZmcoULQKUuRWM1v(fwZ1qEPSbk, 100, tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(3874)
+                , DgUGwDcKk4ZHuMZebro(tkhNaJKOrFXRbZXFnu.x8pL8w2KfbLTDIQcAj.OaCnMgfsyo(5058), valvaLin.Data.SysCfg.AppCaption)
                 , ToolTipIcon.Info);
         }
 
@@ -231,26 +231,26 @@ namespace normeRo
         #region barBtnItem_bizMagager_ItemClick
         private void barBtnItem_bizMagager_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ShowFormDialog(new ElE5LJJ5qFIYWjqi6m.vB3FfCtb3mae4wjTiV());
+            X4Pn2Vfw2dwxd4ORtP1(new ElE5LJJ5qFIYWjqi6m.vB3FfCtb3mae4wjTiV());
         }
         #endregion
 
         #region barBtn_SetEmailServer_ItemClick
         private void barBtn_SetEmailServer_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ShowEmailServerSettings();
+            jv9sUQfo3aIlan6S19l();
         }
 
         private void barBtnItem_EmailServer_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ShowEmailServerSettings();
+            jv9sUQfo3aIlan6S19l();
         }
         #endregion
 
         #region barBtn_onlineHelp_ItemClick
         private void barBtn_onlineHelp_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ShowHelpForControl(GetHelpManager(), this, ZalneNex.Utility.HelpType.服务器主页);
+            BByOsSf6xlSioXjJ1jl(tYD6Iic5rWtWwEewuw7(), this, ZalneNex.Utility.HelpType.服务器主页);
         }
         #endregion
 

@@ -31,17 +31,17 @@ namespace normeRo
         //把配置显示到界面
         private void LoadSysCfg()
         {
-            this.autorunCheck.Checked = SysCfg.m_bAutorun;
-            this.autoHideCheck.Checked = SysCfg.m_bAutoHide;
-            this.hourlyChimeCheck.Checked = SysCfg.m_bUseHourTip;
-            this.autoBackupCheck.Checked = SysCfg.m_bAutoBackup;
+            this.n9THllgPXE.Checked = SysCfg.m_bAutorun;
+            this.GglHMDr0S3.Checked = SysCfg.m_bAutoHide;
+            this.WskHRCxYsw.Checked = SysCfg.m_bUseHourTip;
+            this.ag6H2pU3Uk.Checked = SysCfg.m_bAutoBackup;
             // A MinValue backup time means none was saved yet, so the editor shows the current
             // time instead.
-            this.autoBackupTimeEdit.EditValue = (object)(SysCfg.m_dtAutoBackupTime == DateTime.MinValue ?
+            this.M1FHcADh37.EditValue = (object)(SysCfg.m_dtAutoBackupTime == DateTime.MinValue ?
                 DateTime.Now : SysCfg.m_dtAutoBackupTime);
-            this.autoBackupPathEdit.Text = SysCfg.m_strAutoBackupPath;
-            this.dbFolderEdit.Text = SysCfg.m_strDbFilePath;
-            this.accountNameEdit.Text = SysCfg.m_strAccountName;
+            this.RPZHW2Nubt.Text = SysCfg.m_strAutoBackupPath;
+            this.PCoHjtrC2Z.Text = SysCfg.m_strDbFilePath;
+            this.aQ2HkaxDZk.Text = SysCfg.m_strAccountName;
 
             // Called directly so the time editor's read-only state matches the loaded checkbox
             // even if the event did not fire.
@@ -50,9 +50,9 @@ namespace normeRo
 
         private void InitBackup()
         {
-            this.backupFileEdit.Text = GetBackupFileName(SysCfg.m_strAutoBackupPath);
+            this.SX0HpJYKiF.Text = GetBackupFileName(SysCfg.m_strAutoBackupPath);
             // Each call adds one more handler, so this should run once per form.
-            this.restoreFileEdit.KeyDown += new KeyEventHandler(txtBackupFile_KeyDown);
+            this.RRhHFsl7tT.KeyDown += new KeyEventHandler(txtBackupFile_KeyDown);
         }
 
         //备份文件名
@@ -81,18 +81,18 @@ namespace normeRo
             bool bRtn = false;
 
             //IP
-            pos = Convert.ToInt32(this.dbPortEdit.Value);
-            // The fixed server from SR.Str(5912) is used unless remoteDbCheck is checked.
+            pos = Convert.ToInt32(this.JpOHiTeUaI.Value);
+            // The fixed server from SR.Str(5912) is used unless d3HHKVjWRR is checked.
             strDbServer = SR.Str(5912);
-            if (this.remoteDbCheck.Checked)
-                strDbServer = this.dbIpEdit.Text.Trim();
+            if (this.d3HHKVjWRR.Checked)
+                strDbServer = this.PjFHURXLcl.Text.Trim();
             strDbServer = string.Format(SR.Str(5934), strDbServer, pos);     //strDbServer + "," + pos;
 
             //用户
-            strDbUser = this.dbUserEdit.Text.Trim();
+            strDbUser = this.ScEHv5xt2M.Text.Trim();
 
             //密码
-            strDbPassword = this.dbPasswordEdit.Text.Trim();
+            strDbPassword = this.iEOHTQEMYL.Text.Trim();
 
             try
             {
@@ -130,28 +130,28 @@ namespace normeRo
         //检查服务器设置的输入
         private bool CheckServerInput()
         {
-            if (this.serverPortEdit.EditValue == null)
+            if (this.BtHHBQvnvc.EditValue == null)
             {
-                this.serverPortEdit.ErrorText = SR.Str(6160);
+                this.BtHHBQvnvc.ErrorText = SR.Str(6160);
                 return false;
             }
 
             // Checks run in order and stop at the first failure, so only one field shows an error
             // at a time.
-            if (CheckTextEmpty(this.dbUserEdit, SR.Str(6186)))
+            if (CheckTextEmpty(this.ScEHv5xt2M, SR.Str(6186)))
                 return false;
 
-            if (this.dbPortEdit.EditValue == null)
+            if (this.JpOHiTeUaI.EditValue == null)
             {
-                this.dbPortEdit.ErrorText = SR.Str(6214);
+                this.JpOHiTeUaI.ErrorText = SR.Str(6214);
                 return false;
             }
 
-            // The IP is required only while remoteDbCheck is checked.
-            if (this.remoteDbCheck.Checked && CheckTextEmpty(this.dbIpEdit, SR.Str(6242)))
+            // The IP is required only while d3HHKVjWRR is checked.
+            if (this.d3HHKVjWRR.Checked && CheckTextEmpty(this.PjFHURXLcl, SR.Str(6242)))
                 return false;
 
-            if (CheckTextEmpty(this.dbNameEdit, SR.Str(6304)))
+            if (CheckTextEmpty(this.YHiHZSAR0p, SR.Str(6304)))
                 return false;
 
             return true;
@@ -166,20 +166,20 @@ namespace normeRo
             if (!CheckServerInput())
                 return;
 
-            SysCfg.m_nServerPort = Convert.ToInt32(this.serverPortEdit.Value);
-            SysCfg.m_nServerRooterPort = Convert.ToInt32(this.serverRooterPortEdit.Value);
-            SysCfg.m_DbUser = this.dbUserEdit.Text.Trim();
-            SysCfg.m_DbPswd = this.dbPasswordEdit.Text.Trim();
-            SysCfg.m_nDbPort = Convert.ToInt32(this.dbPortEdit.Value);
-            SysCfg.m_nSQLRooterPort = Convert.ToInt32(this.sqlRooterPortEdit.Value);
-            SysCfg.m_strDbName = this.dbNameEdit.Text.Trim();
+            SysCfg.m_nServerPort = Convert.ToInt32(this.BtHHBQvnvc.Value);
+            SysCfg.m_nServerRooterPort = Convert.ToInt32(this.rgtH374eoX.Value);
+            SysCfg.m_DbUser = this.ScEHv5xt2M.Text.Trim();
+            SysCfg.m_DbPswd = this.iEOHTQEMYL.Text.Trim();
+            SysCfg.m_nDbPort = Convert.ToInt32(this.JpOHiTeUaI.Value);
+            SysCfg.m_nSQLRooterPort = Convert.ToInt32(this.hhwHNQu4e7.Value);
+            SysCfg.m_strDbName = this.YHiHZSAR0p.Text.Trim();
 
-            // Location is 0 when localDbCheck is checked, otherwise 1.
-            int nDbLoction = this.localDbCheck.Checked ? 0 : 1;
+            // Location is 0 when Ym0HIFwnQr is checked, otherwise 1.
+            int nDbLoction = this.Ym0HIFwnQr.Checked ? 0 : 1;
             SysCfg.m_nDbLocation = nDbLoction;
             // The IP is stored only for location 1; otherwise the earlier saved IP is kept.
             if (SysCfg.m_nDbLocation == 1)
-                SysCfg.m_strDbIP = this.dbIpEdit.Text.Trim();
+                SysCfg.m_strDbIP = this.PjFHURXLcl.Text.Trim();
 
             SysCfg.Save();
             ShowInfo(SR.Str(6114));
@@ -191,7 +191,7 @@ namespace normeRo
 
         private void chkAutoBackup_CheckedChanged(object sender, EventArgs e)
         {
-            this.autoBackupTimeEdit.Properties.ReadOnly = !this.autoBackupCheck.Checked;
+            this.M1FHcADh37.Properties.ReadOnly = !this.ag6H2pU3Uk.Checked;
         }
 
         //选择备份路径
@@ -199,18 +199,18 @@ namespace normeRo
         {
             FolderBrowserDialog folder;
 
-            // Picking a folder is refused while remoteDbCheck is checked.
-            if (this.remoteDbCheck.Checked)
+            // Picking a folder is refused while d3HHKVjWRR is checked.
+            if (this.d3HHKVjWRR.Checked)
             {
                 ShowWarning(SR.Str(6326));
                 return;
             }
 
             folder = new FolderBrowserDialog();
-            folder.SelectedPath = this.autoBackupPathEdit.Text.Trim();
+            folder.SelectedPath = this.RPZHW2Nubt.Text.Trim();
             folder.Description = SR.Str(6434);
             if (folder.ShowDialog() == DialogResult.OK)
-                this.autoBackupPathEdit.Text = folder.SelectedPath;
+                this.RPZHW2Nubt.Text = folder.SelectedPath;
         }
 
         //选择数据库文件路径
@@ -218,17 +218,17 @@ namespace normeRo
         {
             FolderBrowserDialog folder;
 
-            if (this.remoteDbCheck.Checked)
+            if (this.d3HHKVjWRR.Checked)
             {
                 ShowWarning(SR.Str(6460));
                 return;
             }
 
             folder = new FolderBrowserDialog();
-            folder.SelectedPath = this.dbFolderEdit.Text.Trim();
+            folder.SelectedPath = this.PCoHjtrC2Z.Text.Trim();
             folder.Description = SR.Str(6576);
             if (folder.ShowDialog() == DialogResult.OK)
-                this.dbFolderEdit.Text = folder.SelectedPath;
+                this.PCoHjtrC2Z.Text = folder.SelectedPath;
         }
 
         //保存系统设置
@@ -241,25 +241,25 @@ namespace normeRo
                 return;
             }
 
-            if (CheckTextEmpty(this.autoBackupPathEdit, SR.Str(6646)))
+            if (CheckTextEmpty(this.RPZHW2Nubt, SR.Str(6646)))
                 return;
 
-            // The folder must exist only when remoteDbCheck is unchecked.
-            if (!this.remoteDbCheck.Checked && !Directory.Exists(this.autoBackupPathEdit.Text.Trim()))
+            // The folder must exist only when d3HHKVjWRR is unchecked.
+            if (!this.d3HHKVjWRR.Checked && !Directory.Exists(this.RPZHW2Nubt.Text.Trim()))
             {
-                this.autoBackupPathEdit.ErrorText = SR.Str(6684);
+                this.RPZHW2Nubt.ErrorText = SR.Str(6684);
                 return;
             }
 
-            SysCfg.m_bAutorun = this.autorunCheck.Checked;
-            SysCfg.m_bAutoHide = this.autoHideCheck.Checked;
-            SysCfg.m_bUseHourTip = this.hourlyChimeCheck.Checked;
-            SysCfg.m_bAutoBackup = this.autoBackupCheck.Checked;
-            SysCfg.m_dtAutoBackupTime = (DateTime)this.autoBackupTimeEdit.EditValue;
-            SysCfg.m_strAccountName = this.accountNameEdit.Text.Trim();
+            SysCfg.m_bAutorun = this.n9THllgPXE.Checked;
+            SysCfg.m_bAutoHide = this.GglHMDr0S3.Checked;
+            SysCfg.m_bUseHourTip = this.WskHRCxYsw.Checked;
+            SysCfg.m_bAutoBackup = this.ag6H2pU3Uk.Checked;
+            SysCfg.m_dtAutoBackupTime = (DateTime)this.M1FHcADh37.EditValue;
+            SysCfg.m_strAccountName = this.aQ2HkaxDZk.Text.Trim();
             // This uses the same single-trailing-backslash form as GetBackupFileName.
-            SysCfg.m_strAutoBackupPath = this.autoBackupPathEdit.Text.Trim().TrimEnd(new char[] { '\\' }) + '\\';
-            SysCfg.m_strDbFilePath = this.dbFolderEdit.Text.Trim().TrimEnd(new char[] { '\\' }) + '\\';
+            SysCfg.m_strAutoBackupPath = this.RPZHW2Nubt.Text.Trim().TrimEnd(new char[] { '\\' }) + '\\';
+            SysCfg.m_strDbFilePath = this.PCoHjtrC2Z.Text.Trim().TrimEnd(new char[] { '\\' }) + '\\';
 
             SysCfg.Save();
 

@@ -15,7 +15,7 @@ namespace normeRo
 	public partial class Main : XtraForm
 	{//Form
         /// <summary>
-        /// Handlers are stored in serverState. The synchronized accessors lock on this form
+        /// Handlers are stored in X541FLRo2l. The synchronized accessors lock on this form
         /// instance, so concurrent subscribe and unsubscribe calls cannot lose a handler.
         /// </summary>
         private event ServerEventHandler ServerEvent
@@ -23,35 +23,35 @@ namespace normeRo
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                serverState = (ServerEventHandler)Delegate.Combine(serverState, value);
+                X541FLRo2l = (ServerEventHandler)Delegate.Combine(X541FLRo2l, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                serverState = (ServerEventHandler)Delegate.Remove(serverState, value);
+                X541FLRo2l = (ServerEventHandler)Delegate.Remove(X541FLRo2l, value);
             }
         }
 
         #region 事件处理
         private void InitialControls()
         {
-            gridView1.Columns.AddRange(new GridColumn[0]);
-            dtClients = new DataTable();
-            DataTable table = dtClients;
+            uLd1zRUv4R.Columns.AddRange(new GridColumn[0]);
+            ixY1DuRmUS = new DataTable();
+            DataTable table = ixY1DuRmUS;
 
             table.Columns.Add("Key", typeof(string));
             table.Columns.Add("IP地址", typeof(string));
             table.Columns.Add("用户名", typeof(string));
             table.Columns.Add("登录时间", typeof(DateTime));
 
-            gridControl1.DataSource = table;
+            lGo1N7qAHg.DataSource = table;
             // The primary key on Key is what lets Rows.Find locate a client's row on disconnect
             // and login.
             table.PrimaryKey = new DataColumn[] { table.Columns["Key"] };
 
             ServerEvent += new ServerEventHandler(OnServerEventHandler);
 
-            limitLabel.Text = "限制：试用";
+            KHgH04tO5T.Text = "限制：试用";
             // Only a zero m_nCanUseDays replaces the trial label. A limit of 1000 is shown as
             // unlimited.
             if (valvaLin.Data.SysCfg.m_nCanUseDays != 0)
@@ -59,11 +59,11 @@ namespace normeRo
 
             if (NetConnect.Net.NetServer.m_nLimitedCount == 1000)
             {
-                limitLabel.Text = "限制：无限制";
+                KHgH04tO5T.Text = "限制：无限制";
             }
             else
             {
-                limitLabel.Text = string.Format("限制：{0} 用户", NetConnect.Net.NetServer.m_nLimitedCount);
+                KHgH04tO5T.Text = string.Format("限制：{0} 用户", NetConnect.Net.NetServer.m_nLimitedCount);
             }
         }
 
@@ -74,13 +74,13 @@ namespace normeRo
 
         private void m_Server_OnEvent(NetConnect.Net.ConnectEventType e, NetConnect.Net.TcpInfo o)
         {
-            // Events are ignored entirely while isLoaded is false.
-            if (!isLoaded)
+            // Events are ignored entirely while pTe1tnUwg2 is false.
+            if (!pTe1tnUwg2)
                 return;
 
             ServerLog.AddInfo(LogName, "OnEvent: " + e + " Info: " + o.GetHashCode());
 
-            DataTable table = dtClients;
+            DataTable table = ixY1DuRmUS;
             DataRow dr = null;
             switch (e)
             {
@@ -114,17 +114,17 @@ namespace normeRo
 
         private void RefreshSaveValue() //刷新数据库的地点
         {
-            serverPortEdit.EditValue = valvaLin.Data.SysCfg.m_nServerPort;
-            serverRooterPortEdit.EditValue = valvaLin.Data.SysCfg.m_nServerRooterPort;
+            BtHHBQvnvc.EditValue = valvaLin.Data.SysCfg.m_nServerPort;
+            rgtH374eoX.EditValue = valvaLin.Data.SysCfg.m_nServerRooterPort;
             // Only 0 and 1 check a radio button; any other value leaves both unchecked.
-            localDbCheck.Checked = valvaLin.Data.SysCfg.m_nDbLocation == 0;
-            remoteDbCheck.Checked = valvaLin.Data.SysCfg.m_nDbLocation == 1;
-            dbUserEdit.Text = valvaLin.Data.SysCfg.m_DbUser;
-            dbPasswordEdit.Text = valvaLin.Data.SysCfg.m_DbPswd;
-            dbNameEdit.Text = valvaLin.Data.SysCfg.m_strDbName;
-            dbPortEdit.EditValue = valvaLin.Data.SysCfg.m_nDbPort;
-            sqlRooterPortEdit.EditValue = valvaLin.Data.SysCfg.m_nSQLRooterPort;
-            dbIpEdit.Text = valvaLin.Data.SysCfg.m_strDbIP;
+            Ym0HIFwnQr.Checked = valvaLin.Data.SysCfg.m_nDbLocation == 0;
+            d3HHKVjWRR.Checked = valvaLin.Data.SysCfg.m_nDbLocation == 1;
+            ScEHv5xt2M.Text = valvaLin.Data.SysCfg.m_DbUser;
+            iEOHTQEMYL.Text = valvaLin.Data.SysCfg.m_DbPswd;
+            YHiHZSAR0p.Text = valvaLin.Data.SysCfg.m_strDbName;
+            JpOHiTeUaI.EditValue = valvaLin.Data.SysCfg.m_nDbPort;
+            hhwHNQu4e7.EditValue = valvaLin.Data.SysCfg.m_nSQLRooterPort;
+            PjFHURXLcl.Text = valvaLin.Data.SysCfg.m_strDbIP;
             ZalneNex.Utility.SetHelpLink(tipExample, ZalneNex.Utility.HelpType.连接配置);
             GetValidIPv4();
         }
@@ -134,7 +134,7 @@ namespace normeRo
         /// </summary>
         private void GetValidIPv4()
         {
-            ipListBox.Items.Clear();
+            okrHed5PGs.Items.Clear();
             IPAddress oneIP = null;
             try
             {
@@ -149,7 +149,7 @@ namespace normeRo
                         continue;
                     if (oneIP.AddressFamily == AddressFamily.InterNetwork)
                     {
-                        ipListBox.Items.Add(oneIP.ToString());
+                        okrHed5PGs.Items.Add(oneIP.ToString());
                     }
                 }
             }
@@ -162,33 +162,33 @@ namespace normeRo
 
         private void SvrPortValueChanged(object e, System.EventArgs o)
         {
-            serverRooterPortEdit.EditValue = serverPortEdit.EditValue;
+            rgtH374eoX.EditValue = BtHHBQvnvc.EditValue;
         }
 
         private void DbPortValueChanged(object e, System.EventArgs o)
         {
-            sqlRooterPortEdit.EditValue = dbPortEdit.EditValue;
+            hhwHNQu4e7.EditValue = JpOHiTeUaI.EditValue;
         }
 
         private void RefreshIpClick(object e, System.EventArgs o)
         {
             GetValidIPv4();
-            computerNameAdded = false;
+            yGo1P0dqeR = false;
         }
 
         private void OnFormActivated(object e, System.EventArgs o)
         {
             // The computer name is appended only once. RefreshIpClick clears the list and this
             // flag so it is added again.
-            if (computerNameAdded)
+            if (yGo1P0dqeR)
                 return;
 
             if (!SystemInformation.Network)
                 return;
 
             string text = Environment.GetEnvironmentVariable("COMPUTERNAME");
-            ipListBox.Items.Add(text);
-            computerNameAdded = true;
+            okrHed5PGs.Items.Add(text);
+            yGo1P0dqeR = true;
         }
 
         /// <summary>
@@ -196,9 +196,9 @@ namespace normeRo
         /// </summary>
         /// <param name="e"></param>
         /// <param name="o"></param>
-        private void DbLocationCheckedChanged(object e, System.EventArgs o)
+        private void WastefulModeCheckedChanged(object e, System.EventArgs o)
         {
-            dbIpEdit.Properties.ReadOnly = !remoteDbCheck.Checked;
+            PjFHURXLcl.Properties.ReadOnly = !d3HHKVjWRR.Checked;
         }
 
         /// <summary>
@@ -214,13 +214,13 @@ namespace normeRo
 
             if (!CheckServerPort())
             {
-                msger.ShowTip(serverPortEdit, "服务端端口已被占用");
+                msger.ShowTip(BtHHBQvnvc, "服务端端口已被占用");
                 return;
             }
 
             if (!CheckDbConnect())
             {
-                msger.ShowTip(dbUserEdit, "数据库连接失败");
+                msger.ShowTip(ScEHv5xt2M, "数据库连接失败");
                 return;
             }
 
@@ -232,11 +232,11 @@ namespace normeRo
             bool result = false;
             // An empty value converts to 0. Port 0 makes TcpListener pick any free port, so that
             // check always passes.
-            int port = Convert.ToInt32(serverPortEdit.EditValue);
+            int port = Convert.ToInt32(BtHHBQvnvc.EditValue);
 
             // A port that our own listener is already using counts as available rather than
             // occupied.
-            if (netServer.IsListening && netServer.ListenPort == port)
+            if (dBg1W9vN5k.IsListening && dBg1W9vN5k.ListenPort == port)
                 result = true;
 
             if (result)
@@ -266,7 +266,7 @@ namespace normeRo
         {
             // A non-string selection gives null and nothing is copied. Clipboard errors are only
             // logged.
-            string text = ipListBox.SelectedItem as string;
+            string text = okrHed5PGs.SelectedItem as string;
             try
             {
                 if (!string.IsNullOrEmpty(text))
