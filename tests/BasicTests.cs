@@ -139,6 +139,8 @@ namespace valvaLin.Tests
             power.AddPower(PowerType.收入记账_添加);
             info.权限 = power.GetPowerConfig();
             Assert.Equal(2, DataCRUDSql.SaveUserPower(info));
+            // 保存用户：语句里的计时器单价、积分也有参数
+            Assert.Equal(2, DataCRUDSql.SaveUser(info));
             DataUser.SetCurrentUser(DataUser.GetUser("clerk"));
             Assert.True(DataUser.HasPowerAddBill(OperType.收入));
             Assert.False(DataUser.HasPowerAddBill(OperType.借款));

@@ -93,6 +93,13 @@ namespace valvaLin.Tests
                     clients.Add(c);
                     Assert.Equal(SNet.CmdType.ctConnectPermit, ReadFrames(c, 1)[0].m_cmdType);
                 }
+                // 收到 MAC|进程号：回答数据库就绪，不带服务器的连接信息
+                byte[] macData = System.Text.Encoding.UTF8.GetBytes("001122334455|1");
+                byte[] mac = new SNet.NetFrame { m_cmdType = SNet.CmdType.ctConnectMac, m_byData = macData, m_nLength = macData.Length }.GetByteData();
+                clients[0].GetStream().Write(mac, 0, mac.Length);
+                SNet.NetFrame dbOk = ReadFrames(clients[0], 1)[0];
+                Assert.Equal(SNet.CmdType.ctConnectDbOk, dbOk.m_cmdType);
+                Assert.DoesNotContain("test", dbOk.m_strData);
                 TcpClient third = new TcpClient("127.0.0.1", nPort);
                 clients.Add(third);
                 List<SNet.NetFrame> frames = ReadFrames(third, 2);

@@ -69,6 +69,10 @@ namespace valvaLin.CashManager
             string finder = Convert.ToString(dr[DataCRUD.FIELD_FINDER]);
             DateTime verifyDate = DataCRUDSql.GetDBCurrentTime();
 
+            // The bill and its kind are this row's own, as the screen's verify button reads them.
+            int id = (int)dr[(string)WnNSofmUXKE8Dv3oMIOT(17328)];
+            OperType opType = (OperType)dr[(string)WnNSofmUXKE8Dv3oMIOT(25034)];
+
             //检查单据状态
             BillState state = DataCRUDSql.GetBillState(opType, id);
             // A stale grid can show bills already changed elsewhere, so the database state is
@@ -147,6 +151,8 @@ namespace valvaLin.CashManager
                 int row = gridView.GetDataSourceRowIndex(selRows[i]);
                 DataTable dt = (DataTable)gridCtrl.DataSource;
                 DataRow dr = dt.Rows[row];
+                int id = (int)dr[(string)WnNSofmUXKE8Dv3oMIOT(17328)];
+                OperType opType = (OperType)dr[(string)WnNSofmUXKE8Dv3oMIOT(25034)];
 
                 string failedMsg="";
                 if (isVerify)

@@ -17,9 +17,9 @@ internal partial class BillOperation
    public static void RemoveVerifyItem(
       object toolStrip)
    {
-      // The item is removed only when vouchers need approval; otherwise the toolbar stays as it
-      // is.
-      if (!SysCfg.BillNeedVerify())
+      // The item is removed only when vouchers need no approval; otherwise the toolbar stays as
+      // it is.
+      if (SysCfg.BillNeedVerify())
       {
          return;
       }

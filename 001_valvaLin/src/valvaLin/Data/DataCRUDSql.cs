@@ -231,7 +231,7 @@ namespace valvaLin.Data
 
         #region 账单号码
         /// <summary>
-        /// 返回单据号：前缀 + 日期(yyyyMMdd) + 表中记录数加1
+        /// 返回单据号：前缀 + 日期(yyyyMMdd) + 表中最大ID加1
         /// </summary>
         /// <returns></returns>
         static string CreateBillNo(string tbName, string prefix, DateTime dtNow)
@@ -240,23 +240,24 @@ namespace valvaLin.Data
             string machineCode;
             machineCode = dtNow.ToString("yyyyMMdd");
 
-            // The number is appended without padding, so prefix "SR", that date and 41 existing
-            // rows give "SR2024030542".
+            // The number is appended without padding, so prefix "SR", that date and a largest ID
+            // of 41 give "SR2024030542".
             int backNumber = SendSqlNumber(tbName);
             return prefix + machineCode + backNumber;
         }
 
         /// <summary>
-        /// Returns the table's row count plus one; an empty table gives 1.
+        /// Returns the table's largest ID plus one; an empty table gives 1.
         /// </summary>
         public static int SendSqlNumber(string tableName)
         {
           
             // Any "]" in the name is doubled so the name stays inside its bracket quoting.
-            string strSql= $@"Select Count(ID) From [{tableName.Replace("]", "]]")}] ";
+            string strSql= $@"Select IsNull(Max(ID), 0) From [{tableName.Replace("]", "]]")}] ";
             
-            // Counting rows does not reserve the number, so two callers, or a table that lost
-            // rows, can produce the same next value.
+            // The largest ID plus one is above every ID still in the table, so deleted rows do
+            // not bring back a number in use. The number is not reserved, so two callers at the
+            // same moment can still get the same value.
             return DataRead.Instance.ExecuteScalarReInt(strSql) + 1;
         }
         #endregion

@@ -199,13 +199,13 @@ namespace valvaLin.Report
                         // and its ParentAmount is never parsed.
                         Single fParentAmount = ((drHighLevel[i]["PARENTID"]).ToString() == string.Empty) ? 0 : Single.Parse(drHighLevel[i]["ParentAmount"].ToString());
                         DevFunc.HandGridRow(this.gridView1, drHighLevel[i]["csBH_Subj"].ToString(), 0);
-                        // A parent amount of zero is replaced by 1, so the share becomes the row's
-                        // own amount times 100. With an amount of 250 and a parent of 1000 the
-                        // cell shows "25.00 %"; with a parent of 0 it shows "25000.00 %".
-                        Single fTmp = (fParentAmount == 0) ? 1 : fParentAmount;
+                        // A parent amount of zero gives no base, so the share is 0. With an amount
+                        // of 250 and a parent of 1000 the cell shows "25.00 %"; with a parent of 0
+                        // it shows "0.00 %".
+                        Single fShare = (fParentAmount == 0) ? 0 : (fAmount / fParentAmount) * 100;
                         // The format keeps at least one integer digit and two decimals, so 0.5
                         // becomes "0.50 %". The result is written to grid column 4.
-                        DevFunc.HandCurrGridFormat(this.gridView1, ((fAmount / fTmp) * 100).ToString("#####0.00") + " %", 4);
+                        DevFunc.HandCurrGridFormat(this.gridView1, fShare.ToString("#####0.00") + " %", 4);
                     }
                 }
             }

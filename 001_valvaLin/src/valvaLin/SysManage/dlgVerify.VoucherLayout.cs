@@ -206,6 +206,7 @@ namespace valvaLin.SysManage
 
             // The second pass writes the marked rows inside the transaction opened above, in table
             // order, and stops at the first row VerifyBill rejects.
+            bool bVerified = true;
             pEnum = ((DataTable)m_grid.DataSource).Rows.GetEnumerator();
             while (pEnum.MoveNext())
             {
@@ -213,14 +214,16 @@ namespace valvaLin.SysManage
                 if ((bool)pRow["bVerifyMark"])
                 {
                     if (DataCRUDSql.VerifyBill(OperType.单据, (int)pRow["nID"], (bool)pRow["bVerify"]) == false)
+                    {
+                        bVerified = false;
                         break;
+                    }
                 }
             }
 
-            // The transaction is committed even when a VerifyBill call failed and the loop stopped
-            // early, so rows written before that failure stay saved; rollback only follows a
-            // failed commit.
-            if (pConn.Commit())
+            // The transaction is committed only when every marked row was written; a rejected
+            // row, like a failed commit, rolls the whole batch back.
+            if (bVerified && pConn.Commit())
             {
                 PublicFunc.PlayOKSound();
                 PublicFunc.WaitClose();

@@ -149,10 +149,12 @@ namespace NetConnect.Net
                 nCnt = 0;
             }
 
-            Array.Copy(BitConverter.GetBytes(m_nSeverPW), 0, bufOut, m_nWritePos, 4);
-            Array.Copy(BitConverter.GetBytes(nCnt), 0, bufOut, m_nWritePos + 4, 4);
+            // Only this process's own 8-byte slot is written back, so another process's slot
+            // written since the read above is kept.
+            Array.Copy(BitConverter.GetBytes(m_nSeverPW), 0, bufOut, 0, 4);
+            Array.Copy(BitConverter.GetBytes(nCnt), 0, bufOut, 4, 4);
 
-            m_mapFile.Write(bufOut, 0, m_nSharedMemSize);
+            m_mapFile.Write(bufOut, m_nWritePos, 8);
 
             return 0;
         }

@@ -534,8 +534,8 @@ namespace NetConnect.Net
 
                                     DlLog.Log(MethodBase.GetCurrentMethod(), new string[] { MethodBase.GetCurrentMethod().Name + "()", "MAC 주소를 수신하였습니다." });
 
-                                    // DB 접속 정보 전송
-                                    SendFrame(info, CmdType.ctConnectDbOk, m_strConnectionString);
+                                    // DB 준비 완료 전송 (접속 정보는 인증되지 않은 상대에게 보내지 않음)
+                                    SendFrame(info, CmdType.ctConnectDbOk, "");
                                 }
                                
                                 #endregion

@@ -83,6 +83,9 @@ namespace valvaLin.Data
             paras.Add(new SqlParameter("@权限", e.权限));
             paras.Add(new SqlParameter("@Visible", e.Visible));
             paras.Add(new SqlParameter("@ID", e.ID));
+            // UserInfo holds no timer price or points; the user table's columns take 0.
+            paras.Add(new SqlParameter("@计时器单价", 0m));
+            paras.Add(new SqlParameter("@积分", (object)0));
             return paras;
         }
         /// <summary>
