@@ -151,8 +151,6 @@ namespace valvaLin.CashManager
                 int row = gridView.GetDataSourceRowIndex(selRows[i]);
                 DataTable dt = (DataTable)gridCtrl.DataSource;
                 DataRow dr = dt.Rows[row];
-                int id = (int)dr[(string)WnNSofmUXKE8Dv3oMIOT(17328)];
-                OperType opType = (OperType)dr[(string)WnNSofmUXKE8Dv3oMIOT(25034)];
 
                 string failedMsg="";
                 if (isVerify)
@@ -164,6 +162,8 @@ namespace valvaLin.CashManager
                 }
                 else
                 {//取消审核
+                    int id = (int)dr[(string)WnNSofmUXKE8Dv3oMIOT(17328)];
+                    OperType opType = (OperType)dr[(string)WnNSofmUXKE8Dv3oMIOT(25034)];
                     //非审核人/超级用户是否可以取消审核
                     if (!isSuperUser && SysCfg.NoVerifierCancleVerify() &&
                         ((selUserName != "" && selUserName != SysCfg.GetUserName()) ||

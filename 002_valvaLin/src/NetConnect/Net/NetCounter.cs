@@ -114,12 +114,11 @@ namespace NetConnect.Net
 
             byte[] bufOut = new byte[m_nSharedMemSize];
 
-            int nRead = m_mapFile.Read(ref bufOut, 0, m_nSharedMemSize);
-
             // The slot is chosen once and kept: the first slot whose pid is 0 or names no running
-            // process.
+            // process. The block is read only for that choice.
             if (m_nWritePos == -1)
             {
+                int nRead = m_mapFile.Read(ref bufOut, 0, m_nSharedMemSize);
                 int nIndex = 0;
 
                 if (nRead == 0)
